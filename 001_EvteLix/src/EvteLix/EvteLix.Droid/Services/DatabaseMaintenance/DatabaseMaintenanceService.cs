@@ -1,0 +1,17 @@
+using EvteLix.Context;
+
+namespace EvteLix.Services.DatabaseMaintenance
+{
+    public class DatabaseMaintenanceService : PortusAndroidContext
+    {
+        public bool ClearData()
+        {
+            return ClearDatabase();
+        }
+
+        public string GetAllRecordsAsText()
+        {
+            return GetAllRecords();
+        }
+    }
+}

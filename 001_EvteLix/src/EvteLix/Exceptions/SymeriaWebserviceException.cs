@@ -1,0 +1,24 @@
+using System;
+
+namespace EvteLix.Exceptions
+{
+    public class SymeriaWebserviceException : Exception
+    {
+        public SymeriaWebserviceException()
+            : base()
+        {
+
+        }
+        public SymeriaWebserviceException(string message)
+            : base(message)
+        {
+
+        }
+
+        public SymeriaWebserviceException(string message, Exception innerExcpetion)
+            : base(message, innerExcpetion)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using Android.Content;
+using Android.Support.V7.Widget;
+using Android.Views;
+using System.Collections.Generic;
+using System.Linq;
+using EvteLix.AdapterWrappers;
+using EvteLix.Model;
+using EvteLix.ViewHolders;
+
+namespace EvteLix.Adapters
+{
+    class AppointmentByHoursAdapter : RecyclerView.Adapter
+    {
+        List<MechanicAdapterWrapper> mechanicWrappers;
+        SymeriaConfiguration symeriaConfiguration;
+        List<HourType> hourTypeItems;
+        private Context context;
+
+        public AppointmentByHoursAdapter(List<MechanicAdapterWrapper> mechanicWrappers, User currentUser, SymeriaConfiguration symeriaConfiguration,
+            List<HourType> hourTypes)
+        {
+            this.mechanicWrappers = mechanicWrappers;
+            this.symeriaConfiguration = symeriaConfiguration;
+            this.hourTypeItems = hourTypes;
+        }
+
+        public override int ItemCount
+        {
+            get { return mechanicWrappers.Count; }
+        }
+
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+        {
+            var typeHolder = holder as AppointmentByHoursViewHolder;
+
+            typeHolder.ViewHolderMechanicWrapper = mechanicWrappers[position];
+            Mechanic mechanic = mechanicWrappers[position].Mechanic;
+            typeHolder.ViewHolderMechanic = mechanic;
+
+            typeHolder.symeriaConfiguration = symeriaConfiguration;
+
+            typeHolder.HourTypeItems = hourTypeItems;
+            typeHolder.context = context;
+
+            typeHolder.MechanicName.Text = mechanic.Name;
+
+            typeHolder.WorkingHoursText.Text = mechanic.WorkHours >= 0 ? mechanic.WorkHours.ToString() : "";
+            typeHolder.TravelHoursText.Text = mechanic.TravelHours >= 0 ? mechanic.TravelHours.ToString() : "";
+            typeHolder.KilometersText.Text = mechanic.Kilometers >= 0 ? mechanic.Kilometers.ToString() : "";
+
+            if (typeHolder.ViewHolderMechanicWrapper.CurrentUser)
+            {
+                typeHolder.ToggleVisibilityButton.Visibility = ViewStates.Gone;
+            }
+            else
+            {
+                typeHolder.ToggleVisibilityButton.Visibility = ViewStates.Visible;
+            }
+
+            typeHolder.ShowOrHideFields();
+            typeHolder.PopulateSpinnerHourTypes();
+
+            if (mechanic.EmployeeAppointmentHourTypeId < 1)
+            {
+                return;
+            }
+            HourType hourType = typeHolder.HourTypeItems.FirstOrDefault(w => w.HourTypeID == mechanic.EmployeeAppointmentHourTypeId);
+            if(hourType == null)
+            {
+                return;
+            }
+            int hourTypeIndex = typeHolder.hourTypesAdapter.GetPosition(hourType.Name);
+            typeHolder.HourTypeSpinner.SetSelection(hourTypeIndex);
+
+        }
+
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        {
+            context = parent.Context;
+
+            return new AppointmentByHoursViewHolder(LayoutInflater
+                .From(parent.Context)
+                .Inflate(Resource.Layout.MechanicByHoursCardView, parent, false), hourTypeItems);
+        }
+    }
+}

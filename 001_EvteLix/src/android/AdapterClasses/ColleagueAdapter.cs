@@ -1,0 +1,64 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Support.V4.Content;
+using Android.Views;
+using Android.Widget;
+using System;
+using System.Collections.Generic;
+using EvteLix.Model;
+
+namespace EvteLix.Adapters
+{
+    class ColleagueAdapter : BaseAdapter
+    {
+        private List<Employee> colleages;
+        int workorderId;
+
+        public ColleagueAdapter(List<Employee> colleages, int workorderId)
+            : base()
+        {
+            this.colleages = colleages;
+            this.workorderId = workorderId;
+        }
+
+        public override int Count
+        {
+            get { return this.colleages.Count; }
+        }
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return null;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return colleages[position].UserId;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            View row = convertView;
+            if (row == null)
+            {
+                row = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.colleague_item_for_spinner, parent, false);
+            }
+
+            Employee spinner = colleages[position];
+            row.FindViewById<TextView>(Resource.Id.textView).Text = spinner.Name;
+
+            if (spinner.Selected == true)
+            {
+                Color color = new Color(ContextCompat.GetColor(parent.Context, Resource.Color.DefaultColor));
+                row.SetBackgroundColor(color);
+            }
+            else
+            {
+                Color color = new Color(ContextCompat.GetColor(parent.Context, Resource.Color.SpinnerItem));
+                row.SetBackgroundColor(color);
+            }
+
+            return row;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using RENVITROPortusAndroidApp.Shared.Helpers;
+
+namespace EvteLix.Model
+{
+    public class BaseModel
+    {
+        public BaseModel()
+        {
+        }
+    }
+}

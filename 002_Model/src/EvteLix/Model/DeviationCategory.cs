@@ -1,0 +1,11 @@
+using SQLite;
+
+namespace EvteLix.Model
+{
+    [Table("DeviationCategory")]
+    public class DeviationCategory : DeviationType
+    {
+        public int DeviationCategoryId { get; set; }
+
+    }
+}

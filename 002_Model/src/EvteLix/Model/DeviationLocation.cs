@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace EvteLix.Model
+{
+    [Table("Location")]
+    public class DeviationLocation : DeviationType
+    {
+        public int LocationId { get; set; }
+    }
+}
