@@ -42,7 +42,7 @@ namespace EvteLix.Adapters
             questionHolder.SetRequiredFields();
 
             // Search for title above this question
-            if(question.Type == QuestionType.YesNo || question.Type == QuestionType.YesNoComment)
+            if(question.Type == QuestionType.YesNo || question.Type == QuestionType.YesNoNotApplicable)
             {
                 var titleQuestions = questionsAdapterWrappers.Where((q, index) => q.Question.Type == QuestionType.Title && index < position);
 
@@ -82,10 +82,10 @@ namespace EvteLix.Adapters
                 case (int)QuestionType.YesNo:
                     vh = new QuestionYesNoViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionYNItem, parent, false), isActiveWorkOrder);
                     break;
-                case (int)QuestionType.YesNoComment:
+                case (int)QuestionType.YesNoNotApplicable:
                     vh = new QuestionYesNoViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionYNItem, parent, false), isActiveWorkOrder);
                     break;
-                case (int)QuestionType.Numeric:
+                case (int)QuestionType.Value:
                     vh = new QuestionValueViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionNumericItem, parent, false), isActiveWorkOrder);
                     break;
                 case (int)QuestionType.Date:
@@ -97,7 +97,7 @@ namespace EvteLix.Adapters
                 case (int)QuestionType.Open:
                     vh = new QuestionOpenViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionCommentItem, parent, false), isActiveWorkOrder);
                     break;
-                case (int)QuestionType.Corp:
+                case (int)QuestionType.Deviation:
                     vh = new QuestionDevitationViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionDCItem, parent, false), isActiveWorkOrder);
                     break;
                 case (int)QuestionType.MultipleChoice:

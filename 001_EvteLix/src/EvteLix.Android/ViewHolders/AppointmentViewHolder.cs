@@ -97,10 +97,10 @@ namespace EvteLix.ViewHolders
         {
             HourType.Visibility = ViewHolderMechanicWrapper.TimeFieldOpen ? ViewStates.Visible : ViewStates.Gone;
 
-            TravelHours.Visibility = ViewHolderMechanicWrapper.TimeFieldOpen && portusConfiguration.TravelType != TravelType.None ? ViewStates.Visible : ViewStates.Gone;
-            TravelHoursText.Enabled = portusConfiguration.TravelType != TravelType.FromPortus || ViewHolderMechanic.TravelHoursFromPortus < 0;
-            Kilometers.Visibility = ViewHolderMechanicWrapper.TimeFieldOpen && (portusConfiguration.KilometersType == KilometersType.NormalInput || portusConfiguration.KilometersType == KilometersType.NormalInputDefaultFromPortus) ? ViewStates.Visible : ViewStates.Gone;
-            KilometersText.Enabled = portusConfiguration.KilometersType == KilometersType.NormalInput || ViewHolderMechanic.KilometersFromPortus < 0;
+            TravelHours.Visibility = ViewHolderMechanicWrapper.TimeFieldOpen && portusConfiguration.TravelType != TravelType.WorkOnly ? ViewStates.Visible : ViewStates.Gone;
+            TravelHoursText.Enabled = portusConfiguration.TravelType != TravelType.WorkAndTravelFixed || ViewHolderMechanic.TravelHoursFromPortus < 0;
+            Kilometers.Visibility = ViewHolderMechanicWrapper.TimeFieldOpen && (portusConfiguration.KilometersType == KilometersType.Flexible || portusConfiguration.KilometersType == KilometersType.Fixed) ? ViewStates.Visible : ViewStates.Gone;
+            KilometersText.Enabled = portusConfiguration.KilometersType == KilometersType.Flexible || ViewHolderMechanic.KilometersFromPortus < 0;
         }
 
         protected virtual void ToggleFields()

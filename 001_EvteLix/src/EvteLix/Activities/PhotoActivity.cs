@@ -173,7 +173,7 @@ namespace EvteLix.Activities
                         }
                         else
                         {
-                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Database, ThumbnailFilesystemPath = a.PathFilesystem });
+                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, ThumbnailFilesystemPath = a.PathFilesystem });
                         }
                     }
                     else
@@ -185,7 +185,7 @@ namespace EvteLix.Activities
                         }
                         else
                         {
-                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Database, FilesystemPath = a.PathFilesystem });
+                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, FilesystemPath = a.PathFilesystem });
                         }
                     }
                 });
@@ -194,7 +194,7 @@ namespace EvteLix.Activities
 
                 #region Pak de afbeeldingen van deze werkorder uit de lokale database
 
-                List<ImageModel> localImages = ImageService.GetImages(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Database); //Haal alle foto's op van deze workorder uit de database
+                List<ImageModel> localImages = ImageService.GetImages(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Photo); //Haal alle foto's op van deze workorder uit de database
 
                 Log.Information("Getting local images - count {total}", localImages.Count);
                 localImages.ForEach(i =>

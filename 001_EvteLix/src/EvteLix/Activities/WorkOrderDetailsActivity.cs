@@ -237,10 +237,10 @@ namespace EvteLix.Activities
                 );
             }
 
-            FindViewById<LinearLayout>(Resource.Id.layoutTravelTime).Visibility = portusConfiguration.TravelType == TravelType.Alleen_ritsoort ? ViewStates.Gone : ViewStates.Visible;
+            FindViewById<LinearLayout>(Resource.Id.layoutTravelTime).Visibility = portusConfiguration.TravelType == TravelType.WorkOnly ? ViewStates.Gone : ViewStates.Visible;
             FindViewById<TextView>(Resource.Id.textViewTotalTravelHours).Text = mechanic.TravelHours > 0 ? mechanic.TravelHours.ToString() : 0.ToString();
 
-            if (portusConfiguration.HourProcessType == HourProcessType.Urenregistratie)
+            if (portusConfiguration.HourProcessType == HourProcessType.Hours)
             {
                 FindViewById<TextView>(Resource.Id.textViewTotalTime).Text = mechanic.WorkHours > 0 ? mechanic.WorkHours.ToString() : 0.ToString();
                 FindViewById<LinearLayout>(Resource.Id.layoutPauseTime).Visibility = ViewStates.Gone;
@@ -258,7 +258,7 @@ namespace EvteLix.Activities
 
             var totalKilometers = FindViewById<TextView>(Resource.Id.textViewTotalKilometers);
 
-            if (portusConfiguration.KilometersType != KilometersType.Geen_overnemen)
+            if (portusConfiguration.KilometersType != KilometersType.None)
             {
                 totalKilometers.Text = mechanic != null && mechanic.Kilometers <= 0 ? "0" : mechanic.Kilometers.ToString();
             }
@@ -307,7 +307,7 @@ namespace EvteLix.Activities
             return Task.Factory.StartNew(() =>
             {
                 var getSignatureTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Signature, false));
-                var getSignatureCustomerTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.SignatureCustomer, false));
+                var getSignatureCustomerTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.CustomerSignature, false));
 
                 RunOnUiThread(() =>
                 {
@@ -556,7 +556,7 @@ namespace EvteLix.Activities
 
             PortusConfiguration portusConfiguration = PortusConfigurationService.GetConfigurationByUserId(CurrentUser.Id);
 
-            if (portusConfiguration != null && portusConfiguration.HourProcessType == HourProcessType.Urenregistratie)
+            if (portusConfiguration != null && portusConfiguration.HourProcessType == HourProcessType.Hours)
             {
                 Intent intent = new Intent(this, typeof(AppointmentByHoursActivity));
                 StartActivity(intent);
@@ -663,7 +663,7 @@ namespace EvteLix.Activities
 
                 switch ((await getPortusConfigurationTask).HourProcessType)
                 {
-                    case HourProcessType.Tijdsblokken:
+                    case HourProcessType.TimeSchedule:
                         if (appointment.Mechanics.Any(m => m.EmployeeId == CurrentUser.Id && m.EmployeeAppointmentId == appointment.AppointmentId && m.StartTimeHours == 0 && m.StartTimeMinutes == 0 && m.EndTimeHours == 0 && m.EndTimeMinutes == 0))
                         {
                             Log.Information("WorkOrder is not complete - time is missing");
@@ -676,7 +676,7 @@ namespace EvteLix.Activities
                         }
 
                         break;
-                    case HourProcessType.Urenregistratie:
+                    case HourProcessType.Hours:
                         if (appointment.Mechanics.Any(m => m.EmployeeId == CurrentUser.Id && m.EmployeeAppointmentId == appointment.AppointmentId && m.WorkHours < 0))
                         {
                             Log.Information("WorkOrder is not complete - work hours are missing");
@@ -693,7 +693,7 @@ namespace EvteLix.Activities
                 Task<WorkOrderActivity> getWorkOrderActivityTask = Task.Run(() => ActivityService.GetActivityFromLocalDb(appointment.WorkOrderId, CurrentUser.Id));
                 Task<List<Question>> getQuestionsTask = Task.Run(() => CheckListService.GetLocalQuestions(appointment.WorkOrderId, true));
 
-                Task.Run(() => ImageService.GetImages(i => i.WorkOrderId == appointment.WorkOrderId && i.ImageType == ImageType.VeldFoto, false));
+                Task.Run(() => ImageService.GetImages(i => i.WorkOrderId == appointment.WorkOrderId && i.ImageType == ImageType.Photo, false));
 
                 if (await getWorkOrderActivityTask == null)
                 {
@@ -719,7 +719,7 @@ namespace EvteLix.Activities
                             Question = question
                         };
 
-                        if (questionAdapterWrapper.Question.Answer != null && questionAdapterWrapper.Question.Type != QuestionType.Notitie && (!questionAdapterWrapper.HasAnswer || questionAdapterWrapper.IsNotComplete))
+                        if (questionAdapterWrapper.Question.Answer != null && questionAdapterWrapper.Question.Type != QuestionType.Text && (!questionAdapterWrapper.HasAnswer || questionAdapterWrapper.IsNotComplete))
                         {
                             Log.Information("Validation - question with id {questionId} has missing values", questionAdapterWrapper.Question.Id);
                             checklistValid = false;

@@ -18,17 +18,17 @@ namespace EvteLix.AdapterWrappers
 
                 switch (Question.Type)
                 {
-                    case QuestionType.AnswerYesNo:
+                    case QuestionType.YesNo:
                         return Question.Answer.AnswerType == AnswerType.Yes || Question.Answer.AnswerType == AnswerType.No;
-                    case QuestionType.AnswerGoodNoGood:
+                    case QuestionType.YesNoNotApplicable:
                         return Question.Answer.AnswerType == AnswerType.Yes || Question.Answer.AnswerType == AnswerType.No || Question.Answer.AnswerType == AnswerType.NotApplicable;
-                    case QuestionType.AnswerNumeric:
+                    case QuestionType.Value:
                         return Question.Answer.AnswerValue > -1000000;
-                    case QuestionType.AnswerDate:
+                    case QuestionType.Date:
                         return Question.Answer.Date.HasValue;
-                    case QuestionType.AnswerText:
+                    case QuestionType.Open:
                         return !string.IsNullOrEmpty(Question.Answer.AnswerOpenQuestion);
-                    case QuestionType.SingleChoice:
+                    case QuestionType.MultipleChoice:
                         bool hasAnswer = false;
                         foreach (AnswerMultipleChoice answer in Question.Answer.AnswerMultipleChoice)
                         {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using EvteLix.Tools;
 
-namespace EvteLix.Context
+namespace EvteLix.Contexts
 {
     public class PortusAndroidContext
     {
@@ -305,7 +305,7 @@ namespace EvteLix.Context
             }
         }
 
-        public void Insert<T>(Object item) where T : BaseModel
+        public void Insert<T>(T item) where T : BaseModel
         {
             //Insert the object into the database
             db.Insert(item);

@@ -83,20 +83,20 @@ namespace EvteLix.Helpers
 
                 switch (question.Type)
                 {
-                    case QuestionType.OK:
-                    case QuestionType.YES:
+                    case QuestionType.YesNoNotApplicable:
+                    case QuestionType.YesNo:
                         answer = question.Answer.AnswerType.ToString();
                         break;
-                    case QuestionType.COUNTER:
+                    case QuestionType.Value:
                         answer = question.Answer.AnswerValue.ToString();
                         break;
-                    case QuestionType.DATE:
+                    case QuestionType.Date:
                         answer = question.Answer.Date.ToString();
                         break;
-                    case QuestionType.OPEN:
+                    case QuestionType.Open:
                         answer = question.Answer.AnswerOpenQuestion;
                         break;
-                    case QuestionType.MULTIPLE_OPTIONS:
+                    case QuestionType.MultipleChoice:
                         answer = question.Answer.AnswerId.ToString();
                         break;
                     default:

@@ -120,7 +120,7 @@ namespace EvteLix.Services
             var imageService = new ImageService(this);
             var getWorkOrderPhotosTask = Task.Run(() =>
             {
-                return imageService.GetImages(i => i.ImageType == ImageType.WorkOrder && !i.Sending, true);
+                return imageService.GetImages(i => i.ImageType == ImageType.Photo && !i.Sending, true);
             });
 
             return Task.Run(async () =>
@@ -155,7 +155,7 @@ namespace EvteLix.Services
             var imageService = new ImageService(this);
             var getChecklistPhotosTask = Task.Run(() =>
             {
-                return imageService.GetImages(i => i.ImageType == ImageType.Question && !i.Sending, false);
+                return imageService.GetImages(i => i.ImageType == ImageType.PhotoChecklist && !i.Sending, false);
             });
 
             return Task.Run(async () =>
@@ -287,7 +287,7 @@ namespace EvteLix.Services
                                 }
                                 var sendAttchmentsTask = Task.Run(() =>
                                 {
-                                    var unsavedAttachments = attachmentService.GetLocalAttachments(appointment.WorkOrderId, AttachmentType.WorkOrder).Where(a => a.IsNew).ToList();
+                                    var unsavedAttachments = attachmentService.GetLocalAttachments(appointment.WorkOrderId, AttachmentType.WorkOrderAttachment).Where(a => a.IsNew).ToList();
                                     if (unsavedAttachments.Any())
                                     {
                                         PortusWebservice.UploadWorkOrderAttachments(attachmentService, unsavedAttachments, appointment.WorkOrderId, CurrentUser.Id);

@@ -241,7 +241,7 @@ namespace EvteLix.ViewHolders
             if(ViewHolderQuestion.RequiresRemark && QuestionRemarkEditText != null && string.IsNullOrEmpty(QuestionRemarkEditText.Text))
             {
                 // Required Remark
-                if (ViewHolderQuestion.Type == QuestionType.YesNo || ViewHolderQuestion.Type == QuestionType.YesNoPhoto)
+                if (ViewHolderQuestion.Type == QuestionType.YesNo || ViewHolderQuestion.Type == QuestionType.YesNoNotApplicable)
                 {
                     // YesNo type or YesNo photo type, set red only if No is selected
                     var yesNoViewHolder = (QuestionYesNoViewHolder)this;
@@ -270,7 +270,7 @@ namespace EvteLix.ViewHolders
             if(ViewHolderQuestion.RequiresPhoto && string.IsNullOrEmpty(ViewHolderQuestion.Answer.PhotoFileSystemPath) && AddPhotoImageButton != null)
             {
                 // Required Photo
-                if (ViewHolderQuestion.Type == QuestionType.YesNo || ViewHolderQuestion.Type == QuestionType.YesNoPhoto)
+                if (ViewHolderQuestion.Type == QuestionType.YesNo || ViewHolderQuestion.Type == QuestionType.YesNoNotApplicable)
                 {
                     // YesNo type or YesNo photo type, set red only if No is selected
                     var yesNoViewHolder = (QuestionYesNoViewHolder)this;

@@ -55,6 +55,10 @@ namespace EvteLix.Model
         WorkOrderAttachment = 1,
         Deviation = 2,
         ChecklistPhoto = 3,
+        Signature = 4,
+        WorkOrderPrint = 5,
+        Wrecking = 6,
+        Email = 7,
         Unkown = -1
 
     }

@@ -38,7 +38,12 @@ namespace EvteLix.Model
         Signature = 2,
         CustomerSignature = 3,
         PhotoChecklist = 4,
-        Deviation = 5
+        Deviation = 5,
+        Work = 6,
+        LocationAndroid = 7,
+        LocationPortus = 8,
+        Wrecking = 9,
+        Email = 10
 
     }
 

@@ -68,6 +68,9 @@ namespace EvteLix.Model
         Open = 6,
         Text = 7,
         Deviation = 8,
-        MultipleChoice = 11
+        MultipleChoice = 11,
+        Photo = 12,
+        TextSuggestion = 13,
+        BulletList = 14
     }
 }

@@ -85,10 +85,10 @@ namespace EvteLix.Activities
 
             switch (portusConfiguration.KilometersType)
             {
-                case KilometersType.InputAndSend:
+                case KilometersType.Flexible:
                     txtKilometers.Enabled = true;
                     break;
-                case KilometersType.InputAndsendOnlyNew:
+                case KilometersType.Fixed:
                     txtKilometers.Enabled = kilometersFromPortus < 0;
                     break;
             }
@@ -99,8 +99,8 @@ namespace EvteLix.Activities
         {
             cardViewKilometers.Visibility = Android.Views.ViewStates.Gone;
 
-            if (portusConfiguration.KilometersType == KilometersType.InputAndSend ||
-                portusConfiguration.KilometersType == KilometersType.InputAndsendOnlyNew)
+            if (portusConfiguration.KilometersType == KilometersType.Flexible ||
+                portusConfiguration.KilometersType == KilometersType.Fixed)
             {
                 cardViewKilometers.Visibility = Android.Views.ViewStates.Visible;
             }
@@ -115,10 +115,10 @@ namespace EvteLix.Activities
 
             switch (portusConfiguration.TravelType)
             {
-                case TravelType.InputAndAbsenceAndSend:
+                case TravelType.WorkOnly:
                     cardTravel.Visibility = Android.Views.ViewStates.Gone;
                     break;
-                case TravelType.InputAndsendOnlyNew:
+                case TravelType.WorkAndTravelFixed:
                     txtTravel.Enabled = travelHoursFromPortus < 0 ? true : false;
                     break;
                 default:
@@ -130,8 +130,8 @@ namespace EvteLix.Activities
         protected CardView InitTravelCardView(CardView cardViewTravel)
         {
             cardViewTravel.Visibility = Android.Views.ViewStates.Visible;
-            if (portusConfiguration.TravelType == TravelType.InputAndAbsenceAndSend ||
-                portusConfiguration.TravelType == TravelType.NoInput)
+            if (portusConfiguration.TravelType == TravelType.WorkOnly ||
+                portusConfiguration.TravelType == TravelType.WorkOnly)
             {
                 cardViewTravel.Visibility = Android.Views.ViewStates.Gone;
             }

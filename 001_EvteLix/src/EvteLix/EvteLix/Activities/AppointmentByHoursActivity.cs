@@ -78,7 +78,7 @@ namespace EvteLix.Activities
 
         private void InitCardView()
         {
-            if (portusConfiguration.TravelType == TravelType.InputAndAbsenceAndSend)
+            if (portusConfiguration.TravelType == TravelType.WorkOnly)
             {
                 FindViewById<CardView>(Resource.Id.cardViewTravelHours).Visibility = ViewStates.Gone;
             }

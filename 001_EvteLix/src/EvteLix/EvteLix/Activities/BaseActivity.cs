@@ -495,7 +495,7 @@ namespace EvteLix.Activities
             Model.Image image = new Model.Image
             {
                 WorkOrderId = appointment.WorkOrderId,
-                ImageType = ImageType.BeforePhoto,
+                ImageType = ImageType.Photo,
                 Source = bitmapBytes,
                 Created = DateTime.Now,
                 FileName = guid,

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Model;
 
 namespace EvteLix.Services.Components

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Helpers;
 using EvteLix.Model;
 

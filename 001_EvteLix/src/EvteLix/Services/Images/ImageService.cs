@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Helpers;
 using EvteLix.RENVITROAndroidWebService;
 

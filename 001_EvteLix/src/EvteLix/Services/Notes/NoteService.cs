@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Model;
 
 namespace EvteLix.Services.Notes

@@ -74,7 +74,7 @@ namespace EvteLix.Activities
             imageViewSignature = FindViewById<ImageView>(Resource.Id.img_view_signature);
             imageViewSignature.Visibility = Android.Views.ViewStates.Visible;
 
-            var imageType = isCustomerSignature ? ImageType.CUSTOMER_SIGNATURE : ImageType.WORKSHEET_SIGNATURE;
+            var imageType = isCustomerSignature ? ImageType.CustomerSignature : ImageType.Signature;
             image = ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == imageType, false);
             if (image != null && !string.IsNullOrEmpty(image.FilesystemPath))
             {
@@ -211,7 +211,7 @@ namespace EvteLix.Activities
 
                 image.WorkOrderId = lb.WorkOrderId;
                 image.Source = imageSource;
-                image.ImageType = isCustomerSignature ? ImageType.CUSTOMER_SIGNATURE : ImageType.WORKSHEET_SIGNATURE;
+                image.ImageType = isCustomerSignature ? ImageType.CustomerSignature : ImageType.Signature;
 
                 Serilog.Log.Information("Saving signature to filesystem");
                 ImageService.SaveImage(image);

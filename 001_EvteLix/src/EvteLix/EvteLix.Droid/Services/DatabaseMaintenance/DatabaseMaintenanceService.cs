@@ -1,4 +1,4 @@
-using EvteLix.Context;
+using EvteLix.Contexts;
 
 namespace EvteLix.Services.DatabaseMaintenance
 {

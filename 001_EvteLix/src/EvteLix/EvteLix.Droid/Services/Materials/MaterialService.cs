@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SQLite;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Model;
 
 namespace EvteLix.Services.Materials

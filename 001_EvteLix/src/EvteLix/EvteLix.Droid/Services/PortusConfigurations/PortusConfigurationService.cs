@@ -1,4 +1,4 @@
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Model;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Serilog;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Services.WorkOrders;
 using EvteLix.Model;
 using EvteLix.Tools;
 
 namespace EvteLix.Services.Appointments
 {
-    public class AppointmentService : SymeriaAndroidContext
+    public class AppointmentService : PortusAndroidContext
     {
         private static WorkOrderService workOrderService = new WorkOrderService();
 
@@ -87,8 +87,8 @@ namespace EvteLix.Services.Appointments
                 {
                     if (localMechanic.EmployeeId == appointment.EmployeeId)
                     {
-                        if (localMechanic.TravelHoursFromSymeria != m.TravelHoursFromSymeria ||
-                            localMechanic.KilometersFromSymeria != m.KilometersFromSymeria)
+                        if (localMechanic.TravelHoursFromPortus != m.TravelHoursFromPortus ||
+                            localMechanic.KilometersFromPortus != m.KilometersFromPortus)
                         {
                             appointment.HasChanged = true;
                         }
@@ -97,8 +97,8 @@ namespace EvteLix.Services.Appointments
                     //ONLY Change Fields that are relevant.
                     int id = localMechanic.Id;
                     double workHours = localMechanic.WorkHours;
-                    double travelHours = localMechanic.TravelHoursFromSymeria != m.TravelHoursFromSymeria ? m.TravelHours : localMechanic.TravelHours;
-                    double kilometers = localMechanic.KilometersFromSymeria != m.KilometersFromSymeria ? m.Kilometers : localMechanic.Kilometers;
+                    double travelHours = localMechanic.TravelHoursFromPortus != m.TravelHoursFromPortus ? m.TravelHours : localMechanic.TravelHours;
+                    double kilometers = localMechanic.KilometersFromPortus != m.KilometersFromPortus ? m.Kilometers : localMechanic.Kilometers;
                     double pauseHours = localMechanic.PauseHours;
                     long startTime = localMechanic.StartTime;
                     int startTimeHours = localMechanic.StartTimeHours;

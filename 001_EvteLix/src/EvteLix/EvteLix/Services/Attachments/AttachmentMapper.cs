@@ -106,17 +106,17 @@ namespace EvteLix.Services.Attachments
         {
             switch (imageType)
             {
-                case ImageType.QuestionPhoto:
-                case ImageType.RENVITROPhoto:
-                    return AttachmentType.Image;
+                case ImageType.PhotoChecklist:
+                case ImageType.Photo:
+                    return AttachmentType.Photo;
                 case ImageType.Work:
-                    return AttachmentType.QuestionPhoto;
+                    return AttachmentType.ChecklistPhoto;
                 case ImageType.Wrecking:
                     return AttachmentType.Wrecking;
                 case ImageType.Email:
                     return AttachmentType.Email;
                 default:
-                    return AttachmentType.Unknown;
+                    return AttachmentType.Unkown;
             }
         }
     }

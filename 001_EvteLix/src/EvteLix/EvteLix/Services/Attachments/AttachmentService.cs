@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using EvteLix.Context;
+using EvteLix.Contexts;
 using EvteLix.Helpers;
 using EvteLix.Model;
 
@@ -45,7 +45,7 @@ namespace EvteLix.Services.Attachments
                     {
                         // Add the new attachment
                         attachment.WorkOrderId = workOrderId;
-                        if (attachment.AttachmentType == AttachmentType.QuestionPhoto)
+                        if (attachment.AttachmentType == AttachmentType.ChecklistPhoto)
                         {
                             var question = this.Context.Table<Question>().FirstOrDefault(que => que.ChecklistQuestionId == attachment.PhotoId);
                             var answer = this.Context.Table<Answer>().FirstOrDefault(ans => ans.QuestionId == question.Id);

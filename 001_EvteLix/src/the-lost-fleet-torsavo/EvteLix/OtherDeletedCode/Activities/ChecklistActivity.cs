@@ -91,7 +91,7 @@ namespace EvteLix.Activities
 
             BeforeSavePhotoAction = image =>
             {
-                image.ImageType = ImageType.ChecklistImage;
+                image.ImageType = ImageType.PhotoChecklist;
                 image.ChecklistQuestionId = selectedQuestion.ChecklistQuestionId;
                 image.QuestionId = selectedQuestion.Id;
 
@@ -278,9 +278,9 @@ namespace EvteLix.Activities
 
             foreach (var question in questionAdapterWrappers)
             {
-                if (question.Question.Answer == null || question.Question.Type == QuestionType.Undefined)
+                if (question.Question.Answer == null || question.Question.Type == QuestionType.Unknown)
                 {
-                    if (question.Question.Type != QuestionType.Header && question.Question.Type != QuestionType.Undefined)
+                    if (question.Question.Type != QuestionType.Title && question.Question.Type != QuestionType.Unknown)
                     {
                         Log.Warning($"Question answer is null, ChecklistQuestionId = {question.Question.ChecklistQuestionId}, QuestionType = {question.Question.Type}");
                     }
@@ -324,15 +324,15 @@ namespace EvteLix.Activities
             recyclerView.HasFixedSize = true;
 
             RecyclerView.RecycledViewPool recycledViewPool = recyclerView.GetRecycledViewPool();
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Undefined, 20);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Unknown, 20);
             recycledViewPool.SetMaxRecycledViews((int)QuestionType.Photo, 30);
             recycledViewPool.SetMaxRecycledViews((int)QuestionType.TextSuggestion, 30);
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.TextInput, 25);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Open, 25);
             recycledViewPool.SetMaxRecycledViews((int)QuestionType.BulletList, 25);
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Header, 20);
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.ManyOfMany, 20);
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Numeric, 30);
-            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Decimal, 17);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Title, 20);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.MultipleChoice, 20);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Value, 30);
+            recycledViewPool.SetMaxRecycledViews((int)QuestionType.Value, 17);
             recycledViewPool.SetMaxRecycledViews((int)QuestionType.YesNo, 22);
 
             LinearLayoutManager layoutManager = new LinearLayoutManager(this);

@@ -185,7 +185,7 @@ namespace EvteLix.Activities
 
                     var attachment = new Attachment
                     {
-                        AttachmentType = AttachmentType.WorkOrder,
+                        AttachmentType = AttachmentType.WorkOrderAttachment,
                         WorkOrderId = appointment.WorkOrderId,
                         Extension = "." + fileExtension,
                         IsThumbnail = false,
@@ -244,7 +244,7 @@ namespace EvteLix.Activities
         {
             return Task.Factory.StartNew(() =>
             {
-                var attachmentsFromDb = AttachmentService.GetLocalAttachments(appointment.WorkOrderId, AttachmentType.WorkOrder);
+                var attachmentsFromDb = AttachmentService.GetLocalAttachments(appointment.WorkOrderId, AttachmentType.WorkOrderAttachment);
                 attachments.Clear();
                 attachments.AddRange(attachmentsFromDb);
                 if (!attachments.Any())
