@@ -4,17 +4,24 @@ using System.IO;
 namespace EvteLix.Tests
 {
     /// <summary>
-    /// One device folder for the test run: the app keeps its database, settings and logs under the home folder,
-    /// as it does under the app's files folder on Android.
+    /// The device folder of the test run (HOME, set by the run settings): emptied once, before the app opens its
+    /// database and settings there.
     /// </summary>
     public static class TestDevice
     {
-        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "evtelix-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         static TestDevice()
         {
+            if (Path.GetFileName(Folder) != "device")
+            {
+                throw new InvalidOperationException("Run the tests with dotnet test: HOME must be the test device folder, not " + Folder);
+            }
+            if (Directory.Exists(Folder))
+            {
+                Directory.Delete(Folder, true);
+            }
             Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("HOME", Folder);
             Android.App.Application.Context = new Android.App.Application();
         }
 
