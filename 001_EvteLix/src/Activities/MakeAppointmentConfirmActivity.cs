@@ -152,7 +152,7 @@ namespace EvteLix.Activities
 
                 var dateTime = DateTime.Now.Date.Add(hoursAndMinutes);
 
-                bool success = SymeriaWebservice.AddTask(CurrentUser.Id, workOrder.WorkOrderId, dateTime);
+                bool success = PortusWebservice.AddTask(CurrentUser.Id, workOrder.WorkOrderId, dateTime);
                 if (!success)
                 {
                     Toast.MakeText(this, Application.Context.Resources.GetString(Resource.String.error_task_not_saved), ToastLength.Long).Show();

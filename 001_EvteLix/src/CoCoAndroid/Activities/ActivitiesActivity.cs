@@ -11,7 +11,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using Serilog;
 using EvteLix.Adapters;
-using EvteLix.Fragments.WorkOrderDetailsPageActivityFragments;
 using EvteLix.Model;
 using EvteLix.ViewHolders;
 using JavaSystem = Java.Lang.Thread;

@@ -49,7 +49,7 @@ namespace EvteLix.Adapters
                 if(titleQuestions.Any())
                 {
                     var questionTitle = titleQuestions.Select((q, index) => new { q, index })
-                        .Aggregate((o, next) => next.index > o.index ? next : o).q.Question.Question.TitleValue;
+                        .Aggregate((o, next) => next.index > o.index ? next : o).q.Question.TitleValue;
 
                     questionHolder.QuestionTitleValue.Text = !string.IsNullOrEmpty(questionTitle) ? questionTitle : "";
                 }

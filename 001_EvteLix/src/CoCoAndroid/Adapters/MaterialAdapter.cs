@@ -8,7 +8,6 @@ using Android.Support.V7.Widget;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using EvteLix.BusinessLogicLayer;
 using EvteLix.Helpers;
 using EvteLix.Model;
 using EvteLix.ViewHolders;

@@ -77,7 +77,7 @@ namespace EvteLix.Activities
         {
             try
             {
-                SymeriaWebservice.SendLogFiles(LogHelper.GetLogFiles(), CurrentUser.Id, CurrentUser.UserName);
+                PortusWebservice.SendLogFiles(LogHelper.GetLogFiles(), CurrentUser.Id, CurrentUser.UserName);
                 LogHelper.InitLogging();
                 ShowToastMessage(Resource.String.success_log_files_send);
                 Finish();

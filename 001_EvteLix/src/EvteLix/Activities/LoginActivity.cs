@@ -11,10 +11,7 @@ using Android.Support.V4.View;
 using Android.Support.V4.Widget;
 using Android.Views.InputMethods;
 using Serilog;
-using EvteLix.DatabaseHelpers;
-using EvteLix.Enumerables;
 using EvteLix.Exceptions;
-using EvteLix.Factories;
 using EvteLix.Helpers;
 using EvteLix.Tools;
 using Task = System.Threading.Tasks.Task;
@@ -66,7 +63,7 @@ namespace EvteLix.Activities
 
                 try
                 {
-                    txtLicenseKey.Text = InitSymeriaAndroidWebservice(CryptographyHelper.Encrypt(fullToken)).GetLicenseKey(BaseActivity.AndroidId);
+                    txtLicenseKey.Text = InitSymeriaAndroidWebservice(CryptographyHelper.Encrypt(fullToken)).GetLicenseKey(AndroidId);
                 }
                 catch
                 {
@@ -157,7 +154,7 @@ namespace EvteLix.Activities
 
             try
             {
-                var registerLicenceKeyResult = symeriaWebService.RegisterLicenseKey(BaseActivity.AndroidId, txtLicenseKey.Text);
+                var registerLicenceKeyResult = symeriaWebService.RegisterLicenseKey(AndroidId, txtLicenseKey.Text);
                 if (!registerLicenceKeyResult)
                 {
                     Log.Information("User {username} could not register the license key", txtUsername.Text);

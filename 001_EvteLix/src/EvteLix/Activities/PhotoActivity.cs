@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using EvteLix.Adapters;
-using EvteLix.CustomViews;
 using EvteLix.Dialogs;
 using EvteLix.Model;
 using Xamarin.Essentials;

@@ -66,7 +66,7 @@ namespace EvteLix.AndroidService
             notificationBuilder.SetContentText("Synchroniseren van interne database");
             notificationManager.Notify(ONGOING_NOTIFICATION_ID, notificationBuilder.Build());
 
-            PortusAndroidWebservice ws = new PortusAndroidWebservice(CryptographyHelper.Decrypt(currentUserToken));
+            SymeriaAndroidWebservice ws = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(currentUserToken));
 
             //send db file
             var internalfolder =

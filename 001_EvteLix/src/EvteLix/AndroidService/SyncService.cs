@@ -24,6 +24,7 @@ using EvteLix.Services.CheckLists;
 using EvteLix.Services.TaskTemplates;
 using EvteLix.Services.HourTypes;
 using EvteLix.Tools;
+using User = EvteLix.Model.User;
 
 namespace EvteLix.AndroidService
 {
@@ -124,10 +125,10 @@ namespace EvteLix.AndroidService
         /// </summary>
         /// <param name="user"></param>
         /// <returns></returns>
-        private PortusAndroidWebservice GetWebservice(User user)
+        private SymeriaAndroidWebservice GetWebservice(User user)
         {
             Log.Information("[SyncService] get webservice");
-            return new PortusAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
+            return new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
         }
 
         /// <summary>
@@ -150,7 +151,7 @@ namespace EvteLix.AndroidService
                     }
 
                     Log.Information("[SyncService] get webservice");
-                    var ws = new PortusAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
+                    var ws = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
                     Log.Information("[SyncService] Sync materials");
                     var materials = ws.GetMaterials(0);
                     service.SyncMaterials(materials);
@@ -182,7 +183,7 @@ namespace EvteLix.AndroidService
                     }
 
                     Log.Information("[SyncService] get webservice");
-                    var ws = new PortusAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
+                    var ws = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
                     Log.Information("[SyncService] Sync tasktemplates");
                     var tasktemplates = ws.GetTaskTemplates(user.Id, 0);
                     service.SyncTaskTemplates(tasktemplates);
@@ -215,7 +216,7 @@ namespace EvteLix.AndroidService
                     }
 
                     Log.Information("[SyncService] get webservice");
-                    var ws = new PortusAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
+                    var ws = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
                     Log.Information("[SyncService] Sync hourtypes");
                     var hourtypes = ws.GetHourTypes(user.Id, 0);
                     service.SyncHourTypes(hourtypes);
@@ -250,7 +251,7 @@ namespace EvteLix.AndroidService
                     }
 
                     Log.Information("[SyncService] get webservice");
-                    var ws = new PortusAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
+                    var ws = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
 
                     //get all image filetypes
                     var localAttachments = service.GetLocalAttachments(workorder.WorkOrderId, AttachmentType.WorkOrderPrint);

@@ -28,7 +28,7 @@ namespace EvteLix.Services
     {
         private readonly int delay = 30000;
 
-        private PortusAndroidWebservice portusWebservice;
+        private SymeriaAndroidWebservice portusWebservice;
         private Handler handler;
         private System.Timers.Timer timer;
         public IBinder Binder { get; private set; }
@@ -65,7 +65,7 @@ namespace EvteLix.Services
             {
                 int timeoutMs = 1500;
                 var sock = new Java.Net.Socket();
-                var sockaddr = new Java.Net.InetSocketAddress("8.8.8.8", 53);
+                var sockaddr = new Java.Net.InetSocketAddress(SharedPrefs.GetString(SharedPrefsKeys.InternetProbeHost, "8.8.8.8"), 53);
 
                 sock.Connect(sockaddr, timeoutMs);
                 sock.Close();
@@ -409,13 +409,13 @@ namespace EvteLix.Services
             handler.Post(() => Toast.MakeText(ApplicationContext, message, toastLength).Show());
         }
 
-        public PortusAndroidWebservice PortusWebservice
+        public SymeriaAndroidWebservice PortusWebservice
         {
             get
             {
                 if (portusWebservice == null)
                 {
-                    portusWebservice = new PortusAndroidWebservice(CryptographyHelper.Decrypt(CurrentUser.Token));
+                    portusWebservice = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(CurrentUser.Token));
                 }
                 return portusWebservice;
             }

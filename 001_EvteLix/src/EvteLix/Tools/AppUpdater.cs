@@ -21,6 +21,21 @@ namespace EvteLix.Tools
 
         private Context context { get; set; }
 
+        public bool Update(Context context)
+        {
+            try
+            {
+                this.context = context;
+                Install();
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Error(e, "Could not start the app update in {class} - {method}. {exceptionMessage}", "AppUpdater", "Update", e.Message);
+                return false;
+            }
+        }
+
         private void DownloadFile(string url)
         {
             Log.Information($"AppUpdater download started");
@@ -93,7 +108,7 @@ namespace EvteLix.Tools
                     context.GetExternalFilesDir(Android.OS.Environment.DirectoryDownloads).Path, AppName);
 
                 System.IO.File.Delete(localAppPath);
-                DownloadFile(Url);
+                DownloadFile(SharedPrefs.GetString(SharedPrefsKeys.AppUpdateUrl, Url));
             }
             catch (ActivityNotFoundException e)
             {

@@ -6,7 +6,6 @@ using EvteLix.Extensions;
 using EvteLix.Helpers;
 using EvteLix.Model;
 using Object = Java.Lang.Object;
-using Event = EvteLix.Display.Event;
 
 namespace EvteLix.ViewHolders
 {

@@ -1,12 +1,9 @@
 using Android.Views;
 using Android.Widget;
 using Serilog;
-using EvteLix.Display;
-using EvteLix.Enums;
 using EvteLix.Extensions;
 using EvteLix.Helpers;
 using EvteLix.Model;
-using Event = EvteLix.Display.Event;
 
 namespace EvteLix.ViewHolders
 {

@@ -2,12 +2,9 @@ using Android.Graphics;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using EvteLix.Display;
-using EvteLix.Enums;
 using EvteLix.Extensions;
 using EvteLix.Helpers;
 using EvteLix.Model;
-using Event = EvteLix.Display.Event;
 
 namespace EvteLix.ViewHolders
 {

@@ -2,7 +2,6 @@ using Android.Views;
 using Android.Widget;
 using EvteLix.Extensions;
 using EvteLix.Model;
-using Event = EvteLix.Display.Event;
 
 namespace EvteLix.ViewHolders
 {

@@ -1,5 +1,4 @@
 using Android.Views;
-using Event = EvteLix.Display.Event;
 
 namespace EvteLix.ViewHolders
 {

@@ -4,8 +4,6 @@ using Android.Graphics;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using EvteLix.Display;
-using EvteLix.Enums;
 using EvteLix.Extensions;
 using EvteLix.Filters;
 using EvteLix.Helpers;

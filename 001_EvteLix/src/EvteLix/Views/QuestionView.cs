@@ -6,7 +6,6 @@ using Android.Support.V7.Widget;
 using Android.Support.Design.Widget;
 using Android.Graphics;
 using EvteLix.Extensions;
-using EvteLix.Model.Models;
 
 
 namespace EvteLix.Views

@@ -12,15 +12,15 @@ namespace EvteLix.Adapters
     class AppointmentByHoursAdapter : RecyclerView.Adapter
     {
         List<MechanicAdapterWrapper> mechanicWrappers;
-        SymeriaConfiguration symeriaConfiguration;
+        PortusConfiguration portusConfiguration;
         List<HourType> hourTypeItems;
         private Context context;
 
-        public AppointmentByHoursAdapter(List<MechanicAdapterWrapper> mechanicWrappers, User currentUser, SymeriaConfiguration symeriaConfiguration,
+        public AppointmentByHoursAdapter(List<MechanicAdapterWrapper> mechanicWrappers, User currentUser, PortusConfiguration portusConfiguration,
             List<HourType> hourTypes)
         {
             this.mechanicWrappers = mechanicWrappers;
-            this.symeriaConfiguration = symeriaConfiguration;
+            this.portusConfiguration = portusConfiguration;
             this.hourTypeItems = hourTypes;
         }
 
@@ -37,7 +37,7 @@ namespace EvteLix.Adapters
             Mechanic mechanic = mechanicWrappers[position].Mechanic;
             typeHolder.ViewHolderMechanic = mechanic;
 
-            typeHolder.symeriaConfiguration = symeriaConfiguration;
+            typeHolder.portusConfiguration = portusConfiguration;
 
             typeHolder.HourTypeItems = hourTypeItems;
             typeHolder.context = context;

@@ -12,15 +12,15 @@ namespace EvteLix.Adapters
     class AppointmentByTimeAdapter : RecyclerView.Adapter
     {
         List<MechanicAdapterWrapper> mechanicWrappers;
-        SymeriaConfiguration symeriaConfiguration;
+        PortusConfiguration portusConfiguration;
         List<HourType> hourTypeItems;
         private Context context;
 
         public AppointmentByTimeAdapter(List<MechanicAdapterWrapper> mechanicWrappers, User currentUser, 
-            SymeriaConfiguration symeriaConfiguration)
+            PortusConfiguration portusConfiguration)
         {
             this.mechanicWrappers = mechanicWrappers;
-            this.symeriaConfiguration = symeriaConfiguration;
+            this.portusConfiguration = portusConfiguration;
         }
 
         public override int ItemCount
@@ -36,7 +36,7 @@ namespace EvteLix.Adapters
             Mechanic mechanic = mechanicWrappers[position].Mechanic;
             typeHolder.ViewHolderMechanic = mechanic;
 
-            typeHolder.symeriaConfiguration = symeriaConfiguration;
+            typeHolder.portusConfiguration = portusConfiguration;
 
             typeHolder.HourTypeItems = hourTypeItems;
             typeHolder.context = context;

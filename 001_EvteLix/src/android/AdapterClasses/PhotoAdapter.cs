@@ -7,7 +7,6 @@ using Android.Views;
 using EvteLix.Helpers;
 using Android.Widget;
 using Android.Content;
-using EvteLix.ServiceLayer.Workorders.Photos;
 
 namespace EvteLix.Adapters
 {

@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using Serilog;
 using EvteLix.Model;
-using EvteLix.Resources.Lib;
 using Xamarin.Essentials;
 namespace EvteLix.Activities
 {
@@ -151,7 +150,7 @@ namespace EvteLix.Activities
                     {
                         if (Connectivity.NetworkAccess == NetworkAccess.Internet)
                         {
-                            var result = SymeriaWebservice.CreateNewWorkOrder(CurrentUser.Id, newworkorder);
+                            var result = PortusWebservice.CreateNewWorkOrder(CurrentUser.Id, newworkorder);
                             if (result)
                             {
                                 MessageService.SendMessage(typeof(WorkOrdersActivity), "NewWorkOrder");

@@ -163,7 +163,7 @@ namespace EvteLix.Activities
             }
             else
             {
-                Log.Information("Could not find any hourtypes for workorder {workOrderId}", currentWorkOrder.WorkOrderId);
+                Log.Information("Could not find any hourtypes for workorder {workOrderId}", appointment.WorkOrderId);
                 hourTypesPlaceHolder.Add(GetString(Resource.String.no_hour_types));
             }
 

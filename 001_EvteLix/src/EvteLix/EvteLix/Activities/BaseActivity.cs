@@ -16,8 +16,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Nguyenhoanglam.Imagepicker.Model;
 using EvteLix.Dialogs;
-using EvteLix.Dto.DatabaseMaintenance;
-using EvteLix.Dto.SymeriaConfigurations;
 using EvteLix.Fragments;
 using EvteLix.Helpers;
 using EvteLix.Model;
@@ -33,7 +31,7 @@ using EvteLix.Services.HourTypes;
 using EvteLix.Services.Images;
 using EvteLix.Services.Materials;
 using EvteLix.Services.Notes;
-using EvteLix.Services.SymeriaConfigurations;
+using EvteLix.Services.PortusConfigurations;
 using EvteLix.Services.TaskTemplates;
 using EvteLix.Services.Users;
 using EvteLix.Services.WorkOrders;
@@ -80,7 +78,7 @@ namespace EvteLix.Activities
         protected static CheckListService CheckListService { get; private set; }
         protected static DeviationService DeviationService { get; private set; }
         protected static DatabaseMaintenanceService DatabaseMaintenanceService { get; private set; }
-        protected static SymeriaConfigurationService SymeriaConfigurationService { get; private set; }
+        protected static PortusConfigurationService PortusConfigurationService { get; private set; }
         protected static NoteService NoteService { get; private set; }
         protected static MessageService MessageService { get; private set; }
         protected static NotificationService NotificationService { get; private set; }
@@ -122,19 +120,19 @@ namespace EvteLix.Activities
                 CheckListService = new CheckListService(this);
                 DeviationService = new DeviationService();
                 DatabaseMaintenanceService = new DatabaseMaintenanceService();
-                SymeriaConfigurationService = new SymeriaConfigurationService();
+                PortusConfigurationService = new PortusConfigurationService();
                 NoteService = new NoteService();
                 MessageService = new MessageService();
                 TaskTemplateService = new TaskTemplateService();
                 HourTypeService = new HourTypeService();
-                NotificationService = ((EvteLix.App.SymeriaApp)Application).NotificationService;
+                NotificationService = ((EvteLix.App.PortusApp)Application).NotificationService;
             }
             Window.SetSoftInputMode(SoftInput.StateHidden);
             RequestedOrientation = ScreenOrientation.Portrait;
             var appointmentId = GetAppointmentId();
             if (appointmentId != 0)
             {
-                appointment = AppointmentService.GetAppointmentByAppointmentId(appointmentId, usePlannedHourType: true, includeAttachments: true, includeImages: true);
+                appointment = AppointmentService.GetAppointmentByAppointmentId(appointmentId, true, true, true);
                 lb = appointment.WorkOrder;
             }
         }
@@ -434,7 +432,7 @@ namespace EvteLix.Activities
         {
             if (CurrentUser != null)
             {
-                var colorCode = SymeriaConfigurationService.GetToolbarColor((int)CurrentUser.Id);
+                var colorCode = PortusConfigurationService.GetToolbarColor((int)CurrentUser.Id);
                 if (!string.IsNullOrEmpty(colorCode) && colorCode.Length == 9)
                 {
                     // Delete alpha
@@ -615,8 +613,8 @@ namespace EvteLix.Activities
                     break;
                 case Resource.Id.nav_time_registration:
                     {
-                        var token = SymeriaWebservice.GetAuthenticationTokenByUserId(CurrentUser.Id);
-                        var subdomain = SymeriaConfigurationService.GetConfigurationByUserId(CurrentUser.Id).SubDomain;
+                        var token = PortusWebservice.GetAuthenticationTokenByUserId(CurrentUser.Id);
+                        var subdomain = PortusConfigurationService.GetConfigurationByUserId(CurrentUser.Id).SubDomain;
                         var i = new Intent(Intent.ActionView, Android.Net.Uri.Parse($"{GetDomain(subdomain)}{UrlHours}{UrlParamLogin}?auth={token}"));
                         StartActivity(i);
                         break;
@@ -705,7 +703,7 @@ namespace EvteLix.Activities
             Toast.MakeText(ApplicationContext, ApplicationContext.Resources.GetString(resourceIdString), ToastLength.Long).Show();
         }
 
-        public SymeriaAndroidWebservice SymeriaWebservice
+        public SymeriaAndroidWebservice PortusWebservice
         {
             get
             {

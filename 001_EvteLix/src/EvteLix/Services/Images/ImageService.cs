@@ -20,7 +20,7 @@ namespace EvteLix.Services.Images
             ExternalFilesDir = System.IO.Path.Combine(this.context.GetExternalFilesDir(null).AbsolutePath, "Images");
         }
 
-        public List<Model.Image> GetImages(Func<Model.Image, bool> filter, bool generateMissingThumbnails)
+        public List<Model.Image> GetImages(Func<Model.Image, bool> filter, bool generateMissingThumbnails = false)
         {
             lock (databaseLock)
             {

@@ -49,12 +49,17 @@ namespace EvteLix.Helpers
             }
         }
 
+        public static byte[] CompressBitmap(Bitmap bitmap)
+        {
+            return CompressBitmap(bitmap, Bitmap.CompressFormat.Jpeg, 100);
+        }
+
         public static Bitmap GetBitmapFromByteArray(byte[] array)
         {
             return BitmapFactory.DecodeByteArray(array, 0, array.Length);
         }
 
-        public static byte[] CreateThumbnailFromBitmap(byte[] bytes, float width, float height, int quality)
+        public static byte[] CreateThumbnailFromBitmap(byte[] bytes, float width, float height, int quality = 80)
         {
             BitmapFactory.Options options = new BitmapFactory.Options
             {

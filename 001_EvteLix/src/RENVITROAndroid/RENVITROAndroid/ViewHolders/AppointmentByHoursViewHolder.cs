@@ -8,7 +8,6 @@ using EvteLix.Filters;
 using EvteLix.Helpers;
 using EvteLix.Model;
 using EvteLix.Tools;
-using static EvteLix.Tools.Translator;
 
 namespace EvteLix.ViewHolders
 {
