@@ -1,0 +1,16 @@
+// Stand-in for Android.App.IntentFilterAttribute (Mono.Android): the actions a component's manifest entry handles.
+using System;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; private set; }
+    }
+}

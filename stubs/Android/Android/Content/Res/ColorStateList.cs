@@ -1,0 +1,20 @@
+// Stand-in for Android.Content.Res.ColorStateList (Mono.Android): colours by view state (a text view's text colours).
+namespace Android.Content.Res
+{
+    public class ColorStateList : Java.Lang.Object
+    {
+        private readonly int[][] states;
+        private readonly int[] colors;
+
+        public ColorStateList(int[][] states, int[] colors)
+        {
+            this.states = states;
+            this.colors = colors;
+        }
+
+        public int DefaultColor
+        {
+            get { return colors.Length > 0 ? colors[colors.Length - 1] : 0; }
+        }
+    }
+}

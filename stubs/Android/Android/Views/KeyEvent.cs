@@ -1,0 +1,16 @@
+// Stand-in for Android.Views.KeyEvent (Mono.Android): a key press or release.
+namespace Android.Views
+{
+    public class KeyEvent : Java.Lang.Object
+    {
+        internal KeyEvent(KeyEventActions action, Keycode code)
+        {
+            Action = action;
+            KeyCode = code;
+        }
+
+        public KeyEventActions Action { get; private set; }
+
+        internal Keycode KeyCode { get; private set; }
+    }
+}

@@ -1,0 +1,197 @@
+// Stand-in for Android.Widget.TextView (Mono.Android): a view showing text, with text-change and editor-action events.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        private string text = "";
+        private IInputFilter[] filters = new IInputFilter[0];
+        private ColorStateList textColors = Colors(Color.Black);
+
+        public TextView(Context context) : base(context)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var attributes = attrs as XmlAttributeSet;
+            if (attributes != null)
+            {
+                Hint = attributes.GetText("hint");
+                InputType = attributes.Get("inputType");
+                int maxLength = attributes.GetInt("maxLength", -1);
+                if (maxLength >= 0)
+                {
+                    filters = new IInputFilter[] { new InputFilterLengthFilter(maxLength) };
+                }
+                string value = attributes.GetText("text");
+                if (value != null)
+                {
+                    text = Filter(value);
+                }
+            }
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs)
+        {
+        }
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+        public event EventHandler<EditorActionEventArgs> EditorAction;
+
+        /// <summary>Setting the text runs the input filters and raises TextChanged and AfterTextChanged, as on Android.</summary>
+        public string Text
+        {
+            get { return text; }
+            set { Replace(0, text.Length, Filter(value ?? "")); }
+        }
+
+        public string Error { get; set; }
+
+        public GravityFlags Gravity { get; set; }
+
+        public PaintFlags PaintFlags { get; set; }
+
+        public ImeAction ImeOptions { get; set; }
+
+        public virtual IKeyListener KeyListener { get; set; }
+
+        public ColorStateList TextColors
+        {
+            get { return textColors; }
+        }
+
+        internal string Hint { get; set; }
+
+        /// <summary>The layout's android:inputType ("textPassword", "number", ...), or null.</summary>
+        internal string InputType { get; set; }
+
+        internal int MaxLines { get; private set; }
+
+        /// <summary>The links Linkify found in the text ("tel:...").</summary>
+        internal List<string> Links { get; } = new List<string>();
+
+        public void SetTextColor(Color color)
+        {
+            textColors = Colors(color);
+        }
+
+        public void SetTextColor(ColorStateList colors)
+        {
+            textColors = colors;
+        }
+
+        public void SetHintTextColor(Color color)
+        {
+        }
+
+        public void SetMaxLines(int maxLines)
+        {
+            MaxLines = maxLines;
+        }
+
+        public void SetFilters(IInputFilter[] filters)
+        {
+            this.filters = filters ?? new IInputFilter[0];
+        }
+
+        /// <summary>The user clears the field and types the text character by character (filters apply to each key);
+        /// false (nothing typed) when the field is disabled or not editable (no key listener).</summary>
+        internal bool Type(string typed)
+        {
+            if (!Enabled || KeyListener == null)
+            {
+                return false;
+            }
+            RequestFocus();
+            if (text.Length > 0)
+            {
+                var cleared = FilterEdit("", 0, text.Length);
+                Replace(0, text.Length, cleared);
+            }
+            foreach (char c in typed)
+            {
+                int end = text.Length;
+                Replace(end, end, FilterEdit(c.ToString(), end, end));
+            }
+            return true;
+        }
+
+        /// <summary>The user presses the keyboard's action key (Done, Next) in the field.</summary>
+        internal bool PerformEditorAction(ImeAction action)
+        {
+            if (EditorAction == null)
+            {
+                return false;
+            }
+            var args = new EditorActionEventArgs(true, action, null);
+            EditorAction(this, args);
+            return args.Handled;
+        }
+
+        private static ColorStateList Colors(Color color)
+        {
+            return new ColorStateList(new[] { new int[0] }, new int[] { color });
+        }
+
+        private string Filter(string value)
+        {
+            foreach (var filter in filters)
+            {
+                var result = filter.FilterFormatted(new Java.Lang.String(value), 0, value.Length, new SpannedString(""), 0, 0);
+                if (result != null)
+                {
+                    value = result.ToString();
+                }
+            }
+            return value;
+        }
+
+        private string FilterEdit(string source, int dstart, int dend)
+        {
+            foreach (var filter in filters)
+            {
+                var result = filter.FilterFormatted(new Java.Lang.String(source), 0, source.Length, new SpannedString(text), dstart, dend);
+                if (result != null)
+                {
+                    source = result.ToString();
+                }
+            }
+            return source;
+        }
+
+        private void Replace(int start, int end, string replacement)
+        {
+            text = text.Substring(0, start) + replacement + text.Substring(end);
+            TextChanged?.Invoke(this, new TextChangedEventArgs(text, start, end - start, replacement.Length));
+            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
+        }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
+            {
+                Handled = handled;
+                ActionId = actionId;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+
+            public ImeAction ActionId { get; private set; }
+
+            public KeyEvent Event { get; private set; }
+        }
+    }
+}
