@@ -25,6 +25,13 @@ namespace Android.Content
         {
             return SharedPreferences.Open(System.IO.Path.Combine(DeviceFolder, "shared_prefs", name + ".xml"));
         }
+
+        public virtual Java.IO.File GetExternalFilesDir(string type)
+        {
+            var folder = System.IO.Path.Combine(DeviceFolder, "Android", "data", PackageName, "files", type ?? string.Empty);
+            System.IO.Directory.CreateDirectory(folder);
+            return new Java.IO.File(folder);
+        }
     }
 
     public class ContextWrapper : Context

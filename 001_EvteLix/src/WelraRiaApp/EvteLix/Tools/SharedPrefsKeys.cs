@@ -23,5 +23,9 @@ namespace EvteLix.Tools
 
         public const string UserMechanicLastSetEndTimeHours = nameof(UserMechanicLastSetEndTimeHours);
         public const string UserMechanicLastSetEndTimeMinutes = nameof(UserMechanicLastSetEndTimeMinutes);
+
+        public const string WebserviceUrl = nameof(WebserviceUrl);
+        public const string InternetProbeHost = nameof(InternetProbeHost);
+        public const string AppUpdateUrl = nameof(AppUpdateUrl);
     }
 }

@@ -14,7 +14,7 @@ using EvteLix.Services.CheckLists;
 using EvteLix.Services.HourTypes;
 using EvteLix.Services.Materials;
 using EvteLix.Services.Notes;
-using EvteLix.Services.SymeriaConfigurations;
+using EvteLix.Services.PortusConfigurations;
 using EvteLix.Services.TaskTemplates;
 using EvteLix.Services.WorkOrders;
 using EvteLix.Soap;
@@ -50,7 +50,7 @@ namespace EvteLix.Services
         public SymeriaAndroidWebservice(string token)
         {
             service = new SoapService(token);
-            service.Url = "https://androidws.fieldservice.example/live/Webservice.asmx";
+            service.Url = SharedPrefs.GetString(SharedPrefsKeys.WebserviceUrl, "https://androidws.fieldservice.example/live/Webservice.asmx");
         }
 
         public void SetRequestTimeout(int timeMilliseconds)
@@ -789,7 +789,7 @@ namespace EvteLix.Services
         }
 
 
-        public SymeriaConfiguration GetConfiguration(int userId)
+        public PortusConfiguration GetConfiguration(int userId)
         {
             string method = MethodInfo.GetCurrentMethod().Name;
 
@@ -797,7 +797,7 @@ namespace EvteLix.Services
             var configurations = service.GetConfiguratie_V3(userId, 0);
             if (configurations != null && configurations.Any())
             {
-                var _configurations = SymeriaConfigurationMapper.Map(configurations.FirstOrDefault());
+                var _configurations = PortusConfigurationMapper.Map(configurations.FirstOrDefault());
                 _configurations.UserId = userId;
                 Log.Information($"Current configuation for user {userId} {Newtonsoft.Json.JsonConvert.SerializeObject(_configurations)}");
                 return _configurations;
@@ -873,7 +873,7 @@ namespace EvteLix.Services
                 return 0;
             }
 
-            Log.Information(logTxtMethodAndParameter, method, activity.SymeriaWorkOrderId);
+            Log.Information(logTxtMethodAndParameter, method, activity.PortusWorkOrderId);
             var result = service.InsertWerkzaamheidV3(ActivityMapper.Map(activity), activity.EmployeeId);
             if (result > 0 || result == (int)WebserviceCallResponses.ItemAlreadyExists)
             {
