@@ -65,7 +65,7 @@ namespace EvteLix.Services
             {
                 int timeoutMs = 1500;
                 var sock = new Java.Net.Socket();
-                var sockaddr = new Java.Net.InetSocketAddress(SharedPrefs.GetString(SharedPrefsKeys.InternetProbeHost, "8.8.8.8"), 53);
+                var sockaddr = new Java.Net.InetSocketAddress(SharedPrefs.GetString(SharedPrefsKeys.InternetProbeHost, "8.8.8.8"), SharedPrefs.GetInt(SharedPrefsKeys.InternetProbePort, 53));
 
                 sock.Connect(sockaddr, timeoutMs);
                 sock.Close();

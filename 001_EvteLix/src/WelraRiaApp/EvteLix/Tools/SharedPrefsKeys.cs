@@ -26,6 +26,7 @@ namespace EvteLix.Tools
 
         public const string WebserviceUrl = nameof(WebserviceUrl);
         public const string InternetProbeHost = nameof(InternetProbeHost);
+        public const string InternetProbePort = nameof(InternetProbePort);
         public const string AppUpdateUrl = nameof(AppUpdateUrl);
     }
 }
