@@ -6,8 +6,6 @@ extern alias webservice;
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using EvteLix.Tools;
 using webservice::EvteLix.WebserviceStub;
@@ -22,18 +20,14 @@ namespace StandIn
             var app = Assembly.Load("EvteLix");
             var applicationType = app.GetTypes().First(t => t.GetCustomAttributes(typeof(Android.App.ApplicationAttribute), false).Any());
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var webservice = WebserviceServer.Start(port, Path.Combine(device, "webservice"));
+            var webservice = WebserviceServer.Start(0, Path.Combine(device, "webservice"));
             Console.WriteLine("device folder: " + device + ", web service: " + webservice.Url);
 
             Device.Start(applicationType);
             SharedPrefs.PutString(SharedPrefsKeys.WebserviceUrl, webservice.Url);
             SharedPrefs.PutString(SharedPrefsKeys.InternetProbeHost, "127.0.0.1");
-            SharedPrefs.PutInt(SharedPrefsKeys.InternetProbePort, port);
-            SharedPrefs.PutString(SharedPrefsKeys.AppUpdateUrl, "http://127.0.0.1:" + port + "/downloads/EvteLix.apk");
+            SharedPrefs.PutInt(SharedPrefsKeys.InternetProbePort, webservice.Port);
+            SharedPrefs.PutString(SharedPrefsKeys.AppUpdateUrl, "http://127.0.0.1:" + webservice.Port + "/downloads/EvteLix.apk");
             Device.Launch();
 
             Commands.Run(Console.In, Console.Out);

@@ -37,12 +37,16 @@ namespace EvteLix.WebserviceStub
 
         private WebserviceServer(int port, WebserviceState state)
         {
+            Port = port;
             Url = $"http://127.0.0.1:{port}/live/Webservice.asmx";
             methods = new WebserviceMethods(state);
             webMethods = WebMethod.ReadAll();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             thread = new Thread(Listen) { IsBackground = true, Name = "Webservice" };
         }
+
+        /// <summary>The port it listens on (also the app's internet probe here).</summary>
+        public int Port { get; }
 
         /// <summary>The address the app's WebserviceUrl setting takes.</summary>
         public string Url { get; }

@@ -23,15 +23,16 @@ namespace EvteLix.Tests
                 WerkbonID = appointmentId * 10,
                 WerkbonNummer = "WB-" + appointmentId,
                 WerkbonAfspraakID = appointmentId,
-                MedewerkerID = 1,
+                MedewerkerID = 9,
                 WerkbonAfspraakDatum = DateTime.Today.ToString("dd-MM-yyyy") + " 08:00",
                 WerkbonAfspraakHoofdverantwoordelijk = 1,
                 WerkbonAfspraakOpmerking = note,
                 WerkbonOpdrachtgever = "Bakkerij De Vries",
                 WerkbonWerkAdresAdres = "Dorpsstraat 1",
+                WerkbonWerkAdresPostcode = "1234 AB",
                 WerkbonMedewerkers = new[]
                 {
-                    new WerkbonMedewerker { Id = 1, Naam = "Jan", WerkbonAfspraakID = appointmentId * 100, WerkbonAfspraakReisUren = travelHours, WerkbonAfspraakKilometers = kilometers },
+                    new WerkbonMedewerker { Id = 9, Naam = "Jan", WerkbonAfspraakID = appointmentId * 100, WerkbonAfspraakReisUren = travelHours, WerkbonAfspraakKilometers = kilometers },
                     new WerkbonMedewerker { Id = 2, Naam = "Piet", WerkbonAfspraakID = appointmentId * 100 + 1 }
                 }
             };
@@ -59,7 +60,7 @@ namespace EvteLix.Tests
             var service = new AppointmentService();
             service.SyncAppointments(new[] { AppointmentMapper.Map(ServerCopy(1, 1.5, 10, "")) }.ToList());
 
-            var local = service.GetAppointmentByAppointmentId(1, true, true, true).Mechanics.Single(m => m.EmployeeId == 1);
+            var local = service.GetAppointmentByAppointmentId(1, true, true, true).Mechanics.Single(m => m.EmployeeId == 9);
             local.WorkHours = 4;
             local.StartTimeHours = 8;
             local.EndTimeHours = 12;
@@ -70,7 +71,7 @@ namespace EvteLix.Tests
             service.SyncAppointments(new[] { changed }.ToList());
 
             Assert.True(changed.HasChanged);
-            var mechanic = service.GetAppointmentByAppointmentId(1, true, true, true).Mechanics.Single(m => m.EmployeeId == 1);
+            var mechanic = service.GetAppointmentByAppointmentId(1, true, true, true).Mechanics.Single(m => m.EmployeeId == 9);
             Assert.Equal(4, mechanic.WorkHours);
             Assert.Equal(8, mechanic.StartTimeHours);
             Assert.Equal(30, mechanic.EndTimeMinutes);
@@ -95,10 +96,10 @@ namespace EvteLix.Tests
         public void ActiveUserIsStoredFoundAndLoggedOff()
         {
             var users = new UserService();
-            users.SetCurrentUser(new User { Id = 1, UserName = "jan", Password = "x", Token = "t", LicenseKey = "k", IsActive = true, LastLoggedIn = DateTime.Now });
+            users.SetCurrentUser(new User { Id = 99, UserName = "kees", Password = "x", Token = "t", LicenseKey = "k", IsActive = true, LastLoggedIn = DateTime.Now });
 
             var active = users.GetActiveUser();
-            Assert.Equal("jan", active.UserName);
+            Assert.Equal("kees", active.UserName);
             Assert.Null(users.GetUserByUserName("piet"));
 
             users.LogOffUser(active);

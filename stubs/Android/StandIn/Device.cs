@@ -29,6 +29,7 @@ namespace StandIn
         private static Type applicationType;
         private static Looper firebaseLooper;
         private static bool background;
+        private static int hostPoolThreads;
 
         /// <summary>
         /// What the next camera, gallery, file or image picker request returns: the files (absolute or relative
@@ -118,6 +119,8 @@ namespace StandIn
         /// </summary>
         public static void Start(Type applicationType)
         {
+            // Pool threads busy before the app runs belong to the host (a test runner), not to the app.
+            hostPoolThreads = BusyPoolThreads();
             Device.applicationType = applicationType;
             Running = true;
             LastCrash = null;
@@ -270,11 +273,15 @@ namespace StandIn
             {
                 return false;
             }
+            return BusyPoolThreads() <= hostPoolThreads;
+        }
+
+        private static int BusyPoolThreads()
+        {
             int maxWorkers, maxIo, freeWorkers, freeIo;
             ThreadPool.GetMaxThreads(out maxWorkers, out maxIo);
             ThreadPool.GetAvailableThreads(out freeWorkers, out freeIo);
-            int busy = maxWorkers - freeWorkers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
-            return busy <= 0;
+            return maxWorkers - freeWorkers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
         }
 
         /// <summary>Delivers a Firebase message with this data to the app's FirebaseMessagingService (on its own thread).</summary>

@@ -192,6 +192,11 @@ namespace Android.App
         {
             Destroyed = true;
             OnDestroy();
+            // The window manager removes the windows (dialogs) a destroyed activity leaked.
+            lock (Dialog.Showing)
+            {
+                Dialog.Showing.RemoveAll(d => d.Context == this);
+            }
         }
 
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data)

@@ -319,7 +319,7 @@ namespace EvteLix.Activities
                 if (user.LastLoggedIn.Date != DateTime.Today || SharedPrefs.GetBoolean("UserMustLogout", false))
                 {
                     Intent.ReplaceExtras(new Bundle());
-                    UserService.LogOffUser(CurrentUser);
+                    UserService.LogOffUser(user);
                     var loginIntent = new Intent(this, typeof(LoginActivity));
                     loginIntent.SetFlags(ActivityFlags.ClearTask);
                     loginIntent.SetFlags(ActivityFlags.NewTask);
