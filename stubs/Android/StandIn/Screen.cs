@@ -166,7 +166,7 @@ namespace StandIn
                     {
                         continue;
                     }
-                    text.Append(new string(' ', (depth + 1) * 2)).AppendLine("#" + i);
+                    text.Append(new string(' ', (depth + 1) * 2)).AppendLine("#" + i + ItemBackground(children[i]));
                     RenderView(text, children[i], depth + 2);
                 }
                 return;
@@ -175,6 +175,12 @@ namespace StandIn
             {
                 RenderView(text, child, depth + 1);
             }
+        }
+
+        /// <summary>A list item's background colour, when its adapter set one (a chosen row shows in another colour).</summary>
+        private static string ItemBackground(View item)
+        {
+            return item.BackgroundColor == 0 ? "" : " [background #" + (item.BackgroundColor & 0xFFFFFF).ToString("X6") + "]";
         }
 
         private static string Describe(View view)

@@ -7,6 +7,8 @@ namespace Android.Widget
 {
     public class NumberPicker : LinearLayout
     {
+        private const int SelectorWheelItemCount = 3;
+
         private int value;
         private int minValue;
         private int maxValue;
@@ -49,11 +51,23 @@ namespace Android.Widget
             }
         }
 
-        /// <summary>Setting the value (clamped to the range) raises no event, as on Android.</summary>
+        /// <summary>Setting the value raises no event, as on Android. A value outside the range wraps round when the
+        /// range holds more than the wheel's three shown values, as the wheel does; else it is clamped.</summary>
         public int Value
         {
             get { return value; }
-            set { this.value = Math.Max(minValue, Math.Min(maxValue, value)); }
+            set
+            {
+                int count = maxValue - minValue + 1;
+                if (maxValue - minValue >= SelectorWheelItemCount && (value < minValue || value > maxValue))
+                {
+                    this.value = minValue + ((value - minValue) % count + count) % count;
+                }
+                else
+                {
+                    this.value = Math.Max(minValue, Math.Min(maxValue, value));
+                }
+            }
         }
 
         internal string[] DisplayedValues { get; private set; }

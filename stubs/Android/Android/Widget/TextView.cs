@@ -17,6 +17,8 @@ namespace Android.Widget
         private string text = "";
         private IInputFilter[] filters = new IInputFilter[0];
         private ColorStateList textColors = Colors(Color.Black);
+        private string error;
+        private bool errorChanged;
 
         public TextView(Context context) : base(context)
         {
@@ -57,7 +59,16 @@ namespace Android.Widget
             set { Replace(0, text.Length, Filter(value ?? "")); }
         }
 
-        public string Error { get; set; }
+        /// <summary>Shown until the user's typing changes the text, unless the typing itself sets it again.</summary>
+        public string Error
+        {
+            get { return error; }
+            set
+            {
+                error = value;
+                errorChanged = true;
+            }
+        }
 
         public GravityFlags Gravity { get; set; }
 
@@ -117,15 +128,24 @@ namespace Android.Widget
             RequestFocus();
             if (text.Length > 0)
             {
-                var cleared = FilterEdit("", 0, text.Length);
-                Replace(0, text.Length, cleared);
+                Key("", 0, text.Length);
             }
             foreach (char c in typed)
             {
-                int end = text.Length;
-                Replace(end, end, FilterEdit(c.ToString(), end, end));
+                Key(c.ToString(), text.Length, text.Length);
             }
             return true;
+        }
+
+        /// <summary>One key's edit: filtered, applied, and the error hidden unless the change set it again.</summary>
+        private void Key(string source, int start, int end)
+        {
+            errorChanged = false;
+            Replace(start, end, FilterEdit(source, start, end));
+            if (!errorChanged)
+            {
+                error = null;
+            }
         }
 
         /// <summary>The user presses the keyboard's action key (Done, Next) in the field.</summary>
