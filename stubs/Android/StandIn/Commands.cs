@@ -120,6 +120,11 @@ namespace StandIn
                 case "scan":
                     ZXing.Mobile.MobileBarcodeScanner.NextImage = Path.GetFullPath(rest.Trim());
                     return null;
+                case "screenshot":
+                {
+                    var parts = rest.Split(new[] { ' ' }, 2);
+                    return OnView(new[] { parts[0] }, 1, v => Screenshot.Save(v, parts.Length > 1 ? parts[1].Trim() : null));
+                }
                 case "push":
                     Device.Push(args.Select(a => a.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : ""));
                     return null;

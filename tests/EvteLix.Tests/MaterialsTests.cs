@@ -1,0 +1,173 @@
+using System.IO;
+using System.Linq;
+using Android.Content;
+using EvteLix.Activities;
+using EvteLix.Helpers;
+using EvteLix.RENVITROAndroidWebService;
+using EvteLix.Services;
+using EvteLix.Services.Appointments;
+using EvteLix.Services.WorkOrders;
+using EvteLix.Soap;
+using EvteLix.Tools;
+using StandIn;
+using Xunit;
+using ZXing;
+using User = EvteLix.Model.User;
+
+namespace EvteLix.Tests
+{
+    /// <summary>J17 materials used, J18 ordered materials, J19 components, J26 booking-number barcode: through the device.</summary>
+    public class MaterialsTests
+    {
+        private static readonly string Folder = Path.Combine(TestDevice.Folder, "materials");
+
+        public MaterialsTests()
+        {
+            TestApp.Start();
+            Directory.CreateDirectory(Folder);
+        }
+
+        [Fact]
+        public void MaterialsFoundByTermCountedAddedAndScannedReachTheStandInAfterFinishing()
+        {
+            var user = LaunchAfterLogin();
+            TestApp.Run("tap cardview_workorder 1", "tap cardViewMaterials");
+
+            var screen = TestApp.Run("type txtSearch ketel");
+            Assert.Contains("componentDescription TextView \"Cv-ketelfilter\"", screen);
+            Assert.DoesNotContain("Expansievat", screen);
+            screen = TestApp.Run("tap plusquantity 0", "tap plusquantity 0", "tap minquantity 0");
+            Assert.Contains("componentQuantity EditText \"1.00\"", screen);
+
+            TestApp.Run("type txtSearch ", "tap addButton", "type textInput_Description Flexibele slang 50 cm", "type textInput_Quantity 2", "dialog positive");
+
+            screen = TestApp.Run("scan " + BarcodeImage(BarcodeFormat.EAN_13, "8710000000024"), "tap ScanBarcodeButton");
+            Assert.Contains("[dialog] AlertDialog \"Materiaal wijzigen\"", screen);
+            Assert.Contains("textInput_Description TextInputEditText \"Expansievat 18 l\" [disabled]", screen);
+            TestApp.Run("type textInput_Quantity 3", "dialog positive");
+
+            screen = TestApp.Run("tap saveButton");
+            Assert.Contains("== WorkOrderDetailsActivity", screen);
+            var details = screen.Substring(screen.IndexOf("recyclerViewListMaterials"));
+            Assert.Contains("\"Expansievat 18 l\"", details);
+            Assert.Contains("\"Flexibele slang 50 cm\"", details);
+            Assert.Contains("\"Cv-ketelfilter\"", details);
+
+            TestApp.Run("tap imageButtonAddActivity", "type txtActivityDescription Cv-ketelfilter vervangen", "tap imageButtonAddActivity");
+            FinishAsTheDetailsScreenDoes(2001);
+            TestApp.Run("back", "refresh refreshLayout");
+
+            var used = new SoapService(CryptographyHelper.Decrypt(user.Token)) { Url = TestApp.Webservice.Url }.ListWerkbonMaterialen(new[] { new Werkbon { WerkbonID = 1001 } });
+            Assert.Equal(new[] { "0:2:Flexibele slang 50 cm", "301:1:Cv-ketelfilter", "302:3:Expansievat 18 l" },
+                used.Select(m => $"{m.MateriaalID}:{m.Aantal}:{m.Naam}").OrderBy(m => m));
+        }
+
+        [Fact]
+        public void AnAmountOfNoneIsNotSavedAndAnUnknownBarcodeOffersToAddTheMaterial()
+        {
+            LaunchAfterLogin();
+            TestApp.Run("tap cardview_workorder 1", "tap cardViewMaterials");
+
+            var screen = TestApp.Run("scan " + BarcodeImage(BarcodeFormat.EAN_13, "4006381333931"), "tap ScanBarcodeButton");
+            Assert.Contains("message \"Geen materiaal gevonden met deze barcode. Wilt u het materiaal zelf toevoegen?\"", screen);
+            screen = TestApp.Run("dialog positive");
+            Assert.Contains("textInput_Description TextInputEditText \"4006381333931\"", screen);
+
+            screen = TestApp.Run("type textInput_Description Kabelbinders", "type textInput_Quantity ,");
+            Assert.Contains("button positive \"OK\" [disabled]", screen);
+            screen = TestApp.Run("type textInput_Quantity ", "dialog positive");
+            Assert.Contains("componentDescription TextView \"Kabelbinders\"", screen);
+
+            screen = TestApp.Run("tap saveButton");
+            Assert.Contains("textWorkOrderMaterialDescription TextView \"Voeg de gebruikte materialen toe\"", screen);
+            Assert.DoesNotContain("Kabelbinders", screen);
+        }
+
+        [Fact]
+        public void OrderedMaterialsShowTheWorkOrdersOrderFromTheStandIn()
+        {
+            LaunchAfterLogin();
+            var screen = TestApp.Run("tap cardview_workorder 2", "menu navigation_bottom_more_options", "tap textBottomSheetOrderedMaterials");
+            Assert.Contains("== MaterialOrderedActivity", screen);
+            Assert.Contains("componentQuantity TextView \"1\"", screen);
+            Assert.Contains("componentDescription TextView \"Printplaat warmtepomp WP-200\"", screen);
+            Assert.DoesNotContain("Radiator", screen);
+        }
+
+        [Fact]
+        public void ComponentsListTheWorkOrdersComponentsAndATapShowsOne()
+        {
+            LaunchAfterLogin();
+            var screen = TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetComponents");
+            Assert.Contains("== ComponentActivity", screen);
+            Assert.Contains("component_description TextView \"Cv-ketel\"", screen);
+            Assert.DoesNotContain("Warmtepomp", screen);
+
+            screen = TestApp.Run("tap recyclerView 0");
+            Assert.Contains("== ComponentDetailActivity", screen);
+            Assert.Contains("txtSerialNumber TextView \"RM-15-88231\"", screen);
+            Assert.Contains("txtBrand TextView \"Remeha\"", screen);
+            Assert.Contains("txtConstructionYear TextView \"2015\"", screen);
+            Assert.Contains("txtOperationStart TextView \"03-2015\"", screen);
+        }
+
+        [Fact]
+        public void TheBarcodeScreenShowsTheBookingNumberAsABarcodeThatDecodesToIt()
+        {
+            LaunchAfterLogin();
+            var screen = TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetBarcode");
+            Assert.Contains("txtBarcodeNumber TextView \"B-7001\"", screen);
+
+            var file = Path.Combine(Folder, "boeknummer.png");
+            Assert.DoesNotContain("! ", TestApp.Run("screenshot imgBarcode " + file));
+            using (var image = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(file))
+            {
+                var result = new BarcodeReader().Decode(image);
+                Assert.Equal(BarcodeFormat.CODE_39, result.BarcodeFormat);
+                Assert.Equal("B-7001", result.Text);
+            }
+        }
+
+        /// <summary>What the app does after a login: the barcode flag from the server, materials to fetch, a full refresh.</summary>
+        private static User LaunchAfterLogin()
+        {
+            var user = TestApp.LogIn();
+            SharedPrefs.PutBoolean("EnableBarcodeButtonInMenu", new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token)).GetBarcodeWeergevenInMenu());
+            SharedPrefs.PutBoolean("MaterialsSynced", false);
+            Device.RunOnUi(() =>
+            {
+                var context = Android.App.Application.Context;
+                var intent = new Intent(context, typeof(WorkOrdersActivity));
+                intent.AddFlags(ActivityFlags.NewTask);
+                intent.AddFlags(ActivityFlags.ClearTask);
+                intent.PutExtra("DoFullRefresh", true);
+                context.StartActivity(intent);
+            });
+            TestApp.Run("wait");
+            return user;
+        }
+
+        /// <summary>The end of the details screen's finish: the appointment finished and no longer active.</summary>
+        private static void FinishAsTheDetailsScreenDoes(int appointmentId)
+        {
+            var appointment = new AppointmentService().GetAppointmentByAppointmentId(appointmentId, true, true, true);
+            appointment.WorkOrder.WorkFinished = true;
+            appointment.IsFinished = true;
+            appointment.IsActive = false;
+            var workOrders = new WorkOrderService();
+            workOrders.Update(appointment.WorkOrder);
+            workOrders.Update(appointment);
+        }
+
+        private static string BarcodeImage(BarcodeFormat format, string contents)
+        {
+            var file = Path.Combine(Folder, contents + ".png");
+            var writer = new BarcodeWriter { Format = format, Options = { Width = 400, Height = 160 } };
+            using (var image = writer.Write(contents))
+            {
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return file;
+        }
+    }
+}
