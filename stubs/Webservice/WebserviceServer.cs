@@ -1,6 +1,7 @@
 // Stand-in for the RENVITRO web service host (the ASMX SOAP 1.1 service at .../live/Webservice.asmx) on 127.0.0.1.
 // An HttpListener reads each call by its SOAPAction header with the app's own proxy classes and answers from
-// WebserviceMethods; the service's real address stays the app's default for its WebserviceUrl setting.
+// WebserviceMethods; the service's real address stays the app's default for its WebserviceUrl setting. It also stands in
+// for the vendor's download address of the app's update package (GET /downloads/NAME, the AppUpdateUrl setting).
 //
 // Token header: the app sends "Token: base64(user:md5-password:licence:1)" with every call; the real service reads it
 // to find the user. This stand-in holds no user accounts and no licence keys, so it cannot validate a token:
@@ -29,6 +30,7 @@ namespace EvteLix.WebserviceStub
     {
         private const string SoapNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
         private const string DataFile = "Data/webservice.json";
+        private const string DownloadsPath = "/downloads/";
 
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, WebMethod> webMethods;
@@ -39,6 +41,7 @@ namespace EvteLix.WebserviceStub
         {
             Port = port;
             Url = $"http://127.0.0.1:{port}/live/Webservice.asmx";
+            StateFolder = state.Folder;
             methods = new WebserviceMethods(state);
             webMethods = WebMethod.ReadAll();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
@@ -50,6 +53,9 @@ namespace EvteLix.WebserviceStub
 
         /// <summary>The address the app's WebserviceUrl setting takes.</summary>
         public string Url { get; }
+
+        /// <summary>The folder of its state file and of the files the app sent.</summary>
+        public string StateFolder { get; }
 
         /// <summary>
         /// Starts the stand-in on 127.0.0.1. Port 0 takes a free port. The state folder keeps the state between runs;
@@ -112,6 +118,12 @@ namespace EvteLix.WebserviceStub
             var soapAction = (context.Request.Headers["SOAPAction"] ?? string.Empty).Trim().Trim('"');
             try
             {
+                if (context.Request.HttpMethod == "GET" && context.Request.Url.AbsolutePath.StartsWith(DownloadsPath))
+                {
+                    ServeDownload(context);
+                    return;
+                }
+
                 if (context.Request.HttpMethod != "POST")
                 {
                     WriteFault(context, "soap:Client", "Only SOAP 1.1 POST requests are served.");
@@ -170,6 +182,32 @@ namespace EvteLix.WebserviceStub
                 Log.Error(ex, "{method} - failed", soapAction);
                 WriteFault(context, "soap:Server", ex.Message);
             }
+        }
+
+        /// <summary>
+        /// A file of the shipped Data/downloads folder by its name (the app's update package, which the app's AppUpdateUrl
+        /// setting points at); 404 when there is no such file.
+        /// </summary>
+        private static void ServeDownload(HttpListenerContext context)
+        {
+            var name = Path.GetFileName(context.Request.Url.AbsolutePath);
+            var file = Path.Combine(Path.GetDirectoryName(typeof(WebserviceServer).Assembly.Location), "Data", "downloads", name);
+            var response = context.Response;
+            if (name.Length == 0 || !File.Exists(file))
+            {
+                Log.Error("{method} - no download {name}", nameof(ServeDownload), name);
+                response.StatusCode = 404;
+                response.Close();
+                return;
+            }
+
+            var bytes = File.ReadAllBytes(file);
+            response.StatusCode = 200;
+            response.ContentType = "application/vnd.android.package-archive";
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+            response.OutputStream.Close();
+            Log.Information("{method} - served {name}", nameof(ServeDownload), name);
         }
 
         /// <summary>

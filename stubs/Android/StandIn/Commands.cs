@@ -2,6 +2,7 @@
 // and prints the screen after each command.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Android.App;
@@ -125,6 +126,8 @@ namespace StandIn
                     return null;
                 case "draw":
                     return Draw(args);
+                case "hold":
+                    return Hold(args);
                 default:
                     return "unknown command: " + command;
             }
@@ -218,6 +221,28 @@ namespace StandIn
                 var last = points.Last();
                 return v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, last.Item1, last.Item2));
             });
+        }
+
+        /// <summary>A finger held on the view for the seconds given: touch down, the pause (off the UI thread), touch up.</summary>
+        private static string Hold(string[] args)
+        {
+            double seconds;
+            if (args.Length < 2 || !double.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+            {
+                return "hold ID SECONDS";
+            }
+            View held = null;
+            var error = OnView(new[] { args[0] }, 1, v =>
+            {
+                held = v;
+                return v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, 0, 0));
+            });
+            if (error != null)
+            {
+                return error;
+            }
+            System.Threading.Thread.Sleep(TimeSpan.FromSeconds(seconds));
+            return Device.RunOnUi(() => held.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, 0, 0))) ? null : args[0] + " did not take it";
         }
 
         private static IEnumerable<View> All(View view)

@@ -263,6 +263,7 @@ namespace EvteLix.Activities
                 try
                 {
                     symeriaWebService.SendLogFiles(LogHelper.GetLogFiles(), 0, txtUsername.Text);
+                    LogHelper.InitLogging();
                     return true;
                 }
                 catch (SymeriaWebserviceException e)
