@@ -71,10 +71,23 @@ namespace EvteLix.WebserviceStub
 
         public void Stop()
         {
+            if (!listener.IsListening)
+            {
+                return;
+            }
             listener.Stop();
             listener.Close();
             thread.Join(5000);
             Log.Information("{method} - RENVITRO web-service stand-in on {url} stopped", nameof(Stop), Url);
+        }
+
+        /// <summary>
+        /// The service's own back office (planning, not a web method): reads or changes its state while it runs, as a
+        /// planner would; saved after.
+        /// </summary>
+        public void UseState(Action<WebserviceState> use)
+        {
+            methods.UseState(use);
         }
 
         private static int FreePort()

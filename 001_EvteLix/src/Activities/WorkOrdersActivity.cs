@@ -383,6 +383,7 @@ namespace EvteLix.Activities
 
         private void SetSyncingDone()
         {
+            bool showDatabaseUpdated = pushNotificationReceived;
             RunOnUiThread(() =>
             {
                 refreshLayout.Refreshing = false;
@@ -390,7 +391,7 @@ namespace EvteLix.Activities
                 Android.Support.V7.Widget.Toolbar toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);
                 SetToolBarColor(toolbar);
 
-                if (IsApplicationInForeground() && pushNotificationReceived)
+                if (IsApplicationInForeground() && showDatabaseUpdated)
                 {
                     Toast.MakeText(this, Resource.String.DatabaseUpdated, ToastLength.Long).Show();
                 }

@@ -303,6 +303,16 @@ namespace StandIn
             });
         }
 
+        /// <summary>
+        /// Firebase gives the device a new registration token (as after its instance id was reset) and tells the app's
+        /// FirebaseInstanceIdService.
+        /// </summary>
+        public static void ChangeFirebaseToken()
+        {
+            FirebaseLooper().Post(() => File.Delete(Firebase.Iid.FirebaseInstanceId.TokenPath));
+            RefreshFirebaseToken();
+        }
+
         private static void RefreshFirebaseToken()
         {
             var type = AppTypes().FirstOrDefault(t => typeof(Firebase.Iid.FirebaseInstanceIdService).IsAssignableFrom(t) && !t.IsAbstract);

@@ -254,6 +254,10 @@ namespace StandIn
             {
                 parts.Add("[disabled]");
             }
+            if (view.BackgroundColor != 0)
+            {
+                parts.Add("background #" + view.BackgroundColor.ToString("X8"));
+            }
             var auto = view as AutoCompleteTextView;
             if (auto != null && auto.DropDownShown && auto.IsFocused)
             {

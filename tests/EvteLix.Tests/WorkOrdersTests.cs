@@ -1,0 +1,310 @@
+extern alias webservice;
+
+using System;
+using System.Linq;
+using System.Threading;
+using Android.Content;
+using EvteLix.Activities;
+using EvteLix.Model;
+using EvteLix.Services.Appointments;
+using EvteLix.Services.DatabaseMaintenance;
+using EvteLix.Services.Users;
+using EvteLix.Services.WorkOrders;
+using EvteLix.Tools;
+using StandIn;
+using webservice::EvteLix.WebserviceStub;
+using Xunit;
+
+namespace EvteLix.Tests
+{
+    /// <summary>
+    /// J6 the day's work orders, J7 sync, J8 push and device registration, J9 appointment not due, J30 background
+    /// upload, J34 day planning: through the device, against the web-service stand-in.
+    /// </summary>
+    public class WorkOrdersTests
+    {
+        public WorkOrdersTests()
+        {
+            TestApp.Start();
+        }
+
+        [Fact]
+        public void TheDayListsMyAppointmentsAndNotesAndBrowsesDays()
+        {
+            TestApp.LogIn();
+            var screen = TestApp.Launch();
+            Assert.Contains("workorderFilterByDateTitle TextView \"" + DayTitle(DateTime.Today) + "\"", screen);
+            Assert.Contains("note_comment TextView \"Vergeet het keuringsrapport van de Regenboog niet mee te nemen.\"", screen);
+            Assert.Contains("text_view_workorder_description TextView \"WB1001 | P-501 | Onderhoud\"", screen);
+            Assert.Contains("text_view_workorder_customer_address_name TextView \"Familie de Boer\"", screen);
+            Assert.Contains("text_view_workorder_customer_address TextView \"Dorpsweg 4\"", screen);
+            Assert.Contains("text_view_workorder_appointment TextView \"13:00 uur\"", screen);
+            Assert.DoesNotContain("WB1003", screen);
+
+            screen = TestApp.Run("tap btn_next");
+            Assert.Contains("\"" + DayTitle(DateTime.Today.AddDays(1)) + "\"", screen);
+            Assert.Contains("\"WB1004 | P-504 | Inspectie\"", screen);
+            Assert.Contains("\"Morgen om 16:00 teamoverleg op kantoor.\"", screen);
+            Assert.DoesNotContain("WB1001", screen);
+
+            screen = TestApp.Run("tap btn_prev");
+            Assert.Contains("\"" + DayTitle(DateTime.Today) + "\"", screen);
+            Assert.Contains("\"WB1001 | P-501 | Onderhoud\"", screen);
+            Assert.DoesNotContain("workorderFilterByDateEmptyView", screen);
+
+            TestApp.Webservice.UseState(state =>
+            {
+                state.Afspraken.Single(a => a.AfspraakID == 2005).Dag = 2;
+                state.Afspraken.Single(a => a.AfspraakID == 2005).Versie++;
+                state.Opmerkingen.Single(n => n.OpmerkingID == 3).Dag = 2;
+                state.Opmerkingen.Single(n => n.OpmerkingID == 3).Versie++;
+            });
+            screen = TestApp.Run("refresh refreshLayout", "tap btn_next");
+            Assert.Contains("workorderFilterByDateEmptyView TextView \"Geen taken gepland\"", screen);
+            Assert.DoesNotContain("#0", screen);
+        }
+
+        [Fact]
+        public void TheFullSyncStoresEverythingPullToRefreshTakesChangesAndTheCleanerRemovesWhatIsGone()
+        {
+            TestApp.LogIn();
+            new DatabaseMaintenanceService().ClearData();
+            var screen = LaunchAfterLogin();
+            Assert.Contains("toolbar Toolbar background #FF005A8A", screen);
+            Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
+            var stored = new DatabaseMaintenanceService();
+            Assert.Equal(6, stored.GetAll<Material>().Count);
+            Assert.NotEmpty(stored.GetAll<TaskTemplate>());
+            Assert.NotEmpty(stored.GetAll<HourType>());
+            Assert.Contains(stored.GetAll<Attachment>(), a => a.WorkOrderId == 1001);
+            Assert.Equal("voorbeeld", stored.GetAll<PortusConfiguration>().Single().SubDomain);
+
+            TestApp.Webservice.UseState(state =>
+            {
+                var moved = state.Afspraken.Single(a => a.AfspraakID == 2001);
+                moved.Tijd = "09:30";
+                moved.Versie++;
+                var added = state.Afspraken.Single(a => a.AfspraakID == 2004);
+                added.MedewerkerID = 1;
+                added.Tijd = "15:00";
+                added.Versie++;
+                var gone = state.Afspraken.Single(a => a.AfspraakID == 2003);
+                gone.Dag = 14;
+                gone.Versie++;
+            });
+            screen = TestApp.Run("refresh refreshLayout");
+            Assert.Contains("\"09:30 uur\"", screen);
+            Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
+            Assert.Contains("\"15:00 uur\"", screen);
+            Assert.DoesNotContain("WB1002", screen);
+            Assert.NotNull(new WorkOrderService().GetWorkOrderByWorkorderId(1002, false));
+
+            LaunchAfterLogin();
+            Assert.Null(new WorkOrderService().GetWorkOrderByWorkorderId(1002, false));
+            Assert.DoesNotContain(stored.GetAll<Checklist>(), c => c.WorkOrderId == 1002);
+            Assert.DoesNotContain(stored.GetAll<Question>(), q => q.ChecklistId == 402);
+        }
+
+        [Fact]
+        public void ANewFirebaseTokenIsRegisteredAndAPushRefreshesTheList()
+        {
+            TestApp.LogIn();
+            TestApp.Launch();
+            var registered = DeviceKey(1);
+            Assert.Equal(Firebase.Iid.FirebaseInstanceId.Instance.Token, registered);
+
+            Device.ChangeFirebaseToken();
+            TestApp.Run("wait");
+            Assert.NotEqual(registered, DeviceKey(1));
+            Assert.Equal(Firebase.Iid.FirebaseInstanceId.Instance.Token, DeviceKey(1));
+
+            MoveAppointment(2003, "14:00");
+            var screen = TestApp.Run("push pushType=2");
+            Assert.Contains("\"14:00 uur\"", screen);
+            Assert.Contains("] De gegevens zijn bijgewerkt.", screen);
+
+            TestApp.Run("home");
+            MoveAppointment(2003, "14:30");
+            screen = TestApp.Run("push pushType=2");
+            Assert.Contains("[notification] Nieuwe gegevens: ", screen);
+            Assert.DoesNotContain("De gegevens zijn bijgewerkt.", screen);
+            screen = TestApp.Run("resume");
+            Assert.Contains("\"14:30 uur\"", screen);
+        }
+
+        [Fact]
+        public void AfspraakRetourMarksTheAppointmentNotDueAndTheUploadSendsItOnce()
+        {
+            TestApp.LogIn();
+            var screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Launch(), "WB1002"));
+            Assert.Contains("[dialog] AlertDialog \"Kies een actie\"", screen);
+            Assert.Contains("item 0 \"Afspraak retour\"", screen);
+
+            screen = TestApp.Run("dialog Afspraak retour");
+            Assert.Contains("] De afspraak is retour gemeld.", screen);
+            Assert.DoesNotContain("WB1002", screen);
+            Assert.True(Appointment(2003).NietUitgevoerd);
+
+            TestApp.Run("refresh refreshLayout");
+            Assert.Equal(2, Appointment(2003).Versie);
+        }
+
+        [Fact]
+        public void LongTapOffersOnlyWhatTheUserMayDoAndNothingOnATemporaryWorkOrder()
+        {
+            var user = TestApp.LogIn();
+            user.AuthorizedToMakeNewWorkOrderTask = false;
+            user.AuthorizedToAddColleague = false;
+            new UserService().SetCurrentUser(user);
+            var screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Launch(), "WB1001"));
+            Assert.Contains("item 1 \"Annuleren\"", screen);
+            Assert.DoesNotContain("Nieuwe taak", screen);
+            Assert.DoesNotContain("Collega toevoegen", screen);
+            Assert.DoesNotContain("[dialog]", TestApp.Run("dialog Annuleren"));
+
+            TestApp.Webservice.UseState(state =>
+            {
+                state.Werkbonnen.Single(w => w.WerkbonID == 1002).WerkbonType = "Tijdelijk";
+                state.Afspraken.Single(a => a.AfspraakID == 2003).Versie++;
+            });
+            screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Run("refresh refreshLayout"), "WB1002"));
+            Assert.Contains("message \"Voor een tijdelijke taak zijn geen acties beschikbaar.\"", screen);
+            Assert.DoesNotContain("Afspraak retour", screen);
+            TestApp.Run("dialog negative");
+        }
+
+        [Fact]
+        public void TheUploadCycleRunsByItselfAndKeepsWhatItCouldNotSend()
+        {
+            TestApp.LogIn();
+            var item = ItemIndex(TestApp.Launch(), "WB1002");
+            var port = TestApp.Webservice.Port;
+            string folder = null;
+            TestApp.Webservice.UseState(state => folder = state.Folder);
+            TestApp.Webservice.Stop();
+
+            var screen = TestApp.Run("longtap work_orders_recyclerview " + item, "dialog Afspraak retour");
+            Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
+            Assert.True(new AppointmentService().GetAppointmentByAppointmentId(2003, false, false, false).NotDue);
+
+            var restarted = WebserviceServer.Start(port, folder);
+            try
+            {
+                var sent = false;
+                for (var second = 0; second < 40 && !sent; second++)
+                {
+                    Thread.Sleep(1000);
+                    restarted.UseState(state => sent = state.Afspraken.Single(a => a.AfspraakID == 2003).NietUitgevoerd);
+                }
+                Assert.True(sent);
+                Assert.DoesNotContain("WB1002", TestApp.Run("refresh refreshLayout"));
+            }
+            finally
+            {
+                restarted.Stop();
+            }
+        }
+
+        [Fact]
+        public void DayPlanningShowsAColleaguesDayReadOnlyUntilStopped()
+        {
+            TestApp.LogIn();
+            TestApp.Launch();
+            try
+            {
+                var screen = TestApp.Run("menu nav_employee_planning");
+                Assert.Contains("emplist_TextView_TeamName TextView \"Team Noord\"", screen);
+                Assert.Contains("textView TextView \"Jan de Vries\"", screen);
+                Assert.Contains("textView TextView \"Piet Bakker\"", screen);
+
+                screen = TestApp.Run("tap elvDrivers 2");
+                Assert.Contains("== WorkOrdersActivity \"TAKEN - Piet Bakker\"", screen);
+                Assert.Contains("btn_stop_impersonation ImageButton", screen);
+                Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
+                Assert.DoesNotContain("WB1002", screen);
+                Assert.DoesNotContain("[ic_work]", screen);
+
+                screen = TestApp.Run("tap btn_stop_impersonation");
+                Assert.Contains("== WorkOrdersActivity \"TAKEN\"", screen);
+                Assert.DoesNotContain("btn_stop_impersonation", screen);
+                Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
+                Assert.DoesNotContain("WB1003", screen);
+            }
+            finally
+            {
+                // The colleague's notes stay on the device and show on every day list (notes are not filtered by
+                // employee): start the next test from a wiped device with the full sync after a login.
+                SharedPrefs.PutInt("ImpersonateAsUserId", 0);
+                new DatabaseMaintenanceService().ClearData();
+                LaunchAfterLogin();
+            }
+        }
+
+        /// <summary>What the login does after a login succeeds: today's appointments re-evaluated, the one-time syncs
+        /// reset, the work orders opened with a full refresh (LoginActivity.BtnLogin_Click).</summary>
+        private static string LaunchAfterLogin()
+        {
+            new AppointmentService().ReEvaluateAppointmentIsActive();
+            SharedPrefs.PutBoolean("MaterialsSynced", false);
+            SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
+            SharedPrefs.PutBoolean("HourTypesSynced", false);
+            Device.RunOnUi(() =>
+            {
+                var context = Android.App.Application.Context;
+                var intent = new Intent(context, typeof(WorkOrdersActivity));
+                intent.AddFlags(ActivityFlags.NewTask);
+                intent.AddFlags(ActivityFlags.ClearTask);
+                intent.PutExtra("DoFullRefresh", true);
+                context.StartActivity(intent);
+            });
+            return TestApp.Run("wait");
+        }
+
+        /// <summary>The number of the list item (#N) whose text holds the given text.</summary>
+        private static int ItemIndex(string screen, string text)
+        {
+            var item = -1;
+            foreach (var line in screen.Split('\n'))
+            {
+                if (line.Trim().StartsWith("#"))
+                {
+                    item = int.Parse(line.Trim().Substring(1));
+                }
+                else if (line.Contains(text))
+                {
+                    return item;
+                }
+            }
+            throw new InvalidOperationException(text + " is not in the list:\n" + screen);
+        }
+
+        private static string DayTitle(DateTime day)
+        {
+            return new System.Globalization.CultureInfo("nl-NL").DateTimeFormat.GetDayName(day.DayOfWeek) + " " + day.ToString("dd-MM-yyyy");
+        }
+
+        private static string DeviceKey(int employeeId)
+        {
+            string key = null;
+            TestApp.Webservice.UseState(state => key = state.Apparaten.SingleOrDefault(a => a.MedewerkerID == employeeId)?.DeviceKey);
+            return key;
+        }
+
+        private static Afspraak Appointment(int appointmentId)
+        {
+            Afspraak appointment = null;
+            TestApp.Webservice.UseState(state => appointment = state.Afspraken.Single(a => a.AfspraakID == appointmentId));
+            return appointment;
+        }
+
+        private static void MoveAppointment(int appointmentId, string time)
+        {
+            TestApp.Webservice.UseState(state =>
+            {
+                var appointment = state.Afspraken.Single(a => a.AfspraakID == appointmentId);
+                appointment.Tijd = time;
+                appointment.Versie++;
+            });
+        }
+    }
+}
