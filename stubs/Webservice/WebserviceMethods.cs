@@ -30,6 +30,16 @@ namespace EvteLix.WebserviceStub
             this.state = state;
         }
 
+        /// <summary>Not a web method: the back office's access to the state (WebserviceServer.UseState).</summary>
+        public void UseState(Action<WebserviceState> use)
+        {
+            lock (stateLock)
+            {
+                use(state);
+                state.Save();
+            }
+        }
+
         #region Login and licence
 
         /// <summary>The stand-in holds no licence keys: there is none to hand out for any device.</summary>

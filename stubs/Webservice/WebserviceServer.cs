@@ -77,6 +77,15 @@ namespace EvteLix.WebserviceStub
             Log.Information("{method} - RENVITRO web-service stand-in on {url} stopped", nameof(Stop), Url);
         }
 
+        /// <summary>
+        /// The service's own back office (planning, not a web method): reads or changes its state while it runs, as a
+        /// planner would; saved after.
+        /// </summary>
+        public void UseState(Action<WebserviceState> use)
+        {
+            methods.UseState(use);
+        }
+
         private static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

@@ -91,7 +91,7 @@ namespace StandIn
                 {
                     var parts = rest.Split(new[] { ' ' }, 2);
                     string text = parts.Length > 1 ? parts[1] : "";
-                    return OnView(new[] { parts[0] }, 1, v => v is TextView && ((TextView)v).Type(text));
+                    return OnView(InItem(parts[0]), 1, v => v is TextView && ((TextView)v).Type(text));
                 }
                 case "pick":
                     return Pick(rest);
@@ -159,7 +159,8 @@ namespace StandIn
                 {
                     return null;
                 }
-                var view = Screen.FindView(Device.Current, parts[0], null);
+                var target = InItem(parts[0]);
+                var view = Screen.FindView(Device.Current, target[0], target.Length > 1 ? int.Parse(target[1]) : (int?)null);
                 if (view == null)
                 {
                     return "no visible view " + parts[0];
@@ -169,6 +170,13 @@ namespace StandIn
                     : view is NumberPicker && ((NumberPicker)view).Pick(value);
                 return picked ? null : parts[0] + " has no " + value;
             });
+        }
+
+        /// <summary>"ID#N" (for type and pick, whose value may hold spaces): the view ID inside item N of the visible list.</summary>
+        private static string[] InItem(string word)
+        {
+            int hash = word.LastIndexOf('#');
+            return hash > 0 ? new[] { word.Substring(0, hash), word.Substring(hash + 1) } : new[] { word };
         }
 
         private static string Menu(string idName)

@@ -14,7 +14,7 @@ namespace EvteLix.Services.PortusConfigurations
                 List<PortusConfiguration> configurations = Context.Table<PortusConfiguration>().ToList();
                 if (config != null)
                 {
-                    if (!configurations.Exists(c => c.Id == config.ConfigurationId && config.UserId == userId))
+                    if (!configurations.Exists(c => c.ConfigurationId == config.ConfigurationId && config.UserId == userId))
                     {
                         Insert(config);
                         return config;
