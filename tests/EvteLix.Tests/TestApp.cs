@@ -29,8 +29,9 @@ namespace EvteLix.Tests
             {
                 Device.Start(typeof(PortusApp));
             }
+            // One port for the run: services the app keeps running across tests keep the address they read.
             Webservice?.Stop();
-            Webservice = WebserviceServer.Start(0, Path.Combine(TestDevice.Folder, "webservice-" + Guid.NewGuid().ToString("N")));
+            Webservice = WebserviceServer.Start(Webservice?.Port ?? 0, Path.Combine(TestDevice.Folder, "webservice-" + Guid.NewGuid().ToString("N")));
             SharedPrefs.PutString(SharedPrefsKeys.WebserviceUrl, Webservice.Url);
             SharedPrefs.PutString(SharedPrefsKeys.InternetProbeHost, "127.0.0.1");
             SharedPrefs.PutInt(SharedPrefsKeys.InternetProbePort, Webservice.Port);
