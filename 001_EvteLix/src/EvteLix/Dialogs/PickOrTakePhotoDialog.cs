@@ -20,7 +20,7 @@ namespace EvteLix.Dialogs
         public PickOrTakePhotoDialog(Context context)
         {
             activity = (Activity)context;
-            var items = new[] { context.GetText(Resource.String.pickorphoto_Pick), context.GetText(Resource.String.pickorphoto_Take) };
+            var items = new[] { context.GetText(Resource.String.pickorphoto_Take), context.GetText(Resource.String.pickorphoto_Pick) };
             var builder = new AlertDialog.Builder(context);
             alertDialog = builder.SetItems(items, Handler)
                 .SetTitle(Resource.String.pickorphoto_Add)

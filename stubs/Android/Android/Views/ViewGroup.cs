@@ -9,6 +9,7 @@ namespace Android.Views
     public abstract class ViewGroup : View, IViewParent
     {
         internal readonly List<View> Children = new List<View>();
+        private View touchTarget;
 
         protected ViewGroup(Context context) : base(context)
         {
@@ -65,6 +66,41 @@ namespace Android.Views
         public virtual bool OnInterceptTouchEvent(MotionEvent ev)
         {
             return false;
+        }
+
+        /// <summary>
+        /// A touch event on the group: unless the group intercepts it, a down goes to the topmost visible child that
+        /// takes it (the device has no geometry, so every child is under the finger) and the rest of the gesture to
+        /// that child; else the group handles it as a view.
+        /// </summary>
+        internal override bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Down)
+            {
+                touchTarget = null;
+                if (!OnInterceptTouchEvent(e))
+                {
+                    for (int i = Children.Count - 1; i >= 0; i--)
+                    {
+                        var child = Children[i];
+                        if (child.Visibility == ViewStates.Visible && child.DispatchTouchEvent(e))
+                        {
+                            touchTarget = child;
+                            return true;
+                        }
+                    }
+                }
+            }
+            else if (touchTarget != null)
+            {
+                var target = touchTarget;
+                if (e.Action == MotionEventActions.Up)
+                {
+                    touchTarget = null;
+                }
+                return target.DispatchTouchEvent(e);
+            }
+            return base.DispatchTouchEvent(e);
         }
 
         internal override View FindViewTraversal(int id)
