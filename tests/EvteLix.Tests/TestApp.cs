@@ -22,6 +22,9 @@ namespace EvteLix.Tests
     {
         public static WebserviceServer Webservice { get; private set; }
 
+        /// <summary>The state folder of the test's web-service stand-in (its webservice-state.json and files).</summary>
+        public static string WebserviceFolder { get; private set; }
+
         public static void Start()
         {
             TestDevice.Init();
@@ -29,8 +32,11 @@ namespace EvteLix.Tests
             {
                 Device.Start(typeof(PortusApp));
             }
+            // The same port each time: the app's running services keep the web-service client they made once.
+            var port = Webservice?.Port ?? 0;
             Webservice?.Stop();
-            Webservice = WebserviceServer.Start(0, Path.Combine(TestDevice.Folder, "webservice-" + Guid.NewGuid().ToString("N")));
+            WebserviceFolder = Path.Combine(TestDevice.Folder, "webservice-" + Guid.NewGuid().ToString("N"));
+            Webservice = WebserviceServer.Start(port, WebserviceFolder);
             SharedPrefs.PutString(SharedPrefsKeys.WebserviceUrl, Webservice.Url);
             SharedPrefs.PutString(SharedPrefsKeys.InternetProbeHost, "127.0.0.1");
             SharedPrefs.PutInt(SharedPrefsKeys.InternetProbePort, Webservice.Port);

@@ -77,7 +77,7 @@ namespace EvteLix.Activities
             deviation.Date = selectedDate;
             deviation.Description = description.Text;
 
-            deviation.ChecklistQuestionId = deviation.ChecklistQuestionId;
+            deviation.ChecklistQuestionId = CheckListService.GetQuestion(deviation.QuestionId).ChecklistQuestionId;
             deviation.QuestionId = deviation.QuestionId;
             Log.Information("Save deviation {deviation}", deviation);
 

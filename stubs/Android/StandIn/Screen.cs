@@ -72,7 +72,7 @@ namespace StandIn
             foreach (var root in roots)
             {
                 var found = itemIndex == null
-                    ? Visible(root).FirstOrDefault(v => Name(v) == idName)
+                    ? Visible(root).FirstOrDefault(v => Matches(v, idName))
                     : FindInItem(root, idName, itemIndex.Value);
                 if (found != null)
                 {
@@ -95,7 +95,7 @@ namespace StandIn
                 {
                     return item;
                 }
-                var found = Visible(item).FirstOrDefault(v => Name(v) == idName);
+                var found = Visible(item).FirstOrDefault(v => Matches(v, idName));
                 if (found != null)
                 {
                     return found;
@@ -136,6 +136,13 @@ namespace StandIn
         private static bool IsList(View view)
         {
             return view is RecyclerView || (view is ListView);
+        }
+
+        /// <summary>A view answers to its id name; a view without one (made in code) to its text.</summary>
+        private static bool Matches(View view, string idName)
+        {
+            var name = Name(view);
+            return name == idName || name == null && view is TextView && ((TextView)view).Text == idName;
         }
 
         /// <summary>The view's id name, or null when it has none.</summary>

@@ -48,6 +48,12 @@ namespace EvteLix.Activities
 
             PickOrTakePhotoDialog = new PickOrTakePhotoDialog(this);
 
+            BeforeSavePhotoAction = image =>
+            {
+                image.ImageType = (ImageType)Intent.GetIntExtra(BundleImageType, (int)ImageType.Photo);
+                return image;
+            };
+
             PickOrChoosePhotoAction = (bitmapBytes, image) =>
             {
                 loadingIndicator.Visibility = ViewStates.Visible;

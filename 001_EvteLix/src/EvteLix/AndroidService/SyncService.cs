@@ -471,8 +471,16 @@ namespace EvteLix.AndroidService
                         websettingService.SyncConfiguration(websetting, user.Id);
                     });
 
+                    //sync deviation pick lists
+                    var syncDeviationTask = Task.Run(() =>
+                    {
+                        Log.Information("[SyncService] Sync deviations");
+                        deviationService.SyncDeviation(webservice.GetInspectionDeviation(), webservice.GetBuildingLayers(), webservice.GetLocations(),
+                            webservice.GetInspectionNEN(), webservice.GetDeviationCategory(), webservice.GetInspectionNorm());
+                    });
+
                     //wait for all tasks and execute callback
-                    var syncTask = Task.WhenAll(new List<Task> { syncNoteTask, syncAppointmentsTask, syncConfigurationTask }.ToArray());
+                    var syncTask = Task.WhenAll(new List<Task> { syncNoteTask, syncAppointmentsTask, syncConfigurationTask, syncDeviationTask }.ToArray());
                     syncTask.ContinueWith(t =>
                     {
                         if(t.IsFaulted)

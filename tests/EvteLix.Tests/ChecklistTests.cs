@@ -1,0 +1,170 @@
+extern alias webservice;
+
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using EvteLix.Activities;
+using EvteLix.Helpers;
+using EvteLix.Model;
+using EvteLix.Services.Activities;
+using EvteLix.Services.Appointments;
+using EvteLix.Services.CheckLists;
+using EvteLix.Services.DatabaseMaintenance;
+using EvteLix.Services.Deviations;
+using Newtonsoft.Json;
+using StandIn;
+using webservice::EvteLix.WebserviceStub;
+using Xunit;
+
+namespace EvteLix.Tests
+{
+    /// <summary>J23 checklist, J24 deviations: on work order WB1001 (checklist 401 with every question type), through the device.</summary>
+    public class ChecklistTests
+    {
+        private static readonly string Photo = Path.Combine(TestDevice.Folder, "checklist-photo.jpg");
+
+        public ChecklistTests()
+        {
+            TestApp.Start();
+            new DatabaseMaintenanceService().ClearData();
+            TestApp.LogIn();
+            using (var bitmap = new Bitmap(640, 480))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(Color.SteelBlue);
+                }
+                bitmap.Save(Photo, ImageFormat.Jpeg);
+            }
+        }
+
+        [Fact]
+        public void ChecklistIsAnsweredShownAgainRefusedWhileIncompleteAndUploadedAfterFinishing()
+        {
+            OpenAfterLogin();
+            TestApp.Run("tap cardview_workorder 1");
+            RecordHoursAndActivity(2001);
+            var screen = TestApp.Run("check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive");
+            Assert.Contains("De taak kan niet worden afgerond zolang er vragen onbeantwoord zijn.", screen);
+            Assert.Contains("== WorkOrderDetailsActivity", screen);
+
+            screen = TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport");
+            Assert.Contains("TextViewTitle TextView \"Ketel\"", screen);
+            Assert.Contains("row_question_yes_no_radio_button_not_applicable", screen);
+            Assert.Contains("TextViewValueType TextView \"bar\"", screen);
+            Assert.Contains("TextViewSelectedDate TextView \"Geen datum gekozen\"", screen);
+            Assert.Contains("EditTextOpenQuestion EditText hint", screen);
+            Assert.Contains("RadioButton \"Matig\"", screen);
+            Assert.Contains("ButtonAddDeviation ImageButton", screen);
+
+            TestApp.Run("check row_question_yes_no_radio_button_yes 1", "check row_question_yes_no_radio_button_not_applicable 2",
+                "type EditTextValue 1,5", "tap TextViewSelectedDate 4", "pick TextViewSelectedDate 2025-03-01",
+                "type EditTextOpenQuestion Alles in orde", "check Matig 6", "camera " + Photo, "tap image_button_add_photo 1", "dialog 0");
+            screen = TestApp.Run("tap submitBtn", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport");
+            Assert.Contains("row_question_yes_no_radio_button_yes RadioButton \"Ja\" [checked]", screen);
+            Assert.Contains("RadioButton \"N.v.t.\" [checked]", screen);
+            Assert.Contains("EditTextValue EditText \"1.50\"", screen);
+            Assert.Contains("TextViewSelectedDate TextView \"01-03-2025\"", screen);
+            Assert.Contains("EditTextOpenQuestion EditText \"Alles in orde\"", screen);
+            Assert.Contains("RadioButton \"Matig\" [checked]", screen);
+            Assert.Contains("image_button_add_photo ImageButton [ic_add_photo_full]", screen);
+
+            TestApp.Run("tap submitBtn", "check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
+            var questions = State().ControlelijstVragen.ToDictionary(q => q.ControlelijstVraagID);
+            Assert.Equal(1, questions[5002].Voldoet01);
+            Assert.Equal(3, questions[5003].Voldoet01);
+            Assert.Equal(1.5, questions[5004].Waarde01);
+            Assert.StartsWith("01-03-2025", questions[5005].Datum01);
+            Assert.Equal("Alles in orde", questions[5006].OpenVraagTekst);
+            Assert.Equal(6002, questions[5007].AntwoordID);
+        }
+
+        [Fact]
+        public void DeviationIsSavedListedAndUploadedWithItsPhoto()
+        {
+            OpenAfterLogin();
+            // A remark on the question too: the upload sends the deviations of changed questions.
+            TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
+                "tap image_button_add_comment 7", "type remark Zie afwijking", "tap ButtonAddDeviation 7");
+            var screen = TestApp.Run("pick autoCompleteBuildingLayer Kelder", "pick autoCompleteLocation Technische ruimte",
+                "pick autoCompleteCategory Veiligheid", "pick autoCompleteInspectionDeviation Aardlekschakelaar schakelt niet af");
+            Assert.Contains("autoInspectionNen AutoCompleteTextView \"NEN 1010 411.3.3\"", screen);
+            Assert.Contains("txtDeviationPrio EditText \"1\"", screen);
+            TestApp.Run("pick autoInspectionNen NEN 1010 411.3.3", "type txtDeviationDescription Aardlek schakelt niet af bij test",
+                "tap btnSelectDate", "pick btnSelectDate 2025-03-02", "gallery " + Photo, "tap btnPhoto", "tap TakeOrAddPhotoImageButton", "dialog 1");
+            screen = TestApp.Run("back");
+            Assert.Contains("imgDeviation ImageView [bitmap", screen);
+
+            screen = TestApp.Run("tap btnSave", "tap submitBtn", "dialog positive", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport");
+            Assert.Contains("deviation_building_layer TextView \"Kelder\"", screen);
+            Assert.Contains("deviation_description TextView \"Aardlek schakelt niet af bij test\"", screen);
+            var saved = new DeviationService().GetDeviationsByQuestionId(new CheckListService(Android.App.Application.Context)
+                .GetLocalQuestions(1001, false).Single(q => q.ChecklistQuestionId == 5008).Id).Single();
+            Assert.Equal(new DateTime(2025, 3, 2), saved.Date);
+            Assert.Equal("Technische ruimte", saved.DeviationLocation);
+            Assert.Equal("Veiligheid", saved.DeviationCategory);
+
+            TestApp.Run("tap submitBtn", "dialog positive");
+            RecordHoursAndActivity(2001);
+            TestApp.Run("check radioButtonIsFinishedNo", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
+            var state = State();
+            var deviation = state.ControlelijstVraagAfwijkingen.Single();
+            Assert.Equal(5008, deviation.ControlelijstVraagID);
+            Assert.Equal("Kelder", deviation.Bouwlaag);
+            Assert.Equal("Technische ruimte", deviation.Ruimte);
+            Assert.Equal("NEN 1010 411.3.3", deviation.Bepaling);
+            Assert.Equal(1, deviation.Prioriteit);
+            Assert.Equal("Aardlek schakelt niet af bij test", deviation.Omschrijving);
+            var files = state.Bestanden.Where(b => b.AfwijkingID == deviation.ControlelijstVraagAfwijkingID).ToList();
+            Assert.Equal(2, files.Count);
+            Assert.All(files, f => Assert.True(File.Exists(Path.Combine(TestApp.WebserviceFolder, f.Pad))));
+        }
+
+        /// <summary>Opens the work orders as a login does: a fresh task with a full refresh.</summary>
+        private static string OpenAfterLogin()
+        {
+            Device.RunOnUi(() =>
+            {
+                var context = Android.App.Application.Context;
+                var intent = new Intent(context, typeof(WorkOrdersActivity));
+                intent.AddFlags(ActivityFlags.NewTask);
+                intent.AddFlags(ActivityFlags.ClearTask);
+                intent.PutExtra("DoFullRefresh", true);
+                context.StartActivity(intent);
+            });
+            return Commands.Execute("wait");
+        }
+
+        /// <summary>Hours 08:00-12:00 and an activity line, saved as the hours and activities screens save them.</summary>
+        private static void RecordHoursAndActivity(int appointmentId)
+        {
+            var appointments = new AppointmentService();
+            var appointment = appointments.GetAppointmentByAppointmentId(appointmentId);
+            var mechanic = appointment.Mechanics.Single(m => m.EmployeeId == 1 && m.EmployeeAppointmentId == appointmentId);
+            mechanic.StartTimeHours = 8;
+            mechanic.EndTimeHours = 12;
+            appointments.Update(mechanic);
+            new ActivityService().SaveActivityToLocalDb(new WorkOrderActivity
+            {
+                WorkOrderId = appointment.WorkOrderId,
+                PortusWorkOrderId = appointment.WorkOrderId,
+                AppointmentDate = appointment.AppointmentDateTime,
+                CreatedDate = DateHelper.GetCurrentDate(),
+                Description = "Ketel gereinigd",
+                EmployeeId = 1,
+                EmployeeName = "jan",
+                IsSynced = 1,
+                Version = 1
+            });
+        }
+
+        /// <summary>What the web-service stand-in holds now.</summary>
+        private static WebserviceState State()
+        {
+            return JsonConvert.DeserializeObject<WebserviceState>(File.ReadAllText(Path.Combine(TestApp.WebserviceFolder, WebserviceState.StateFileName)));
+        }
+    }
+}
