@@ -73,13 +73,15 @@ namespace EvteLix.Tests
             Assert.Contains("image_button_add_photo ImageButton [ic_add_photo_full]", screen);
 
             TestApp.Run("tap submitBtn", "check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
-            var questions = State().ControlelijstVragen.ToDictionary(q => q.ControlelijstVraagID);
+            var state = State();
+            var questions = state.ControlelijstVragen.ToDictionary(q => q.ControlelijstVraagID);
             Assert.Equal(1, questions[5002].Voldoet01);
             Assert.Equal(3, questions[5003].Voldoet01);
             Assert.Equal(1.5, questions[5004].Waarde01);
             Assert.StartsWith("01-03-2025", questions[5005].Datum01);
             Assert.Equal("Alles in orde", questions[5006].OpenVraagTekst);
             Assert.Equal(6002, questions[5007].AntwoordID);
+            Assert.Contains(state.Bestanden, b => b.ControlelijstVraagID == 5002);
         }
 
         [Fact]
