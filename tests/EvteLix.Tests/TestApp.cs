@@ -100,5 +100,28 @@ namespace EvteLix.Tests
             }
             return screen;
         }
+
+        /// <summary>Opens the work orders as a successful login opens them (LoginActivity): appointments re-evaluated,
+        /// sync flags reset and WorkOrdersActivity with DoFullRefresh, the full sync that brings the configuration.</summary>
+        public static string LaunchAfterLogin()
+        {
+            new EvteLix.Services.Appointments.AppointmentService().ReEvaluateAppointmentIsActive();
+            SharedPrefs.PutBoolean("MaterialsSyncing", false);
+            SharedPrefs.PutBoolean("MaterialsSynced", false);
+            SharedPrefs.PutBoolean("TaskTemplatesSyncing", false);
+            SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
+            SharedPrefs.PutBoolean("HourTypesSyncing", false);
+            SharedPrefs.PutBoolean("HourTypesSynced", false);
+            Device.RunOnUi(() =>
+            {
+                var context = Android.App.Application.Context;
+                var intent = new Intent(context, typeof(Activities.WorkOrdersActivity));
+                intent.AddFlags(ActivityFlags.NewTask);
+                intent.AddFlags(ActivityFlags.ClearTask);
+                intent.PutExtra("DoFullRefresh", true);
+                context.StartActivity(intent);
+            });
+            return Commands.Execute("wait");
+        }
     }
 }
