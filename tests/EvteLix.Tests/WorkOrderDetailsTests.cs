@@ -41,7 +41,7 @@ namespace EvteLix.Tests
                 "textWorkOrderType TextView \"Onderhoud\"", "textProjectmanager TextView \"Sanne Jansen\"",
                 "textWorkOrderDescription TextView \"Jaarlijks onderhoud cv-installatie in de ketelruimte.\"",
                 "textWorkOrderName TextView \"Het Anker, complex Zuid\"", "textWorkOrderAddress TextView \"Kerkstraat 12\"",
-                "textWorkOrderZipcodeCity TextView \"1234 AB, Amsterdam\"", "textWorkOrderAddressTel TextView \"0201112233\"" })
+                "textWorkOrderZipcodeCity TextView \"1234 AB, Amsterdam\"", "textWorkOrderAddressTel TextView \"0201112233\"", "textWorkOrderAddressTel2 TextView \"0651234567\"" })
             {
                 Assert.Contains(shown, screen);
             }
@@ -68,7 +68,7 @@ namespace EvteLix.Tests
             Assert.Contains("MechanicName TextView \"Jan de Vries\"", screen);
             Assert.Contains("MechanicPhone TextView \"0623456789\"", screen);
 
-            screen = TestApp.Run("tap vCheckListTypeRecycler " + ItemOf(screen, "Piet Bakker"));
+            screen = TestApp.Run("tap MechanicPhone " + ItemOf(screen, "Piet Bakker"));
             Assert.Contains("[intent] Intent { act=android.intent.action.DIAL dat=tel:0623456789 }", screen);
         }
 
@@ -82,6 +82,8 @@ namespace EvteLix.Tests
             Assert.Contains("[intent] Intent { act=android.intent.action.VIEW dat=https://www.google.nl/maps/place/Kerkstraat+12+1234+AB+Amsterdam }", screen);
             screen = TestApp.Run("tap textWorkOrderAddressTel");
             Assert.Contains("[intent] Intent { act=android.intent.action.DIAL dat=tel:0201112233 }", screen);
+            screen = TestApp.Run("tap textWorkOrderAddressTel2");
+            Assert.Contains("[intent] Intent { act=android.intent.action.DIAL dat=tel:0651234567 }", screen);
         }
 
         [Fact]

@@ -82,7 +82,7 @@ namespace StandIn
                 case "wait":
                     return null;
                 case "tap":
-                    return OnView(args, 1, v => v.PerformClick());
+                    return OnView(args, 1, Tap);
                 case "longtap":
                     return OnView(args, 1, v => v.PerformLongClick());
                 case "check":
@@ -146,6 +146,24 @@ namespace StandIn
                 }
                 return action(view) ? null : args[0] + " did not take it";
             });
+        }
+
+        /// <summary>A tap where the finger lands: the view takes it when it handles touches (clickable, or focusable
+        /// in touch mode), else it goes on to its parent, as Android passes an unhandled touch up to the parent.</summary>
+        private static bool Tap(View view)
+        {
+            for (var target = view; target != null; target = target.Parent as View)
+            {
+                if (target.PerformClick())
+                {
+                    return true;
+                }
+                if (target.Clickable || target.FocusableInTouchMode)
+                {
+                    return false;
+                }
+            }
+            return false;
         }
 
         private static string Pick(string rest)
