@@ -22,8 +22,6 @@ namespace EvteLix.Tests
     {
         public static WebserviceServer Webservice { get; private set; }
 
-        /// <summary>The state folder of the test's web-service stand-in (its webservice-state.json and files).</summary>
-
         public static void Start()
         {
             TestDevice.Init();
