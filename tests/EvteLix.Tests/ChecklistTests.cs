@@ -1,22 +1,10 @@
-extern alias webservice;
-
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using Android.Content;
-using EvteLix.Activities;
-using EvteLix.Helpers;
-using EvteLix.Model;
-using EvteLix.Services.Activities;
-using EvteLix.Services.Appointments;
 using EvteLix.Services.CheckLists;
-using EvteLix.Services.DatabaseMaintenance;
 using EvteLix.Services.Deviations;
-using Newtonsoft.Json;
-using StandIn;
-using webservice::EvteLix.WebserviceStub;
 using Xunit;
 
 namespace EvteLix.Tests
@@ -29,7 +17,6 @@ namespace EvteLix.Tests
         public ChecklistTests()
         {
             TestApp.Start();
-            new DatabaseMaintenanceService().ClearData();
             TestApp.LogIn();
             using (var bitmap = new Bitmap(640, 480))
             {
@@ -44,7 +31,7 @@ namespace EvteLix.Tests
         [Fact]
         public void ChecklistIsAnsweredShownAgainRefusedWhileIncompleteAndUploadedAfterFinishing()
         {
-            OpenAfterLogin();
+            TestApp.LaunchAfterLogin();
             TestApp.Run("tap cardview_workorder 1");
             RecordHoursAndActivity(2001);
             var screen = TestApp.Run("check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive");
@@ -73,7 +60,7 @@ namespace EvteLix.Tests
             Assert.Contains("image_button_add_photo ImageButton [ic_add_photo_full]", screen);
 
             TestApp.Run("tap submitBtn", "check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
-            var state = State();
+            var state = TestApp.State;
             var questions = state.ControlelijstVragen.ToDictionary(q => q.ControlelijstVraagID);
             Assert.Equal(1, questions[5002].Voldoet01);
             Assert.Equal(3, questions[5003].Voldoet01);
@@ -87,7 +74,7 @@ namespace EvteLix.Tests
         [Fact]
         public void DeviationIsSavedListedAndUploadedWithItsPhoto()
         {
-            OpenAfterLogin();
+            TestApp.LaunchAfterLogin();
             // A remark on the question too: the upload sends the deviations of changed questions.
             TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
                 "tap image_button_add_comment 7", "type remark Zie afwijking", "tap ButtonAddDeviation 7");
@@ -112,7 +99,7 @@ namespace EvteLix.Tests
             TestApp.Run("tap submitBtn", "dialog positive");
             RecordHoursAndActivity(2001);
             TestApp.Run("check radioButtonIsFinishedNo", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
-            var state = State();
+            var state = TestApp.State;
             var deviation = state.ControlelijstVraagAfwijkingen.Single();
             Assert.Equal(5008, deviation.ControlelijstVraagID);
             Assert.Equal("Kelder", deviation.Bouwlaag);
@@ -125,48 +112,11 @@ namespace EvteLix.Tests
             Assert.All(files, f => Assert.True(File.Exists(Path.Combine(TestApp.Webservice.StateFolder, f.Pad))));
         }
 
-        /// <summary>Opens the work orders as a login does: a fresh task with a full refresh.</summary>
-        private static string OpenAfterLogin()
-        {
-            Device.RunOnUi(() =>
-            {
-                var context = Android.App.Application.Context;
-                var intent = new Intent(context, typeof(WorkOrdersActivity));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.AddFlags(ActivityFlags.ClearTask);
-                intent.PutExtra("DoFullRefresh", true);
-                context.StartActivity(intent);
-            });
-            return Commands.Execute("wait");
-        }
-
         /// <summary>Hours 08:00-12:00 and an activity line, saved as the hours and activities screens save them.</summary>
         private static void RecordHoursAndActivity(int appointmentId)
         {
-            var appointments = new AppointmentService();
-            var appointment = appointments.GetAppointmentByAppointmentId(appointmentId);
-            var mechanic = appointment.Mechanics.Single(m => m.EmployeeId == 1 && m.EmployeeAppointmentId == appointmentId);
-            mechanic.StartTimeHours = 8;
-            mechanic.EndTimeHours = 12;
-            appointments.Update(mechanic);
-            new ActivityService().SaveActivityToLocalDb(new WorkOrderActivity
-            {
-                WorkOrderId = appointment.WorkOrderId,
-                PortusWorkOrderId = appointment.WorkOrderId,
-                AppointmentDate = appointment.AppointmentDateTime,
-                CreatedDate = DateHelper.GetCurrentDate(),
-                Description = "Ketel gereinigd",
-                EmployeeId = 1,
-                EmployeeName = "jan",
-                IsSynced = 1,
-                Version = 1
-            });
-        }
-
-        /// <summary>What the web-service stand-in holds now.</summary>
-        private static WebserviceState State()
-        {
-            return JsonConvert.DeserializeObject<WebserviceState>(File.ReadAllText(Path.Combine(TestApp.Webservice.StateFolder, WebserviceState.StateFileName)));
+            TestApp.PutHours(appointmentId, 1, 8, 0, 12, 0);
+            TestApp.SaveActivity(appointmentId, "Ketel gereinigd");
         }
     }
 }

@@ -1,42 +1,29 @@
+extern alias webservice;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Content;
-using EvteLix.Activities;
-using EvteLix.Services.Appointments;
-using EvteLix.Services.DatabaseMaintenance;
-using EvteLix.Services.WorkOrders;
-using EvteLix.Tools;
-using StandIn;
+using webservice::EvteLix.WebserviceStub;
 using Xunit;
 
 namespace EvteLix.Tests
 {
     /// <summary>
     /// J15 hours as time blocks, J16 hours as totals: through the device against the web-service stand-in, whose
-    /// configuration (GetConfiguratie_V3) picks the screen. Each test starts and ends with the app closed and an empty
-    /// local database, as finishing WB1001 leaves it read-only on the device.
+    /// configuration (GetConfiguratie_V3) picks the screen.
     /// </summary>
-    public class HoursTests : IDisposable
+    public class HoursTests
     {
         public HoursTests()
         {
             TestApp.Start();
-            CloseAppAndClearLocalData();
             TestApp.LogIn();
-        }
-
-        public void Dispose()
-        {
-            CloseAppAndClearLocalData();
-            SharedPrefs.PutInt("UserMechanicLastSetEndTimeHours", 0);
-            SharedPrefs.PutInt("UserMechanicLastSetEndTimeMinutes", 0);
         }
 
         [Fact]
         public void TimeBlocksSaveForMyselfAndTheTeamLeadCopiesThemToEveryMechanicUpToTheUpload()
         {
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap work_orders_recyclerview 2", "tap imageButtonAddHours");
             Assert.Contains("== AppointmentByTimeActivity \"UREN\"", screen);
 
@@ -79,7 +66,7 @@ namespace EvteLix.Tests
                 s.Configuratie.UurVerwerkingType = 1;
                 s.Configuratie.Versie++;
             });
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap work_orders_recyclerview 1", "tap imageButtonAddHours");
             Assert.Contains("== AppointmentByHoursActivity \"UREN\"", screen);
 
@@ -103,12 +90,12 @@ namespace EvteLix.Tests
         [Fact]
         public void TimeBlocksRefuseAnEndBeforeTheStartOrTooLongAPauseAndTravelAndKilometresFollowTheConfiguration()
         {
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap work_orders_recyclerview 2", "tap imageButtonAddHours", "pick NumberPickerStartHours 8",
                 "pick NumberPickerStartMinutes 00", "pick NumberPickerEndHours 7", "tap ButtonSave");
             Assert.Contains("] De eindtijd ligt voor de begintijd.", screen);
 
-            screen = TestApp.Run("pick NumberPickerEndHours 9", "type txtPauseHours 1.25", "tap ButtonSave");
+            screen = TestApp.Run("pick NumberPickerEndHours 9", "pick NumberPickerEndMinutes 00", "type txtPauseHours 1.25", "tap ButtonSave");
             Assert.Contains("] De pauze is langer dan de gewerkte tijd.", screen);
             Assert.Contains("== AppointmentByTimeActivity", screen);
 
@@ -118,7 +105,7 @@ namespace EvteLix.Tests
                 s.Configuratie.KilometerType = 3;
                 s.Configuratie.Versie++;
             });
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             screen = TestApp.Run("tap work_orders_recyclerview 1", "tap imageButtonAddHours");
             Assert.Contains("TravelHoursText EditText \"0.5\" [disabled]", screen);
             Assert.Contains("KilometersText EditText \"24\" [disabled]", screen);
@@ -129,7 +116,7 @@ namespace EvteLix.Tests
                 s.Configuratie.KilometerType = 1;
                 s.Configuratie.Versie++;
             });
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             screen = TestApp.Run("tap work_orders_recyclerview 1");
             Assert.DoesNotContain("layoutTravelTime", screen);
             Assert.DoesNotContain("layoutKilometers", screen);
@@ -142,48 +129,16 @@ namespace EvteLix.Tests
         public void AChangedHourProcessReachesTheAppAtTheNextSyncWhateverTheConfigurationId()
         {
             TestApp.Webservice.UseState(s => s.Configuratie.ConfiguratieID = 7);
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
             TestApp.Webservice.UseState(s =>
             {
                 s.Configuratie.UurVerwerkingType = 1;
                 s.Configuratie.Versie++;
             });
-            OpenWorkOrdersAsAfterLogin();
+            TestApp.LaunchAfterLogin();
 
             var screen = TestApp.Run("tap work_orders_recyclerview 2", "tap imageButtonAddHours");
             Assert.Contains("== AppointmentByHoursActivity", screen);
-        }
-
-        /// <summary>
-        /// Closes every screen, so the upload service they bound goes and the next one talks to this test's stand-in,
-        /// and wipes the local database as the app's database screen does.
-        /// </summary>
-        private static void CloseAppAndClearLocalData()
-        {
-            Device.RunOnUi(() => Device.Current?.FinishAffinity());
-            TestApp.Run("wait");
-            new DatabaseMaintenanceService().ClearData();
-        }
-
-        /// <summary>Opens the work orders as the login does: the one-time syncs reset, a new task with a full sync.</summary>
-        private static void OpenWorkOrdersAsAfterLogin()
-        {
-            SharedPrefs.PutBoolean("MaterialsSyncing", false);
-            SharedPrefs.PutBoolean("MaterialsSynced", false);
-            SharedPrefs.PutBoolean("TaskTemplatesSyncing", false);
-            SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
-            SharedPrefs.PutBoolean("HourTypesSyncing", false);
-            SharedPrefs.PutBoolean("HourTypesSynced", false);
-            Device.RunOnUi(() =>
-            {
-                var context = Android.App.Application.Context;
-                var intent = new Intent(context, typeof(WorkOrdersActivity));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.AddFlags(ActivityFlags.ClearTask);
-                intent.PutExtra("DoFullRefresh", true);
-                context.StartActivity(intent);
-            });
-            TestApp.Run("wait");
         }
 
         /// <summary>
@@ -191,49 +146,15 @@ namespace EvteLix.Tests
         /// once its checks pass (the checklist is another job), then pulls to refresh on the work orders, which sends what
         /// is finished. Answers the hours the stand-in holds per appointment.
         /// </summary>
-        private static Dictionary<int, Sent> FinishAndUpload(int appointmentId)
+        private static Dictionary<int, Afspraak> FinishAndUpload(int appointmentId)
         {
             TestApp.Run("tap imageButtonAddActivity", "type txtActivityDescription Ketel gereinigd", "tap imageButtonAddActivity");
 
-            var appointment = new AppointmentService().GetAppointmentByAppointmentId(appointmentId, true, true, true);
-            appointment.WorkOrder.WorkFinished = true;
-            appointment.IsFinished = true;
-            appointment.IsActive = false;
-            var workOrders = new WorkOrderService();
-            workOrders.Update(appointment.WorkOrder);
-            workOrders.Update(appointment);
+            var workOrderId = TestApp.FinishAppointment(appointmentId).WorkOrderId;
 
             var screen = TestApp.Run("back", "refresh refreshLayout");
             Assert.Contains("== WorkOrdersActivity", screen);
-
-            var hours = new Dictionary<int, Sent>();
-            TestApp.Webservice.UseState(s =>
-            {
-                foreach (var afspraak in s.Afspraken.Where(a => a.WerkbonID == appointment.WorkOrderId && a.Dag == 0))
-                {
-                    hours[afspraak.AfspraakID] = new Sent
-                    {
-                        UurSoortID = afspraak.UurSoortID,
-                        WerkUren = afspraak.WerkUren,
-                        PauzeUren = afspraak.PauzeUren,
-                        ReisUren = afspraak.ReisUren,
-                        BeginTijd = afspraak.BeginTijd,
-                        EindTijd = afspraak.EindTijd
-                    };
-                }
-            });
-            return hours;
-        }
-
-        /// <summary>One mechanic's hours as the stand-in stored them from UpdateWerkbonV12.</summary>
-        private class Sent
-        {
-            public int UurSoortID;
-            public double WerkUren;
-            public double PauzeUren;
-            public double ReisUren;
-            public long BeginTijd;
-            public long EindTijd;
+            return TestApp.State.Afspraken.Where(a => a.WerkbonID == workOrderId && a.Dag == 0).ToDictionary(a => a.AfspraakID);
         }
     }
 }

@@ -1,7 +1,6 @@
 extern alias webservice;
 
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -10,7 +9,6 @@ using EvteLix.Model;
 using EvteLix.Services.Images;
 using EvteLix.Services.Notes;
 using EvteLix.Tools;
-using Newtonsoft.Json;
 using StandIn;
 using webservice::EvteLix.WebserviceStub;
 using Xunit;
@@ -29,15 +27,14 @@ namespace EvteLix.Tests
         [Fact]
         public void SendLogsFromTheLoginChecksTheFieldsAndFromTheLogScreenBehindIt()
         {
-            TestApp.LogOff();
             TestApp.Launch();
             var screen = TestApp.Run("type txtUsername ", "type txtPassword welkom", "tap sendLogs");
             Assert.Contains("lblLoginError TextView \"Vul de gebruikersnaam in.\"", screen);
-            Assert.Empty(LogFilesReceived());
+            Assert.Empty(TestApp.State.LogBestanden);
 
             screen = TestApp.Run("type txtUsername jan", "menu navigation_licentieCode_wijzigen", "type txtLicenseKey ABC-123", "tap sendLogs");
             Assert.Contains("] De logbestanden zijn verzonden.", screen);
-            var received = LogFilesReceived();
+            var received = TestApp.State.LogBestanden;
             Assert.Contains(received, f => f.UserName == "jan" && f.Naam.StartsWith("Log-") && f.Extensie == ".log");
             var dump = received.Single(f => f.Naam.StartsWith("Databasedump_"));
             Assert.Contains("\"UserName\":\"jan\"", File.ReadAllText(Path.Combine(TestApp.Webservice.StateFolder, dump.Pad)));
@@ -49,7 +46,7 @@ namespace EvteLix.Tests
             screen = TestApp.Run("tap sendLogsButton");
             Assert.Contains("] De logbestanden zijn verzonden.", screen);
             Assert.Contains("== WorkOrdersActivity", screen);
-            Assert.Contains(LogFilesReceived(), f => f.MedewerkerID == 1 && f.Naam.StartsWith("Databasedump_"));
+            Assert.Contains(TestApp.State.LogBestanden, f => f.MedewerkerID == 1 && f.Naam.StartsWith("Databasedump_"));
         }
 
         [Fact]
@@ -65,7 +62,7 @@ namespace EvteLix.Tests
             Assert.Contains("[notification] Maintenance mode: Synchroniseren", screen);
 
             var zip = WaitForLogFile(f => f.Extensie == "zip" && f.Naam.StartsWith("images-"));
-            Assert.Contains(LogFilesReceived(), f => f.MedewerkerID == 1 && f.Extensie == "db" && f.Naam.StartsWith("portus-android-"));
+            Assert.Contains(TestApp.State.LogBestanden, f => f.MedewerkerID == 1 && f.Extensie == "db" && f.Naam.StartsWith("portus-android-"));
             using (var archive = new ZipArchive(File.OpenRead(Path.Combine(TestApp.Webservice.StateFolder, zip.Pad))))
             {
                 Assert.Contains(archive.Entries, e => e.FullName.EndsWith("Images/1001/foto1.jpg"));
@@ -118,7 +115,6 @@ namespace EvteLix.Tests
         [Fact]
         public void TheAppKeepsLoggingAfterTheLoginSentTheLogs()
         {
-            TestApp.LogOff();
             TestApp.Launch();
             TestApp.Run("type txtUsername jan", "type txtPassword welkom", "menu navigation_licentieCode_wijzigen", "type txtLicenseKey ABC-123", "tap sendLogs");
             var logFile = Path.Combine(TestDevice.Folder, "Log-" + DateTime.Now.ToString("yyyyMMdd") + ".log");
@@ -145,19 +141,13 @@ namespace EvteLix.Tests
             });
         }
 
-        private static List<LogBestand> LogFilesReceived()
-        {
-            var stateFile = Path.Combine(TestApp.Webservice.StateFolder, WebserviceState.StateFileName);
-            return JsonConvert.DeserializeObject<WebserviceState>(File.ReadAllText(stateFile)).LogBestanden;
-        }
-
         /// <summary>The service uploads on a thread of its own, which the device's wait does not see: the file, once there.</summary>
         private static LogBestand WaitForLogFile(Func<LogBestand, bool> match)
         {
             var deadline = DateTime.UtcNow.AddSeconds(30);
             while (true)
             {
-                var found = LogFilesReceived().FirstOrDefault(match);
+                var found = TestApp.State.LogBestanden.FirstOrDefault(match);
                 if (found != null || DateTime.UtcNow > deadline)
                 {
                     return found ?? throw new TimeoutException("no such log file on the stand-in");

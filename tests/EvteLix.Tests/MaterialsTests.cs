@@ -1,18 +1,10 @@
 using System.IO;
 using System.Linq;
-using Android.Content;
-using EvteLix.Activities;
 using EvteLix.Helpers;
 using EvteLix.RENVITROAndroidWebService;
-using EvteLix.Services;
-using EvteLix.Services.Appointments;
-using EvteLix.Services.WorkOrders;
 using EvteLix.Soap;
-using EvteLix.Tools;
-using StandIn;
 using Xunit;
 using ZXing;
-using User = EvteLix.Model.User;
 
 namespace EvteLix.Tests
 {
@@ -30,7 +22,8 @@ namespace EvteLix.Tests
         [Fact]
         public void MaterialsFoundByTermCountedAddedAndScannedReachTheStandInAfterFinishing()
         {
-            var user = LaunchAfterLogin();
+            var user = TestApp.LogIn();
+            TestApp.LaunchAfterLogin();
             TestApp.Run("tap cardview_workorder 1", "tap cardViewMaterials");
 
             var screen = TestApp.Run("type txtSearch ketel");
@@ -54,7 +47,7 @@ namespace EvteLix.Tests
             Assert.Contains("\"Cv-ketelfilter\"", details);
 
             TestApp.Run("tap imageButtonAddActivity", "type txtActivityDescription Cv-ketelfilter vervangen", "tap imageButtonAddActivity");
-            FinishAsTheDetailsScreenDoes(2001);
+            TestApp.FinishAppointment(2001);
             TestApp.Run("back", "refresh refreshLayout");
 
             var used = new SoapService(CryptographyHelper.Decrypt(user.Token)) { Url = TestApp.Webservice.Url }.ListWerkbonMaterialen(new[] { new Werkbon { WerkbonID = 1001 } });
@@ -65,7 +58,8 @@ namespace EvteLix.Tests
         [Fact]
         public void AnAmountOfNoneIsNotSavedAndAnUnknownBarcodeOffersToAddTheMaterial()
         {
-            LaunchAfterLogin();
+            TestApp.LogIn();
+            TestApp.LaunchAfterLogin();
             TestApp.Run("tap cardview_workorder 1", "tap cardViewMaterials");
 
             var screen = TestApp.Run("scan " + BarcodeImage(BarcodeFormat.EAN_13, "4006381333931"), "tap ScanBarcodeButton");
@@ -86,7 +80,8 @@ namespace EvteLix.Tests
         [Fact]
         public void OrderedMaterialsShowTheWorkOrdersOrderFromTheStandIn()
         {
-            LaunchAfterLogin();
+            TestApp.LogIn();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap cardview_workorder 2", "menu navigation_bottom_more_options", "tap textBottomSheetOrderedMaterials");
             Assert.Contains("== MaterialOrderedActivity", screen);
             Assert.Contains("componentQuantity TextView \"1\"", screen);
@@ -97,7 +92,8 @@ namespace EvteLix.Tests
         [Fact]
         public void ComponentsListTheWorkOrdersComponentsAndATapShowsOne()
         {
-            LaunchAfterLogin();
+            TestApp.LogIn();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetComponents");
             Assert.Contains("== ComponentActivity", screen);
             Assert.Contains("component_description TextView \"Cv-ketel\"", screen);
@@ -114,7 +110,8 @@ namespace EvteLix.Tests
         [Fact]
         public void TheBarcodeScreenShowsTheBookingNumberAsABarcodeThatDecodesToIt()
         {
-            LaunchAfterLogin();
+            TestApp.LogIn();
+            TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetBarcode");
             Assert.Contains("txtBarcodeNumber TextView \"B-7001\"", screen);
 
@@ -126,37 +123,6 @@ namespace EvteLix.Tests
                 Assert.Equal(BarcodeFormat.CODE_39, result.BarcodeFormat);
                 Assert.Equal("B-7001", result.Text);
             }
-        }
-
-        /// <summary>What the app does after a login: the barcode flag from the server, materials to fetch, a full refresh.</summary>
-        private static User LaunchAfterLogin()
-        {
-            var user = TestApp.LogIn();
-            SharedPrefs.PutBoolean("EnableBarcodeButtonInMenu", new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token)).GetBarcodeWeergevenInMenu());
-            SharedPrefs.PutBoolean("MaterialsSynced", false);
-            Device.RunOnUi(() =>
-            {
-                var context = Android.App.Application.Context;
-                var intent = new Intent(context, typeof(WorkOrdersActivity));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.AddFlags(ActivityFlags.ClearTask);
-                intent.PutExtra("DoFullRefresh", true);
-                context.StartActivity(intent);
-            });
-            TestApp.Run("wait");
-            return user;
-        }
-
-        /// <summary>The end of the details screen's finish: the appointment finished and no longer active.</summary>
-        private static void FinishAsTheDetailsScreenDoes(int appointmentId)
-        {
-            var appointment = new AppointmentService().GetAppointmentByAppointmentId(appointmentId, true, true, true);
-            appointment.WorkOrder.WorkFinished = true;
-            appointment.IsFinished = true;
-            appointment.IsActive = false;
-            var workOrders = new WorkOrderService();
-            workOrders.Update(appointment.WorkOrder);
-            workOrders.Update(appointment);
         }
 
         private static string BarcodeImage(BarcodeFormat format, string contents)

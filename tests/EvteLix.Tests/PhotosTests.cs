@@ -4,16 +4,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Android.Content;
-using EvteLix.Activities;
-using EvteLix.Helpers;
 using EvteLix.Model;
-using EvteLix.Services;
-using EvteLix.Services.Activities;
-using EvteLix.Services.Appointments;
 using EvteLix.Services.Attachments;
 using EvteLix.Services.Images;
 using EvteLix.Services.WorkOrders;
-using StandIn;
 using Xunit;
 
 namespace EvteLix.Tests
@@ -41,10 +35,11 @@ namespace EvteLix.Tests
         public void PhotosAreTakenPickedListedViewedAndUploaded()
         {
             var user = TestApp.LogIn();
-            OpenWorkOrdersAfterLogin();
+            TestApp.LaunchAfterLogin();
             var camera = MakeJpeg("camera.jpg", 4000, 3000, 3);
 
-            TestApp.Run(TapWorkOrder("WB1001"), "camera " + camera, "tap takeOrPickPhoto");
+            TestApp.Open("WB1001");
+            TestApp.Run("camera " + camera, "tap takeOrPickPhoto");
             var screen = TestApp.Run("dialog Maak een foto");
             Assert.Contains("[intent] Intent { act=android.media.action.IMAGE_CAPTURE }", screen);
             Assert.Contains("== PhotoActivity", screen);
@@ -71,7 +66,7 @@ namespace EvteLix.Tests
 
             screen = TestApp.Run("back", "back", "refresh refreshLayout");
             Assert.Equal(3, Count(screen, "Werkbonfoto voor werkbon WB1001 is succesvol verstuurd."));
-            var sent = Webservice(user).GetAllAttachments(new WorkOrderService().GetWorkOrderByWorkorderId(1001), "901,902,903")
+            var sent = TestApp.Server(user).GetAllAttachments(new WorkOrderService().GetWorkOrderByWorkorderId(1001), "901,902,903")
                 .Where(a => a.Name.StartsWith("1001_1_")).ToList();
             Assert.Equal(6, sent.Count);
             var images = Path.Combine(Context.GetExternalFilesDir(null).AbsolutePath, "Images", "1001");
@@ -86,8 +81,9 @@ namespace EvteLix.Tests
         public void AChecklistPhotoIsViewedAndReplacedThroughItsDialogs()
         {
             TestApp.LogIn();
-            OpenWorkOrdersAfterLogin();
-            TestApp.Run(TapWorkOrder("WB1001"), "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1001");
+            TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
                 "camera " + MakeJpeg("first.jpg", 800, 600, 1), "tap image_button_add_photo 1", "dialog Maak een foto");
 
             var screen = TestApp.Run("tap image_button_add_photo 1");
@@ -106,8 +102,9 @@ namespace EvteLix.Tests
         public void AttachmentsAreListedOpenedAttachedAndSentAfterFinishing()
         {
             var user = TestApp.LogIn();
-            OpenWorkOrdersAfterLogin();
-            var screen = TestApp.Run(TapWorkOrder("WB1002"), "menu navigation_bottom_more_options", "tap textBottomSheetAttachments");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1002");
+            var screen = TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetAttachments");
             Assert.Contains("attachment_item_name TextView \"Storingscodes warmtepomp.txt\"", screen);
 
             screen = TestApp.Run("tap recyclerView 0");
@@ -121,10 +118,11 @@ namespace EvteLix.Tests
             Assert.Equal("Warmtepomp gekeurd, geen gebreken.", File.ReadAllText(stored.PathFilesystem));
 
             TestApp.Run("back", "back");
-            FinishAsTheDetailsScreenDoes(2003, user);
+            TestApp.SaveActivity(2003, "Werkzaamheden uitgevoerd.");
+            TestApp.FinishAppointment(2003);
             screen = TestApp.Run("refresh refreshLayout");
             Assert.Contains("Taak WB1002 is verzonden.", screen);
-            var sent = Webservice(user).GetAllAttachments(new WorkOrderService().GetWorkOrderByWorkorderId(1002), "900")
+            var sent = TestApp.Server(user).GetAllAttachments(new WorkOrderService().GetWorkOrderByWorkorderId(1002), "900")
                 .Single(a => a.Name.EndsWith("_keuringsrapport"));
             Assert.Equal("Warmtepomp gekeurd, geen gebreken.", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(sent.Source)));
         }
@@ -132,9 +130,10 @@ namespace EvteLix.Tests
         [Fact]
         public void SignaturesAreDrawnSavedAndSentWithTheFinishedWorkOrder()
         {
-            var user = TestApp.LogIn(2, "piet");
-            OpenWorkOrdersAfterLogin();
-            TestApp.Run(TapWorkOrder("WB1003"), "tap imageButtonSignatureRepairer");
+            var user = TestApp.LogIn(2, "p.bakker");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1003");
+            TestApp.Run("tap imageButtonSignatureRepairer");
             var screen = TestApp.Run("tap btn_save_signature");
             Assert.Contains("imageButtonSignatureRepairer ImageButton [ic_inspection]", screen);
             Assert.True(string.IsNullOrEmpty(new WorkOrderService().GetWorkOrderByWorkorderId(1003).Signature));
@@ -154,11 +153,12 @@ namespace EvteLix.Tests
             }
 
             TestApp.Run("back");
-            FinishAsTheDetailsScreenDoes(2004, user);
+            TestApp.SaveActivity(2004, "Werkzaamheden uitgevoerd.");
+            TestApp.FinishAppointment(2004);
             screen = TestApp.Run("refresh refreshLayout");
             Assert.Contains("Taak WB1003 is verzonden.", screen);
             var customer = new ImageService(Context).GetImage(i => i.WorkOrderId == 1003 && i.ImageType == ImageType.CustomerSignature, false);
-            var sent = Webservice(user).GetAppointments(2).Single(a => a.AppointmentId == 2004).WorkOrder;
+            var sent = TestApp.Server(user).GetAppointments(2).Single(a => a.AppointmentId == 2004).WorkOrder;
             Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(signature.FilesystemPath)), sent.Signature);
             Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(customer.FilesystemPath)), sent.SignatureCustomer);
             Assert.Equal("Fam. de Wit", sent.SignatureNameCustomer);
@@ -168,81 +168,17 @@ namespace EvteLix.Tests
         public void APhotoThatIsNoImageIsRefusedAndABackedOutCameraSavesNothing()
         {
             TestApp.LogIn();
-            OpenWorkOrdersAfterLogin();
+            TestApp.LaunchAfterLogin();
             var notAnImage = Path.Combine(folder, "kapot.jpg");
             File.WriteAllText(notAnImage, "geen foto");
-            TestApp.Run(TapWorkOrder("WB1001"), "menu navigation_bottom_more_options", "tap textBottomSheetPhotos");
+            TestApp.Open("WB1001");
+            TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetPhotos");
             var before = new ImageService(Context).GetImages(i => i.ImageType == ImageType.Photo).Count;
 
             var screen = TestApp.Run("camera " + notAnImage, "tap TakeOrAddPhotoImageButton", "dialog Maak een foto");
             Assert.Contains("De foto kon niet worden verwerkt.", screen);
             TestApp.Run("tap TakeOrAddPhotoImageButton", "dialog Maak een foto");
             Assert.Equal(before, new ImageService(Context).GetImages(i => i.ImageType == ImageType.Photo).Count);
-        }
-
-        /// <summary>Opens the work orders as the login does (LoginActivity: a fresh task with a full refresh).</summary>
-        private static void OpenWorkOrdersAfterLogin()
-        {
-            TestApp.Launch();
-            Device.RunOnUi(() =>
-            {
-                var intent = new Intent(Context, typeof(WorkOrdersActivity));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.AddFlags(ActivityFlags.ClearTask);
-                intent.PutExtra("DoFullRefresh", true);
-                Context.StartActivity(intent);
-            });
-            TestApp.Run("wait");
-        }
-
-        /// <summary>The command that taps the card of this work order on the work orders screen.</summary>
-        private static string TapWorkOrder(string number)
-        {
-            string item = null;
-            foreach (var line in TestApp.Run("screen").Split('\n'))
-            {
-                if (line.Trim().StartsWith("#"))
-                {
-                    item = line.Trim().Substring(1);
-                }
-                if (line.Contains("\"" + number + " |"))
-                {
-                    return "tap cardview_workorder " + item;
-                }
-            }
-            throw new InvalidOperationException(number + " is not listed");
-        }
-
-        /// <summary>
-        /// Finishes an appointment as the details screen's finish button does (WorkOrderDetailsActivity
-        /// GetFinishedAppointmentReferences), with the work performed saved as ActivitiesActivity saves it.
-        /// </summary>
-        private static void FinishAsTheDetailsScreenDoes(int appointmentId, User user)
-        {
-            var appointment = new AppointmentService().GetAppointmentByAppointmentId(appointmentId, true, true, true);
-            new ActivityService().SaveActivityToLocalDb(new WorkOrderActivity
-            {
-                WorkOrderId = appointment.WorkOrderId,
-                PortusWorkOrderId = appointment.WorkOrderId,
-                AppointmentDate = appointment.AppointmentDateTime,
-                CreatedDate = DateHelper.GetCurrentDate(),
-                Description = "Werkzaamheden uitgevoerd.",
-                EmployeeId = user.Id,
-                EmployeeName = user.UserName,
-                IsSynced = 1,
-                Version = 1
-            });
-            appointment.WorkOrder.WorkFinished = true;
-            appointment.IsFinished = true;
-            appointment.IsActive = false;
-            var workOrders = new WorkOrderService();
-            workOrders.Update(appointment.WorkOrder);
-            workOrders.Update(appointment);
-        }
-
-        private static SymeriaAndroidWebservice Webservice(User user)
-        {
-            return new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
         }
 
         /// <summary>

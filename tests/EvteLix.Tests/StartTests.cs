@@ -16,7 +16,6 @@ namespace EvteLix.Tests
         [Fact]
         public void StartShowsLoginWithoutUserAndWorkOrdersWithOne()
         {
-            TestApp.LogOff();
             Assert.Contains("== LoginActivity", TestApp.Launch());
 
             TestApp.LogIn();
@@ -26,7 +25,6 @@ namespace EvteLix.Tests
         [Fact]
         public void LoginChecksEachFieldAndTheStandInRefusesTheLicence()
         {
-            TestApp.LogOff();
             TestApp.Launch();
             var screen = TestApp.Run("type txtUsername ", "type txtPassword ", "tap loginButton");
             Assert.Contains("lblLoginError TextView \"Vul de gebruikersnaam in.\"", screen);

@@ -1,19 +1,13 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using EvteLix.Helpers;
 using EvteLix.Model;
 using EvteLix.RENVITROAndroidWebService;
-using EvteLix.Services;
-using EvteLix.Services.Appointments;
 using EvteLix.Services.CheckLists;
-using EvteLix.Services.DatabaseMaintenance;
 using EvteLix.Services.WorkOrders;
-using StandIn;
+using Newtonsoft.Json;
 using Xunit;
 using Image = EvteLix.Model.Image;
-using User = EvteLix.Model.User;
 
 namespace EvteLix.Tests
 {
@@ -26,16 +20,14 @@ namespace EvteLix.Tests
         public WorkOrderDetailsTests()
         {
             TestApp.Start();
-            CloseApp();
-            TestApp.LogOff();
-            new DatabaseMaintenanceService().ClearData();
         }
 
         [Fact]
         public void DetailsShowTheWorkOrderAndAColleaguesAppointmentIsReadOnly()
         {
             TestApp.LogIn();
-            var screen = Open(TestApp.LaunchAfterLogin(), "WB1001");
+            TestApp.LaunchAfterLogin();
+            var screen = TestApp.Open("WB1001");
             Assert.Contains("== WorkOrderDetailsActivity \"TAAK\"", screen);
             foreach (var shown in new[] { "textWorkOrderNumber TextView \"WB1001\"", "textProjectNumber TextView \"P-501\"",
                 "textWorkOrderType TextView \"Onderhoud\"", "textProjectmanager TextView \"Sanne Jansen\"",
@@ -48,7 +40,8 @@ namespace EvteLix.Tests
 
             TestApp.LogOff();
             TestApp.LogIn(2, "p.bakker");
-            screen = Open(TestApp.LaunchAfterLogin(), "WB1001");
+            TestApp.LaunchAfterLogin();
+            screen = TestApp.Open("WB1001");
             Assert.Contains("textWorkOrderNumber TextView \"WB1001\"", screen);
             Assert.Contains("navigation_bottom_edit \"Bekijken\"", screen);
             Assert.DoesNotContain("imageButtonAddHours", screen);
@@ -63,12 +56,12 @@ namespace EvteLix.Tests
         {
             TestApp.LogIn();
             var list = TestApp.LaunchAfterLogin();
-            var screen = TestApp.Run("tap text_view_workorder_mechanic " + ItemOf(list, "WB1001"));
+            var screen = TestApp.Run("tap text_view_workorder_mechanic " + TestApp.ItemOf(list, "WB1001"));
             Assert.Contains("== MechanicsActivity \"MONTEURS\"", screen);
             Assert.Contains("MechanicName TextView \"Jan de Vries\"", screen);
             Assert.Contains("MechanicPhone TextView \"0623456789\"", screen);
 
-            screen = TestApp.Run("tap MechanicPhone " + ItemOf(screen, "Piet Bakker"));
+            screen = TestApp.Run("tap MechanicPhone " + TestApp.ItemOf(screen, "Piet Bakker"));
             Assert.Contains("[intent] Intent { act=android.intent.action.DIAL dat=tel:0623456789 }", screen);
         }
 
@@ -76,7 +69,8 @@ namespace EvteLix.Tests
         public void AddressOpensTheMapsAndPhoneNumberTheDialer()
         {
             TestApp.LogIn();
-            Open(TestApp.LaunchAfterLogin(), "WB1001");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1001");
 
             var screen = TestApp.Run("tap textWorkOrderAddress");
             Assert.Contains("[intent] Intent { act=android.intent.action.VIEW dat=https://www.google.nl/maps/place/Kerkstraat+12+1234+AB+Amsterdam }", screen);
@@ -90,7 +84,8 @@ namespace EvteLix.Tests
         public void ActivityIsListedOnTheDetailsAndReachesTheStandInAfterFinishing()
         {
             var user = TestApp.LogIn(2, "p.bakker");
-            Open(TestApp.LaunchAfterLogin(), "WB1003");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1003");
 
             var screen = TestApp.Run("tap imageButtonAddActivity");
             Assert.Contains("recyclerViewActivities", screen);
@@ -100,12 +95,12 @@ namespace EvteLix.Tests
             screen = TestApp.Run("type txtActivityDescription Vier radiatoren vervangen en ontlucht.", "tap imageButtonAddActivity");
             Assert.Contains("textWorkOrderActivityDescription TextView \"Vier radiatoren vervangen en ontlucht.\"", screen);
 
-            PutHours(2004, 2, 7, 30, 11, 0);
+            TestApp.PutHours(2004, 2, 7, 30, 11, 0);
             screen = TestApp.Run("check radioButtonIsFinishedYes", "tap buttonConfirmFinishWorkOrder", "dialog positive");
             Assert.Contains("== WorkOrdersActivity", screen);
             Assert.Contains("] Taak WB1003 is verzonden.", screen);
 
-            var activities = Server(user).GetWerkbonData(new Werkbon { WerkbonID = 1003 }).Werkzaamheden;
+            var activities = TestApp.Server(user).GetWerkbonData(new Werkbon { WerkbonID = 1003 }).Werkzaamheden;
             Assert.Contains(activities, a => a.MedewerkerID == 2 && a.Omschrijving == "Vier radiatoren vervangen en ontlucht.");
         }
 
@@ -113,7 +108,8 @@ namespace EvteLix.Tests
         public void NoteReachesTheProjectManagerAndAnEmptyOneIsRefused()
         {
             var user = TestApp.LogIn();
-            Open(TestApp.LaunchAfterLogin(), "WB1001");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1001");
 
             var screen = TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetAddNote");
             Assert.Contains("== NoteActivity \"Notitie\"", screen);
@@ -122,7 +118,7 @@ namespace EvteLix.Tests
             screen = TestApp.Run("type etNote Graag een extra radiator bestellen.", "tap ButtonSaveNote");
             Assert.Contains("== WorkOrderDetailsActivity", screen);
 
-            var notes = Server(user).GetNotes(3);
+            var notes = TestApp.Server(user).GetNotes(3);
             Assert.Contains(notes, n => n.Opmerking == "Werkbon WB1001 (Jan de Vries): Graag een extra radiator bestellen.");
         }
 
@@ -134,7 +130,7 @@ namespace EvteLix.Tests
             screen = TestApp.Run("menu home", "menu nav_time_registration");
             AssertPortalIntent(screen, "https://voorbeeld.workorders.example/uren/account/login?auth=");
 
-            Open(screen, "WB1001");
+            TestApp.Open("WB1001");
             screen = TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetOnlineDossier");
             AssertPortalIntent(screen, "https://voorbeeld.workorders.example/onlinedossier/account/login?auth=");
         }
@@ -143,7 +139,8 @@ namespace EvteLix.Tests
         public void FinishingChecksHoursActivityAndChecklistThenUploadsHoursAndSignatures()
         {
             var user = TestApp.LogIn();
-            Open(TestApp.LaunchAfterLogin(), "WB1002");
+            TestApp.LaunchAfterLogin();
+            TestApp.Open("WB1002");
             const string finish = "tap buttonConfirmFinishWorkOrder";
 
             var screen = TestApp.Run(finish, "dialog positive");
@@ -153,7 +150,7 @@ namespace EvteLix.Tests
             screen = TestApp.Run("dialog positive");
             Assert.Contains("] Vul eerst de uren in.", screen);
 
-            PutHours(2003, 1, 13, 0, 16, 30);
+            TestApp.PutHours(2003, 1, 13, 0, 16, 30);
             screen = TestApp.Run(finish, "dialog positive");
             Assert.Contains("] Vul eerst de uitgevoerde werkzaamheden in.", screen);
 
@@ -167,7 +164,7 @@ namespace EvteLix.Tests
             Assert.Contains("== WorkOrdersActivity", screen);
             Assert.DoesNotContain("\"WB1002 | P-502 | Storing\"", screen);
             Assert.Contains("] Taak WB1002 is verzonden.", screen);
-            var sent = Server(user).GetAppointments(1).Single(a => a.AppointmentId == 2003);
+            var sent = TestApp.Server(user).GetAppointments(1).Single(a => a.AppointmentId == 2003);
             Assert.True(sent.WorkOrder.WorkFinished);
             Assert.Equal(Convert.ToBase64String(Signature), sent.WorkOrder.Signature);
             Assert.Equal(Convert.ToBase64String(Signature), sent.WorkOrder.SignatureCustomer);
@@ -177,64 +174,6 @@ namespace EvteLix.Tests
         }
 
         private static readonly byte[] Signature = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGNgAAAAAgAB4iG8MwAAAABJRU5ErkJggg==");
-
-        /// <summary>
-        /// Closes the app's task, as swiping it away does: its activities finish and the services they bound stop, so the
-        /// upload service (which keeps its web-service client) starts again against this test's web-service stand-in.
-        /// </summary>
-        private static void CloseApp()
-        {
-            TestApp.Run("home");
-            Device.RunOnUi(() =>
-            {
-                foreach (var activity in Device.Activities.Reverse())
-                {
-                    activity.Finish();
-                }
-            });
-            TestApp.Run("wait");
-        }
-
-        /// <summary>Opens the appointment of this work order from the list on the screen.</summary>
-        private static string Open(string list, string workOrderNumber)
-        {
-            return TestApp.Run("tap work_orders_recyclerview " + ItemOf(list, workOrderNumber));
-        }
-
-        /// <summary>The number N of the list item ("#N") whose text holds this text.</summary>
-        private static int ItemOf(string screen, string text)
-        {
-            int item = -1;
-            foreach (var line in screen.Split('\n'))
-            {
-                var number = Regex.Match(line, @"^\s+#(\d+)\s*$");
-                if (number.Success)
-                {
-                    item = int.Parse(number.Groups[1].Value);
-                }
-                else if (item >= 0 && line.Contains(text))
-                {
-                    return item;
-                }
-            }
-            throw new InvalidOperationException("no list item with " + text + " on\n" + screen);
-        }
-
-        /// <summary>The employee's start and end time on the appointment, as the hours screen stores them.</summary>
-        private static void PutHours(int appointmentId, int employeeId, int startHours, int startMinutes, int endHours, int endMinutes)
-        {
-            var appointments = new AppointmentService();
-            var mechanic = appointments.GetAppointmentByAppointmentId(appointmentId).Mechanics
-                .Single(m => m.EmployeeId == employeeId && m.EmployeeAppointmentId == appointmentId);
-            var epoch = new DateTime(1970, 1, 1);
-            mechanic.StartTimeHours = startHours;
-            mechanic.StartTimeMinutes = startMinutes;
-            mechanic.EndTimeHours = endHours;
-            mechanic.EndTimeMinutes = endMinutes;
-            mechanic.StartTime = (long)(DateTime.Today.AddHours(startHours).AddMinutes(startMinutes) - epoch).TotalSeconds;
-            mechanic.EndTime = (long)(DateTime.Today.AddHours(endHours).AddMinutes(endMinutes) - epoch).TotalSeconds;
-            appointments.Update(mechanic);
-        }
 
         /// <summary>Answers every question of the work order's checklist, as the checklist screen's view holders store them.</summary>
         private static void AnswerChecklist(int workOrderId)
@@ -271,19 +210,13 @@ namespace EvteLix.Tests
             workOrders.SaveSignatureToWorkOrder(workOrderId, new Image { WorkOrderId = workOrderId, ImageType = ImageType.CustomerSignature, Source = Signature }, "Familie de Boer");
         }
 
-        /// <summary>The web-service stand-in, read through the app's own web-service class.</summary>
-        private static SymeriaAndroidWebservice Server(User user)
-        {
-            return new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
-        }
-
         /// <summary>A browser intent to the portal address with a token the stand-in handed out (kept in its state file).</summary>
         private static void AssertPortalIntent(string screen, string address)
         {
             var intent = Regex.Match(screen, @"\[intent\] Intent \{ act=android\.intent\.action\.VIEW dat=" + Regex.Escape(address) + @"([0-9a-f]{32}) \}");
             Assert.True(intent.Success, screen);
             var token = intent.Groups[1].Value;
-            Assert.Contains(Directory.GetFiles(TestDevice.Folder, "webservice-state.json", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains(token));
+            Assert.Contains(token, JsonConvert.SerializeObject(TestApp.State));
         }
     }
 }

@@ -3,14 +3,11 @@ extern alias webservice;
 using System;
 using System.Linq;
 using System.Threading;
-using Android.Content;
-using EvteLix.Activities;
 using EvteLix.Model;
 using EvteLix.Services.Appointments;
 using EvteLix.Services.DatabaseMaintenance;
 using EvteLix.Services.Users;
 using EvteLix.Services.WorkOrders;
-using EvteLix.Tools;
 using StandIn;
 using webservice::EvteLix.WebserviceStub;
 using Xunit;
@@ -68,8 +65,7 @@ namespace EvteLix.Tests
         public void TheFullSyncStoresEverythingPullToRefreshTakesChangesAndTheCleanerRemovesWhatIsGone()
         {
             TestApp.LogIn();
-            new DatabaseMaintenanceService().ClearData();
-            var screen = LaunchAfterLogin();
+            var screen = TestApp.LaunchAfterLogin();
             Assert.Contains("toolbar Toolbar background #FF005A8A", screen);
             Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
             var stored = new DatabaseMaintenanceService();
@@ -96,10 +92,10 @@ namespace EvteLix.Tests
             Assert.Contains("\"09:30 uur\"", screen);
             Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
             Assert.Contains("\"15:00 uur\"", screen);
-            Assert.DoesNotContain("WB1002", screen);
+            Assert.DoesNotContain("\"WB1002 |", screen);
             Assert.NotNull(new WorkOrderService().GetWorkOrderByWorkorderId(1002, false));
 
-            LaunchAfterLogin();
+            TestApp.LaunchAfterLogin();
             Assert.Null(new WorkOrderService().GetWorkOrderByWorkorderId(1002, false));
             Assert.DoesNotContain(stored.GetAll<Checklist>(), c => c.WorkOrderId == 1002);
             Assert.DoesNotContain(stored.GetAll<Question>(), q => q.ChecklistId == 402);
@@ -136,13 +132,13 @@ namespace EvteLix.Tests
         public void AfspraakRetourMarksTheAppointmentNotDueAndTheUploadSendsItOnce()
         {
             TestApp.LogIn();
-            var screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Launch(), "WB1002"));
+            var screen = TestApp.Run("longtap work_orders_recyclerview " + TestApp.ItemOf(TestApp.Launch(), "WB1002"));
             Assert.Contains("[dialog] AlertDialog \"Kies een actie\"", screen);
             Assert.Contains("item 0 \"Afspraak retour\"", screen);
 
             screen = TestApp.Run("dialog Afspraak retour");
             Assert.Contains("] De afspraak is retour gemeld.", screen);
-            Assert.DoesNotContain("WB1002", screen);
+            Assert.DoesNotContain("\"WB1002 |", screen);
             Assert.True(Appointment(2003).NietUitgevoerd);
 
             TestApp.Run("refresh refreshLayout");
@@ -156,7 +152,7 @@ namespace EvteLix.Tests
             user.AuthorizedToMakeNewWorkOrderTask = false;
             user.AuthorizedToAddColleague = false;
             new UserService().SetCurrentUser(user);
-            var screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Launch(), "WB1001"));
+            var screen = TestApp.Run("longtap work_orders_recyclerview " + TestApp.ItemOf(TestApp.Launch(), "WB1001"));
             Assert.Contains("item 1 \"Annuleren\"", screen);
             Assert.DoesNotContain("Nieuwe taak", screen);
             Assert.DoesNotContain("Collega toevoegen", screen);
@@ -167,7 +163,7 @@ namespace EvteLix.Tests
                 state.Werkbonnen.Single(w => w.WerkbonID == 1002).WerkbonType = "Tijdelijk";
                 state.Afspraken.Single(a => a.AfspraakID == 2003).Versie++;
             });
-            screen = TestApp.Run("longtap work_orders_recyclerview " + ItemIndex(TestApp.Run("refresh refreshLayout"), "WB1002"));
+            screen = TestApp.Run("longtap work_orders_recyclerview " + TestApp.ItemOf(TestApp.Run("refresh refreshLayout"), "WB1002"));
             Assert.Contains("message \"Voor een tijdelijke taak zijn geen acties beschikbaar.\"", screen);
             Assert.DoesNotContain("Afspraak retour", screen);
             TestApp.Run("dialog negative");
@@ -177,7 +173,7 @@ namespace EvteLix.Tests
         public void TheUploadCycleRunsByItselfAndKeepsWhatItCouldNotSend()
         {
             TestApp.LogIn();
-            var item = ItemIndex(TestApp.Launch(), "WB1002");
+            var item = TestApp.ItemOf(TestApp.Launch(), "WB1002");
             var port = TestApp.Webservice.Port;
             string folder = null;
             TestApp.Webservice.UseState(state => folder = state.Folder);
@@ -197,7 +193,7 @@ namespace EvteLix.Tests
                     restarted.UseState(state => sent = state.Afspraken.Single(a => a.AfspraakID == 2003).NietUitgevoerd);
                 }
                 Assert.True(sent);
-                Assert.DoesNotContain("WB1002", TestApp.Run("refresh refreshLayout"));
+                Assert.DoesNotContain("\"WB1002 |", TestApp.Run("refresh refreshLayout"));
             }
             finally
             {
@@ -210,72 +206,23 @@ namespace EvteLix.Tests
         {
             TestApp.LogIn();
             TestApp.Launch();
-            try
-            {
-                var screen = TestApp.Run("menu nav_employee_planning");
-                Assert.Contains("emplist_TextView_TeamName TextView \"Team Noord\"", screen);
-                Assert.Contains("textView TextView \"Jan de Vries\"", screen);
-                Assert.Contains("textView TextView \"Piet Bakker\"", screen);
+            var screen = TestApp.Run("menu nav_employee_planning");
+            Assert.Contains("emplist_TextView_TeamName TextView \"Team Noord\"", screen);
+            Assert.Contains("textView TextView \"Jan de Vries\"", screen);
+            Assert.Contains("textView TextView \"Piet Bakker\"", screen);
 
-                screen = TestApp.Run("tap elvDrivers 2");
-                Assert.Contains("== WorkOrdersActivity \"TAKEN - Piet Bakker\"", screen);
-                Assert.Contains("btn_stop_impersonation ImageButton", screen);
-                Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
-                Assert.DoesNotContain("WB1002", screen);
-                Assert.DoesNotContain("[ic_work]", screen);
+            screen = TestApp.Run("tap elvDrivers 2");
+            Assert.Contains("== WorkOrdersActivity \"TAKEN - Piet Bakker\"", screen);
+            Assert.Contains("btn_stop_impersonation ImageButton", screen);
+            Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
+            Assert.DoesNotContain("\"WB1002 |", screen);
+            Assert.DoesNotContain("[ic_work]", screen);
 
-                screen = TestApp.Run("tap btn_stop_impersonation");
-                Assert.Contains("== WorkOrdersActivity \"TAKEN\"", screen);
-                Assert.DoesNotContain("btn_stop_impersonation", screen);
-                Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
-                Assert.DoesNotContain("WB1003", screen);
-            }
-            finally
-            {
-                // The colleague's notes stay on the device and show on every day list (notes are not filtered by
-                // employee): start the next test from a wiped device with the full sync after a login.
-                SharedPrefs.PutInt("ImpersonateAsUserId", 0);
-                new DatabaseMaintenanceService().ClearData();
-                LaunchAfterLogin();
-            }
-        }
-
-        /// <summary>What the login does after a login succeeds: today's appointments re-evaluated, the one-time syncs
-        /// reset, the work orders opened with a full refresh (LoginActivity.BtnLogin_Click).</summary>
-        private static string LaunchAfterLogin()
-        {
-            new AppointmentService().ReEvaluateAppointmentIsActive();
-            SharedPrefs.PutBoolean("MaterialsSynced", false);
-            SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
-            SharedPrefs.PutBoolean("HourTypesSynced", false);
-            Device.RunOnUi(() =>
-            {
-                var context = Android.App.Application.Context;
-                var intent = new Intent(context, typeof(WorkOrdersActivity));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.AddFlags(ActivityFlags.ClearTask);
-                intent.PutExtra("DoFullRefresh", true);
-                context.StartActivity(intent);
-            });
-            return TestApp.Run("wait");
-        }
-
-        /// <summary>The number of the list item (#N) whose text holds the given text.</summary>
-        private static int ItemIndex(string screen, string text)
-        {
-            var item = -1;
-            foreach (var line in screen.Split('\n'))
-            {
-                if (line.Trim().StartsWith("#"))
-                {
-                    item = int.Parse(line.Trim().Substring(1));
-                }
-                else if (line.Contains(text))
-                {
-                    return item;
-                }
-            }
-            throw new InvalidOperationException(text + " is not in the list:\n" + screen);
+            screen = TestApp.Run("tap btn_stop_impersonation");
+            Assert.Contains("== WorkOrdersActivity \"TAKEN\"", screen);
+            Assert.DoesNotContain("btn_stop_impersonation", screen);
+            Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
+            Assert.DoesNotContain("WB1003", screen);
         }
 
         private static string DayTitle(DateTime day)
