@@ -91,18 +91,6 @@ namespace StandIn
             }
         }
 
-        /// <summary>Sounds played (ringtone URIs), in order.</summary>
-        public static IReadOnlyList<string> Sounds
-        {
-            get
-            {
-                lock (sync)
-                {
-                    return sounds.ToList();
-                }
-            }
-        }
-
         internal static bool IsForeground
         {
             get

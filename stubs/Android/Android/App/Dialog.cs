@@ -39,17 +39,6 @@ namespace Android.App
             }
         }
 
-        internal bool IsShowing
-        {
-            get
-            {
-                lock (Showing)
-                {
-                    return Showing.Contains(this);
-                }
-            }
-        }
-
         public void Show()
         {
             lock (Showing)

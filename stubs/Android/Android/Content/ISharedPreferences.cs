@@ -28,9 +28,6 @@ namespace Android.Content
         ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
-        ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
-        bool Commit();
         void Apply();
     }
 
@@ -114,16 +111,6 @@ namespace Android.Content
         public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
         public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
         public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values?.ToList());
-        public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-
-        public ISharedPreferencesEditor Clear()
-        {
-            lock (values)
-            {
-                clear = true;
-            }
-            return this;
-        }
 
         public void Apply()
         {

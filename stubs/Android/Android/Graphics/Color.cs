@@ -38,26 +38,6 @@ namespace Android.Graphics
             get { return new Color(unchecked((int)0xFFFF0000)); }
         }
 
-        public byte A
-        {
-            get { return (byte)(argb >> 24); }
-        }
-
-        public byte R
-        {
-            get { return (byte)(argb >> 16); }
-        }
-
-        public byte G
-        {
-            get { return (byte)(argb >> 8); }
-        }
-
-        public byte B
-        {
-            get { return (byte)argb; }
-        }
-
         public int ToArgb()
         {
             return argb;

@@ -16,20 +16,9 @@ namespace Android.Views
             holder = new SurfaceHolder(this);
         }
 
-        public SurfaceView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-            holder = new SurfaceHolder(this);
-        }
-
         public ISurfaceHolder Holder
         {
             get { return holder; }
-        }
-
-        /// <summary>The last frame posted to the surface, or null.</summary>
-        internal Bitmap Surface
-        {
-            get { return holder.Posted; }
         }
 
         internal override bool DispatchTouchEvent(MotionEvent e)

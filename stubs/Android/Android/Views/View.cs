@@ -145,36 +145,6 @@ namespace Android.Views
 
         internal int BackgroundResource { get; private set; }
 
-        /// <summary>How deep the view is in its tree (0 for a root).</summary>
-        internal int Depth
-        {
-            get
-            {
-                int depth = 0;
-                for (var parent = Parent as View; parent != null; parent = parent.Parent as View)
-                {
-                    depth++;
-                }
-                return depth;
-            }
-        }
-
-        /// <summary>Whether the view and all its parents are visible.</summary>
-        internal bool IsShown
-        {
-            get
-            {
-                for (View view = this; view != null; view = view.Parent as View)
-                {
-                    if (view.Visibility != ViewStates.Visible)
-                    {
-                        return false;
-                    }
-                }
-                return true;
-            }
-        }
-
         public T FindViewById<T>(int id) where T : View
         {
             return (T)FindViewTraversal(id);
@@ -298,22 +268,6 @@ namespace Android.Views
                 }
             }
             return OnTouchEvent(e);
-        }
-
-        /// <summary>A hardware key pressed and released on the view.</summary>
-        internal bool PerformKey(Keycode keyCode)
-        {
-            bool handled = false;
-            foreach (var action in new[] { KeyEventActions.Down, KeyEventActions.Up })
-            {
-                if (KeyPress != null)
-                {
-                    var args = new KeyEventArgs(true, keyCode, new KeyEvent(action, keyCode));
-                    KeyPress(this, args);
-                    handled |= args.Handled;
-                }
-            }
-            return handled;
         }
 
         public class LongClickEventArgs : EventArgs

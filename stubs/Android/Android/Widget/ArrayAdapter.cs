@@ -116,10 +116,5 @@ namespace Android.Widget
         {
             items = objects;
         }
-
-        public int GetPosition(T item)
-        {
-            return items.IndexOf(item);
-        }
     }
 }

@@ -27,10 +27,5 @@ namespace Android.Widget
         public abstract int GetChildrenCount(int groupPosition);
 
         public abstract bool IsChildSelectable(int groupPosition, int childPosition);
-
-        public void NotifyDataSetChanged()
-        {
-            DataSetChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 }

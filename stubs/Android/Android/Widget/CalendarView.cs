@@ -9,9 +9,5 @@ namespace Android.Widget
         public CalendarView(Context context) : base(context)
         {
         }
-
-        public CalendarView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
     }
 }

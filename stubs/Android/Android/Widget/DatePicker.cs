@@ -10,10 +10,6 @@ namespace Android.Widget
         {
         }
 
-        public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         public bool CalendarViewShown { get; set; }
 
         internal System.DateTime Date { get; set; }

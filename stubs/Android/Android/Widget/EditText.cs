@@ -17,11 +17,6 @@ namespace Android.Widget
             Init();
         }
 
-        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-            Init();
-        }
-
         internal int Selection { get; private set; }
 
         private void Init()

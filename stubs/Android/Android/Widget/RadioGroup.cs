@@ -22,11 +22,6 @@ namespace Android.Widget
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        internal int CheckedRadioButtonId
-        {
-            get { return checkedId; }
-        }
-
         public override void AddView(View child, int index, LayoutParams @params)
         {
             var button = child as RadioButton;

@@ -148,18 +148,6 @@ namespace Android.Widget
             }
         }
 
-        /// <summary>The user presses the keyboard's action key (Done, Next) in the field.</summary>
-        internal bool PerformEditorAction(ImeAction action)
-        {
-            if (EditorAction == null)
-            {
-                return false;
-            }
-            var args = new EditorActionEventArgs(true, action, null);
-            EditorAction(this, args);
-            return args.Handled;
-        }
-
         private static ColorStateList Colors(Color color)
         {
             return new ColorStateList(new[] { new int[0] }, new int[] { color });

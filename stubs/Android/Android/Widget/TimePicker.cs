@@ -10,10 +10,6 @@ namespace Android.Widget
         {
         }
 
-        public TimePicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         internal int Hour { get; set; }
 
         internal int Minute { get; set; }

@@ -10,10 +10,6 @@ namespace Java.Lang
         {
         }
 
-        public Object(IntPtr handle, JniHandleOwnership transfer)
-        {
-        }
-
         public void Dispose()
         {
             Dispose(true);

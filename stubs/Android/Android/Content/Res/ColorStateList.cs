@@ -11,10 +11,5 @@ namespace Android.Content.Res
             this.states = states;
             this.colors = colors;
         }
-
-        public int DefaultColor
-        {
-            get { return colors.Length > 0 ? colors[colors.Length - 1] : 0; }
-        }
     }
 }

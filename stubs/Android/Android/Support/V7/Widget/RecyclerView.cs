@@ -30,11 +30,6 @@ namespace Android.Support.V7.Widget
         /// <summary>The bound view holders, by position.</summary>
         internal List<ViewHolder> Holders { get; } = new List<ViewHolder>();
 
-        internal LayoutManager Layout
-        {
-            get { return layout; }
-        }
-
         public void SetAdapter(Adapter adapter)
         {
             if (this.adapter != null)
