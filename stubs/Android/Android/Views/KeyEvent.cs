@@ -3,12 +3,6 @@ namespace Android.Views
 {
     public class KeyEvent : Java.Lang.Object
     {
-        internal KeyEvent(KeyEventActions action, Keycode code)
-        {
-            Action = action;
-            KeyCode = code;
-        }
-
         public KeyEventActions Action { get; private set; }
 
         internal Keycode KeyCode { get; private set; }
