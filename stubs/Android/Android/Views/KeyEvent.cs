@@ -4,7 +4,5 @@ namespace Android.Views
     public class KeyEvent : Java.Lang.Object
     {
         public KeyEventActions Action { get; private set; }
-
-        internal Keycode KeyCode { get; private set; }
     }
 }

@@ -184,11 +184,7 @@ namespace Android.Widget
 
         public class EditorActionEventArgs : EventArgs
         {
-            public bool Handled { get; set; }
-
             public ImeAction ActionId { get; private set; }
-
-            public KeyEvent Event { get; private set; }
         }
     }
 }
