@@ -37,7 +37,6 @@ namespace Android.Content
         private readonly string path;
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
         private readonly Dictionary<string, object> pending = new Dictionary<string, object>();
-        private bool clear;
 
         private SharedPreferences(string path)
         {
@@ -121,11 +120,6 @@ namespace Android.Content
         {
             lock (values)
             {
-                if (clear)
-                {
-                    values.Clear();
-                    clear = false;
-                }
                 foreach (var change in pending)
                 {
                     if (change.Value == null)
