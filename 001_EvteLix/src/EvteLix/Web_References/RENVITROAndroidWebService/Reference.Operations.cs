@@ -138,56 +138,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         
         private System.Threading.SendOrPostCallback AddNoteOperationCompleted;
         
-        private System.Threading.SendOrPostCallback GetAuthenticationTokenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback RegisterDevice_V4OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListOpmerkingenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListTaakSjablonenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListUurSoortenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListBestandenVoorWerkbonOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback InsertFotoMetThumbnailV3OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback InsertBestandenV3OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback InsertAfwijkingBestandenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback InsertSpoedWerkbonnenV2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CreateNieuweTakenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback AddTaskOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback AddColleagueToAppointmentOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetColleaguesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetTeams_V2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SearchWerkbonnenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListWerkbonnenMonteurVanDeDagOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListInspectieAfwijkingenV2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListInspectieBouwlagenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListInspectieRuimtenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListAfwijkingCategorieenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ListBestandenOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetDossierToegangOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetDagplanningToegangOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetBevoegdheidTijdelijkeTaakOperationCompleted;
-        
         private System.Threading.SendOrPostCallback InsertSpoedWerkbonnenOperationCompleted;
         
         /// <remarks/>
@@ -388,81 +338,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         public event AddNoteCompletedEventHandler AddNoteCompleted;
         
         /// <remarks/>
-        public event GetAuthenticationTokenCompletedEventHandler GetAuthenticationTokenCompleted;
-        
-        /// <remarks/>
-        public event RegisterDevice_V4CompletedEventHandler RegisterDevice_V4Completed;
-        
-        /// <remarks/>
-        public event ListOpmerkingenCompletedEventHandler ListOpmerkingenCompleted;
-        
-        /// <remarks/>
-        public event ListTaakSjablonenCompletedEventHandler ListTaakSjablonenCompleted;
-        
-        /// <remarks/>
-        public event ListUurSoortenCompletedEventHandler ListUurSoortenCompleted;
-        
-        /// <remarks/>
-        public event ListBestandenVoorWerkbonCompletedEventHandler ListBestandenVoorWerkbonCompleted;
-        
-        /// <remarks/>
-        public event InsertFotoMetThumbnailV3CompletedEventHandler InsertFotoMetThumbnailV3Completed;
-        
-        /// <remarks/>
-        public event InsertBestandenV3CompletedEventHandler InsertBestandenV3Completed;
-        
-        /// <remarks/>
-        public event InsertAfwijkingBestandenCompletedEventHandler InsertAfwijkingBestandenCompleted;
-        
-        /// <remarks/>
-        public event InsertSpoedWerkbonnenV2CompletedEventHandler InsertSpoedWerkbonnenV2Completed;
-        
-        /// <remarks/>
-        public event CreateNieuweTakenCompletedEventHandler CreateNieuweTakenCompleted;
-        
-        /// <remarks/>
-        public event AddTaskCompletedEventHandler AddTaskCompleted;
-        
-        /// <remarks/>
-        public event AddColleagueToAppointmentCompletedEventHandler AddColleagueToAppointmentCompleted;
-        
-        /// <remarks/>
-        public event GetColleaguesCompletedEventHandler GetColleaguesCompleted;
-        
-        /// <remarks/>
-        public event GetTeams_V2CompletedEventHandler GetTeams_V2Completed;
-        
-        /// <remarks/>
-        public event SearchWerkbonnenCompletedEventHandler SearchWerkbonnenCompleted;
-        
-        /// <remarks/>
-        public event ListWerkbonnenMonteurVanDeDagCompletedEventHandler ListWerkbonnenMonteurVanDeDagCompleted;
-        
-        /// <remarks/>
-        public event ListInspectieAfwijkingenV2CompletedEventHandler ListInspectieAfwijkingenV2Completed;
-        
-        /// <remarks/>
-        public event ListInspectieBouwlagenCompletedEventHandler ListInspectieBouwlagenCompleted;
-        
-        /// <remarks/>
-        public event ListInspectieRuimtenCompletedEventHandler ListInspectieRuimtenCompleted;
-        
-        /// <remarks/>
-        public event ListAfwijkingCategorieenCompletedEventHandler ListAfwijkingCategorieenCompleted;
-        
-        /// <remarks/>
-        public event ListBestandenCompletedEventHandler ListBestandenCompleted;
-        
-        /// <remarks/>
-        public event GetDossierToegangCompletedEventHandler GetDossierToegangCompleted;
-        
-        /// <remarks/>
-        public event GetDagplanningToegangCompletedEventHandler GetDagplanningToegangCompleted;
-        
-        /// <remarks/>
-        public event GetBevoegdheidTijdelijkeTaakCompletedEventHandler GetBevoegdheidTijdelijkeTaakCompleted;
-        
-        /// <remarks/>
         public event InsertSpoedWerkbonnenCompletedEventHandler InsertSpoedWerkbonnenCompleted;
         
         /// <remarks/>
@@ -479,39 +354,12 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void Login_V4Async(string UserName, string Password, string DeviceId, string VersionApp, string VersionAndroid, int VersionCode) {
-            this.Login_V4Async(UserName, Password, DeviceId, VersionApp, VersionAndroid, VersionCode, null);
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/GetAuthenticationToken", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public AuthenticationToken GetAuthenticationToken(int medewerkerId, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<int> locatieId) {
             object[] results = this.Invoke("GetAuthenticationToken", new object[] {
                         medewerkerId,
                         locatieId});
             return ((AuthenticationToken)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void GetAuthenticationTokenAsync(int medewerkerId, System.Nullable<int> locatieId) {
-            this.GetAuthenticationTokenAsync(medewerkerId, locatieId, null);
-        }
-        
-        /// <remarks/>
-        public void GetAuthenticationTokenAsync(int medewerkerId, System.Nullable<int> locatieId, object userState) {
-            if ((this.GetAuthenticationTokenOperationCompleted == null)) {
-                this.GetAuthenticationTokenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAuthenticationTokenOperationCompleted);
-            }
-            this.InvokeAsync("GetAuthenticationToken", new object[] {
-                        medewerkerId,
-                        locatieId}, this.GetAuthenticationTokenOperationCompleted, userState);
-        }
-        
-        private void OnGetAuthenticationTokenOperationCompleted(object arg) {
-            if ((this.GetAuthenticationTokenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAuthenticationTokenCompleted(this, new GetAuthenticationTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -528,32 +376,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void RegisterDevice_V4Async(string deviceKey, string versionApp, string versionAndroid, int versionCode, int medewerkerId, string androidModel) {
-            this.RegisterDevice_V4Async(deviceKey, versionApp, versionAndroid, versionCode, medewerkerId, androidModel, null);
-        }
-        
-        /// <remarks/>
-        public void RegisterDevice_V4Async(string deviceKey, string versionApp, string versionAndroid, int versionCode, int medewerkerId, string androidModel, object userState) {
-            if ((this.RegisterDevice_V4OperationCompleted == null)) {
-                this.RegisterDevice_V4OperationCompleted = new System.Threading.SendOrPostCallback(this.OnRegisterDevice_V4OperationCompleted);
-            }
-            this.InvokeAsync("RegisterDevice_V4", new object[] {
-                        deviceKey,
-                        versionApp,
-                        versionAndroid,
-                        versionCode,
-                        medewerkerId,
-                        androidModel}, this.RegisterDevice_V4OperationCompleted, userState);
-        }
-        
-        private void OnRegisterDevice_V4OperationCompleted(object arg) {
-            if ((this.RegisterDevice_V4Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RegisterDevice_V4Completed(this, new RegisterDevice_V4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListOpmerkingen", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Opmerking[] ListOpmerkingen(int Medewerker, string Datum, string Versies) {
             object[] results = this.Invoke("ListOpmerkingen", new object[] {
@@ -561,29 +383,6 @@ namespace EvteLix.RENVITROAndroidWebService {
                         Datum,
                         Versies});
             return ((Opmerking[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void ListOpmerkingenAsync(int Medewerker, string Datum, string Versies) {
-            this.ListOpmerkingenAsync(Medewerker, Datum, Versies, null);
-        }
-        
-        /// <remarks/>
-        public void ListOpmerkingenAsync(int Medewerker, string Datum, string Versies, object userState) {
-            if ((this.ListOpmerkingenOperationCompleted == null)) {
-                this.ListOpmerkingenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListOpmerkingenOperationCompleted);
-            }
-            this.InvokeAsync("ListOpmerkingen", new object[] {
-                        Medewerker,
-                        Datum,
-                        Versies}, this.ListOpmerkingenOperationCompleted, userState);
-        }
-        
-        private void OnListOpmerkingenOperationCompleted(object arg) {
-            if ((this.ListOpmerkingenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListOpmerkingenCompleted(this, new ListOpmerkingenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -596,28 +395,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListTaakSjablonenAsync(int Medewerker, long Versie) {
-            this.ListTaakSjablonenAsync(Medewerker, Versie, null);
-        }
-        
-        /// <remarks/>
-        public void ListTaakSjablonenAsync(int Medewerker, long Versie, object userState) {
-            if ((this.ListTaakSjablonenOperationCompleted == null)) {
-                this.ListTaakSjablonenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListTaakSjablonenOperationCompleted);
-            }
-            this.InvokeAsync("ListTaakSjablonen", new object[] {
-                        Medewerker,
-                        Versie}, this.ListTaakSjablonenOperationCompleted, userState);
-        }
-        
-        private void OnListTaakSjablonenOperationCompleted(object arg) {
-            if ((this.ListTaakSjablonenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListTaakSjablonenCompleted(this, new ListTaakSjablonenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListUurSoorten", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public UurSoort[] ListUurSoorten(int Medewerker, long Versie) {
             object[] results = this.Invoke("ListUurSoorten", new object[] {
@@ -627,56 +404,12 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListUurSoortenAsync(int Medewerker, long Versie) {
-            this.ListUurSoortenAsync(Medewerker, Versie, null);
-        }
-        
-        /// <remarks/>
-        public void ListUurSoortenAsync(int Medewerker, long Versie, object userState) {
-            if ((this.ListUurSoortenOperationCompleted == null)) {
-                this.ListUurSoortenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListUurSoortenOperationCompleted);
-            }
-            this.InvokeAsync("ListUurSoorten", new object[] {
-                        Medewerker,
-                        Versie}, this.ListUurSoortenOperationCompleted, userState);
-        }
-        
-        private void OnListUurSoortenOperationCompleted(object arg) {
-            if ((this.ListUurSoortenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListUurSoortenCompleted(this, new ListUurSoortenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListBestandenVoorWerkbon", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Bestand[] ListBestandenVoorWerkbon(Werkbon werkbon, string bestandIds) {
             object[] results = this.Invoke("ListBestandenVoorWerkbon", new object[] {
                         werkbon,
                         bestandIds});
             return ((Bestand[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void ListBestandenVoorWerkbonAsync(Werkbon werkbon, string bestandIds) {
-            this.ListBestandenVoorWerkbonAsync(werkbon, bestandIds, null);
-        }
-        
-        /// <remarks/>
-        public void ListBestandenVoorWerkbonAsync(Werkbon werkbon, string bestandIds, object userState) {
-            if ((this.ListBestandenVoorWerkbonOperationCompleted == null)) {
-                this.ListBestandenVoorWerkbonOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListBestandenVoorWerkbonOperationCompleted);
-            }
-            this.InvokeAsync("ListBestandenVoorWerkbon", new object[] {
-                        werkbon,
-                        bestandIds}, this.ListBestandenVoorWerkbonOperationCompleted, userState);
-        }
-        
-        private void OnListBestandenVoorWerkbonOperationCompleted(object arg) {
-            if ((this.ListBestandenVoorWerkbonCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListBestandenVoorWerkbonCompleted(this, new ListBestandenVoorWerkbonCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -690,57 +423,12 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void InsertFotoMetThumbnailV3Async(Bestand[] Bestanden, int MedID, string fileGuid) {
-            this.InsertFotoMetThumbnailV3Async(Bestanden, MedID, fileGuid, null);
-        }
-        
-        /// <remarks/>
-        public void InsertFotoMetThumbnailV3Async(Bestand[] Bestanden, int MedID, string fileGuid, object userState) {
-            if ((this.InsertFotoMetThumbnailV3OperationCompleted == null)) {
-                this.InsertFotoMetThumbnailV3OperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertFotoMetThumbnailV3OperationCompleted);
-            }
-            this.InvokeAsync("InsertFotoMetThumbnailV3", new object[] {
-                        Bestanden,
-                        MedID,
-                        fileGuid}, this.InsertFotoMetThumbnailV3OperationCompleted, userState);
-        }
-        
-        private void OnInsertFotoMetThumbnailV3OperationCompleted(object arg) {
-            if ((this.InsertFotoMetThumbnailV3Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InsertFotoMetThumbnailV3Completed(this, new InsertFotoMetThumbnailV3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/InsertBestandenV3", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string InsertBestandenV3(Bestand Bestand, int MedID) {
             object[] results = this.Invoke("InsertBestandenV3", new object[] {
                         Bestand,
                         MedID});
             return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void InsertBestandenV3Async(Bestand Bestand, int MedID) {
-            this.InsertBestandenV3Async(Bestand, MedID, null);
-        }
-        
-        /// <remarks/>
-        public void InsertBestandenV3Async(Bestand Bestand, int MedID, object userState) {
-            if ((this.InsertBestandenV3OperationCompleted == null)) {
-                this.InsertBestandenV3OperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertBestandenV3OperationCompleted);
-            }
-            this.InvokeAsync("InsertBestandenV3", new object[] {
-                        Bestand,
-                        MedID}, this.InsertBestandenV3OperationCompleted, userState);
-        }
-        
-        private void OnInsertBestandenV3OperationCompleted(object arg) {
-            if ((this.InsertBestandenV3Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InsertBestandenV3Completed(this, new InsertBestandenV3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -752,53 +440,11 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void InsertAfwijkingBestandenAsync(Bestand[] Bestanden) {
-            this.InsertAfwijkingBestandenAsync(Bestanden, null);
-        }
-        
-        /// <remarks/>
-        public void InsertAfwijkingBestandenAsync(Bestand[] Bestanden, object userState) {
-            if ((this.InsertAfwijkingBestandenOperationCompleted == null)) {
-                this.InsertAfwijkingBestandenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertAfwijkingBestandenOperationCompleted);
-            }
-            this.InvokeAsync("InsertAfwijkingBestanden", new object[] {
-                        Bestanden}, this.InsertAfwijkingBestandenOperationCompleted, userState);
-        }
-        
-        private void OnInsertAfwijkingBestandenOperationCompleted(object arg) {
-            if ((this.InsertAfwijkingBestandenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InsertAfwijkingBestandenCompleted(this, new InsertAfwijkingBestandenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/InsertSpoedWerkbonnenV2", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool InsertSpoedWerkbonnenV2(SpoedWerkbon[] SpoedWerkbonnen) {
             object[] results = this.Invoke("InsertSpoedWerkbonnenV2", new object[] {
                         SpoedWerkbonnen});
             return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void InsertSpoedWerkbonnenV2Async(SpoedWerkbon[] SpoedWerkbonnen) {
-            this.InsertSpoedWerkbonnenV2Async(SpoedWerkbonnen, null);
-        }
-        
-        /// <remarks/>
-        public void InsertSpoedWerkbonnenV2Async(SpoedWerkbon[] SpoedWerkbonnen, object userState) {
-            if ((this.InsertSpoedWerkbonnenV2OperationCompleted == null)) {
-                this.InsertSpoedWerkbonnenV2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertSpoedWerkbonnenV2OperationCompleted);
-            }
-            this.InvokeAsync("InsertSpoedWerkbonnenV2", new object[] {
-                        SpoedWerkbonnen}, this.InsertSpoedWerkbonnenV2OperationCompleted, userState);
-        }
-        
-        private void OnInsertSpoedWerkbonnenV2OperationCompleted(object arg) {
-            if ((this.InsertSpoedWerkbonnenV2Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InsertSpoedWerkbonnenV2Completed(this, new InsertSpoedWerkbonnenV2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -812,29 +458,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void CreateNieuweTakenAsync(int Medewerker, NieuweWerkbon[] Werkbonnen, bool NieuweAfspraak) {
-            this.CreateNieuweTakenAsync(Medewerker, Werkbonnen, NieuweAfspraak, null);
-        }
-        
-        /// <remarks/>
-        public void CreateNieuweTakenAsync(int Medewerker, NieuweWerkbon[] Werkbonnen, bool NieuweAfspraak, object userState) {
-            if ((this.CreateNieuweTakenOperationCompleted == null)) {
-                this.CreateNieuweTakenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCreateNieuweTakenOperationCompleted);
-            }
-            this.InvokeAsync("CreateNieuweTaken", new object[] {
-                        Medewerker,
-                        Werkbonnen,
-                        NieuweAfspraak}, this.CreateNieuweTakenOperationCompleted, userState);
-        }
-        
-        private void OnCreateNieuweTakenOperationCompleted(object arg) {
-            if ((this.CreateNieuweTakenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CreateNieuweTakenCompleted(this, new CreateNieuweTakenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/AddTask", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool AddTask(int medewerkerId, int werkbonId, System.DateTime tijdstip) {
             object[] results = this.Invoke("AddTask", new object[] {
@@ -842,29 +465,6 @@ namespace EvteLix.RENVITROAndroidWebService {
                         werkbonId,
                         tijdstip});
             return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void AddTaskAsync(int medewerkerId, int werkbonId, System.DateTime tijdstip) {
-            this.AddTaskAsync(medewerkerId, werkbonId, tijdstip, null);
-        }
-        
-        /// <remarks/>
-        public void AddTaskAsync(int medewerkerId, int werkbonId, System.DateTime tijdstip, object userState) {
-            if ((this.AddTaskOperationCompleted == null)) {
-                this.AddTaskOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddTaskOperationCompleted);
-            }
-            this.InvokeAsync("AddTask", new object[] {
-                        medewerkerId,
-                        werkbonId,
-                        tijdstip}, this.AddTaskOperationCompleted, userState);
-        }
-        
-        private void OnAddTaskOperationCompleted(object arg) {
-            if ((this.AddTaskCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddTaskCompleted(this, new AddTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -878,53 +478,10 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void AddColleagueToAppointmentAsync(int afspraakId, System.DateTime tijdstip, int[] medewerkers) {
-            this.AddColleagueToAppointmentAsync(afspraakId, tijdstip, medewerkers, null);
-        }
-        
-        /// <remarks/>
-        public void AddColleagueToAppointmentAsync(int afspraakId, System.DateTime tijdstip, int[] medewerkers, object userState) {
-            if ((this.AddColleagueToAppointmentOperationCompleted == null)) {
-                this.AddColleagueToAppointmentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddColleagueToAppointmentOperationCompleted);
-            }
-            this.InvokeAsync("AddColleagueToAppointment", new object[] {
-                        afspraakId,
-                        tijdstip,
-                        medewerkers}, this.AddColleagueToAppointmentOperationCompleted, userState);
-        }
-        
-        private void OnAddColleagueToAppointmentOperationCompleted(object arg) {
-            if ((this.AddColleagueToAppointmentCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddColleagueToAppointmentCompleted(this, new AddColleagueToAppointmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/GetColleagues", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Employee[] GetColleagues() {
             object[] results = this.Invoke("GetColleagues", new object[0]);
             return ((Employee[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void GetColleaguesAsync() {
-            this.GetColleaguesAsync(null);
-        }
-        
-        /// <remarks/>
-        public void GetColleaguesAsync(object userState) {
-            if ((this.GetColleaguesOperationCompleted == null)) {
-                this.GetColleaguesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetColleaguesOperationCompleted);
-            }
-            this.InvokeAsync("GetColleagues", new object[0], this.GetColleaguesOperationCompleted, userState);
-        }
-        
-        private void OnGetColleaguesOperationCompleted(object arg) {
-            if ((this.GetColleaguesCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetColleaguesCompleted(this, new GetColleaguesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -935,52 +492,11 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void GetTeams_V2Async() {
-            this.GetTeams_V2Async(null);
-        }
-        
-        /// <remarks/>
-        public void GetTeams_V2Async(object userState) {
-            if ((this.GetTeams_V2OperationCompleted == null)) {
-                this.GetTeams_V2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTeams_V2OperationCompleted);
-            }
-            this.InvokeAsync("GetTeams_V2", new object[0], this.GetTeams_V2OperationCompleted, userState);
-        }
-        
-        private void OnGetTeams_V2OperationCompleted(object arg) {
-            if ((this.GetTeams_V2Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTeams_V2Completed(this, new GetTeams_V2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/SearchWerkbonnen", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Werkbon[] SearchWerkbonnen(string zoekterm) {
             object[] results = this.Invoke("SearchWerkbonnen", new object[] {
                         zoekterm});
             return ((Werkbon[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void SearchWerkbonnenAsync(string zoekterm) {
-            this.SearchWerkbonnenAsync(zoekterm, null);
-        }
-        
-        /// <remarks/>
-        public void SearchWerkbonnenAsync(string zoekterm, object userState) {
-            if ((this.SearchWerkbonnenOperationCompleted == null)) {
-                this.SearchWerkbonnenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchWerkbonnenOperationCompleted);
-            }
-            this.InvokeAsync("SearchWerkbonnen", new object[] {
-                        zoekterm}, this.SearchWerkbonnenOperationCompleted, userState);
-        }
-        
-        private void OnSearchWerkbonnenOperationCompleted(object arg) {
-            if ((this.SearchWerkbonnenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SearchWerkbonnenCompleted(this, new SearchWerkbonnenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -993,52 +509,10 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListWerkbonnenMonteurVanDeDagAsync(int Medewerker, System.DateTime Datum) {
-            this.ListWerkbonnenMonteurVanDeDagAsync(Medewerker, Datum, null);
-        }
-        
-        /// <remarks/>
-        public void ListWerkbonnenMonteurVanDeDagAsync(int Medewerker, System.DateTime Datum, object userState) {
-            if ((this.ListWerkbonnenMonteurVanDeDagOperationCompleted == null)) {
-                this.ListWerkbonnenMonteurVanDeDagOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListWerkbonnenMonteurVanDeDagOperationCompleted);
-            }
-            this.InvokeAsync("ListWerkbonnenMonteurVanDeDag", new object[] {
-                        Medewerker,
-                        Datum}, this.ListWerkbonnenMonteurVanDeDagOperationCompleted, userState);
-        }
-        
-        private void OnListWerkbonnenMonteurVanDeDagOperationCompleted(object arg) {
-            if ((this.ListWerkbonnenMonteurVanDeDagCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListWerkbonnenMonteurVanDeDagCompleted(this, new ListWerkbonnenMonteurVanDeDagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListInspectieAfwijkingenV2", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public InspectieAfwijking[] ListInspectieAfwijkingenV2() {
             object[] results = this.Invoke("ListInspectieAfwijkingenV2", new object[0]);
             return ((InspectieAfwijking[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void ListInspectieAfwijkingenV2Async() {
-            this.ListInspectieAfwijkingenV2Async(null);
-        }
-        
-        /// <remarks/>
-        public void ListInspectieAfwijkingenV2Async(object userState) {
-            if ((this.ListInspectieAfwijkingenV2OperationCompleted == null)) {
-                this.ListInspectieAfwijkingenV2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnListInspectieAfwijkingenV2OperationCompleted);
-            }
-            this.InvokeAsync("ListInspectieAfwijkingenV2", new object[0], this.ListInspectieAfwijkingenV2OperationCompleted, userState);
-        }
-        
-        private void OnListInspectieAfwijkingenV2OperationCompleted(object arg) {
-            if ((this.ListInspectieAfwijkingenV2Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListInspectieAfwijkingenV2Completed(this, new ListInspectieAfwijkingenV2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -1050,53 +524,11 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListInspectieBouwlagenAsync(long Versie) {
-            this.ListInspectieBouwlagenAsync(Versie, null);
-        }
-        
-        /// <remarks/>
-        public void ListInspectieBouwlagenAsync(long Versie, object userState) {
-            if ((this.ListInspectieBouwlagenOperationCompleted == null)) {
-                this.ListInspectieBouwlagenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListInspectieBouwlagenOperationCompleted);
-            }
-            this.InvokeAsync("ListInspectieBouwlagen", new object[] {
-                        Versie}, this.ListInspectieBouwlagenOperationCompleted, userState);
-        }
-        
-        private void OnListInspectieBouwlagenOperationCompleted(object arg) {
-            if ((this.ListInspectieBouwlagenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListInspectieBouwlagenCompleted(this, new ListInspectieBouwlagenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListInspectieRuimten", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public InspectieRuimte[] ListInspectieRuimten(long Versie) {
             object[] results = this.Invoke("ListInspectieRuimten", new object[] {
                         Versie});
             return ((InspectieRuimte[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void ListInspectieRuimtenAsync(long Versie) {
-            this.ListInspectieRuimtenAsync(Versie, null);
-        }
-        
-        /// <remarks/>
-        public void ListInspectieRuimtenAsync(long Versie, object userState) {
-            if ((this.ListInspectieRuimtenOperationCompleted == null)) {
-                this.ListInspectieRuimtenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListInspectieRuimtenOperationCompleted);
-            }
-            this.InvokeAsync("ListInspectieRuimten", new object[] {
-                        Versie}, this.ListInspectieRuimtenOperationCompleted, userState);
-        }
-        
-        private void OnListInspectieRuimtenOperationCompleted(object arg) {
-            if ((this.ListInspectieRuimtenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListInspectieRuimtenCompleted(this, new ListInspectieRuimtenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -1107,35 +539,10 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListAfwijkingCategorieenAsync() {
-            this.ListAfwijkingCategorieenAsync(null);
-        }
-        
-        /// <remarks/>
-        public void ListAfwijkingCategorieenAsync(object userState) {
-            if ((this.ListAfwijkingCategorieenOperationCompleted == null)) {
-                this.ListAfwijkingCategorieenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListAfwijkingCategorieenOperationCompleted);
-            }
-            this.InvokeAsync("ListAfwijkingCategorieen", new object[0], this.ListAfwijkingCategorieenOperationCompleted, userState);
-        }
-        
-        private void OnListAfwijkingCategorieenOperationCompleted(object arg) {
-            if ((this.ListAfwijkingCategorieenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListAfwijkingCategorieenCompleted(this, new ListAfwijkingCategorieenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/ListInspectieAfwijkingNorm", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public InspectieAfwijkingNorm[] ListInspectieAfwijkingNorm() {
             object[] results = this.Invoke("ListInspectieAfwijkingNorm", new object[0]);
             return ((InspectieAfwijkingNorm[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public void ListInspectieAfwijkingNormAsync() {
-            this.ListInspectieAfwijkingNormAsync(null);
         }
         
         /// <remarks/>
@@ -1149,55 +556,11 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void ListBestandenAsync(Werkbon[] Werkbonnen, int Nummer, string bestandIds) {
-            this.ListBestandenAsync(Werkbonnen, Nummer, bestandIds, null);
-        }
-        
-        /// <remarks/>
-        public void ListBestandenAsync(Werkbon[] Werkbonnen, int Nummer, string bestandIds, object userState) {
-            if ((this.ListBestandenOperationCompleted == null)) {
-                this.ListBestandenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnListBestandenOperationCompleted);
-            }
-            this.InvokeAsync("ListBestanden", new object[] {
-                        Werkbonnen,
-                        Nummer,
-                        bestandIds}, this.ListBestandenOperationCompleted, userState);
-        }
-        
-        private void OnListBestandenOperationCompleted(object arg) {
-            if ((this.ListBestandenCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ListBestandenCompleted(this, new ListBestandenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/GetDossierToegang", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool GetDossierToegang(int Medewerker) {
             object[] results = this.Invoke("GetDossierToegang", new object[] {
                         Medewerker});
             return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void GetDossierToegangAsync(int Medewerker) {
-            this.GetDossierToegangAsync(Medewerker, null);
-        }
-        
-        /// <remarks/>
-        public void GetDossierToegangAsync(int Medewerker, object userState) {
-            if ((this.GetDossierToegangOperationCompleted == null)) {
-                this.GetDossierToegangOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetDossierToegangOperationCompleted);
-            }
-            this.InvokeAsync("GetDossierToegang", new object[] {
-                        Medewerker}, this.GetDossierToegangOperationCompleted, userState);
-        }
-        
-        private void OnGetDossierToegangOperationCompleted(object arg) {
-            if ((this.GetDossierToegangCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDossierToegangCompleted(this, new GetDossierToegangCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -1209,53 +572,11 @@ namespace EvteLix.RENVITROAndroidWebService {
         }
         
         /// <remarks/>
-        public void GetDagplanningToegangAsync(int Medewerker) {
-            this.GetDagplanningToegangAsync(Medewerker, null);
-        }
-        
-        /// <remarks/>
-        public void GetDagplanningToegangAsync(int Medewerker, object userState) {
-            if ((this.GetDagplanningToegangOperationCompleted == null)) {
-                this.GetDagplanningToegangOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetDagplanningToegangOperationCompleted);
-            }
-            this.InvokeAsync("GetDagplanningToegang", new object[] {
-                        Medewerker}, this.GetDagplanningToegangOperationCompleted, userState);
-        }
-        
-        private void OnGetDagplanningToegangOperationCompleted(object arg) {
-            if ((this.GetDagplanningToegangCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDagplanningToegangCompleted(this, new GetDagplanningToegangCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://androidws.fieldservice.example/live/GetBevoegdheidTijdelijkeTaak", RequestNamespace="https://androidws.fieldservice.example/live", ResponseNamespace="https://androidws.fieldservice.example/live", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool GetBevoegdheidTijdelijkeTaak(int Medewerker) {
             object[] results = this.Invoke("GetBevoegdheidTijdelijkeTaak", new object[] {
                         Medewerker});
             return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void GetBevoegdheidTijdelijkeTaakAsync(int Medewerker) {
-            this.GetBevoegdheidTijdelijkeTaakAsync(Medewerker, null);
-        }
-        
-        /// <remarks/>
-        public void GetBevoegdheidTijdelijkeTaakAsync(int Medewerker, object userState) {
-            if ((this.GetBevoegdheidTijdelijkeTaakOperationCompleted == null)) {
-                this.GetBevoegdheidTijdelijkeTaakOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetBevoegdheidTijdelijkeTaakOperationCompleted);
-            }
-            this.InvokeAsync("GetBevoegdheidTijdelijkeTaak", new object[] {
-                        Medewerker}, this.GetBevoegdheidTijdelijkeTaakOperationCompleted, userState);
-        }
-        
-        private void OnGetBevoegdheidTijdelijkeTaakOperationCompleted(object arg) {
-            if ((this.GetBevoegdheidTijdelijkeTaakCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetBevoegdheidTijdelijkeTaakCompleted(this, new GetBevoegdheidTijdelijkeTaakCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -3111,656 +2432,6 @@ namespace EvteLix.RENVITROAndroidWebService {
         private object[] results;
         
         internal AddNoteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetAuthenticationTokenCompletedEventHandler(object sender, GetAuthenticationTokenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetAuthenticationTokenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetAuthenticationTokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public AuthenticationToken Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AuthenticationToken)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void RegisterDevice_V4CompletedEventHandler(object sender, RegisterDevice_V4CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RegisterDevice_V4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal RegisterDevice_V4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListOpmerkingenCompletedEventHandler(object sender, ListOpmerkingenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListOpmerkingenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListOpmerkingenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Opmerking[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Opmerking[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListTaakSjablonenCompletedEventHandler(object sender, ListTaakSjablonenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListTaakSjablonenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListTaakSjablonenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public TaakSjabloon[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((TaakSjabloon[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListUurSoortenCompletedEventHandler(object sender, ListUurSoortenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListUurSoortenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListUurSoortenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public UurSoort[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((UurSoort[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListBestandenVoorWerkbonCompletedEventHandler(object sender, ListBestandenVoorWerkbonCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListBestandenVoorWerkbonCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListBestandenVoorWerkbonCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Bestand[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Bestand[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void InsertFotoMetThumbnailV3CompletedEventHandler(object sender, InsertFotoMetThumbnailV3CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class InsertFotoMetThumbnailV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal InsertFotoMetThumbnailV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public string[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void InsertBestandenV3CompletedEventHandler(object sender, InsertBestandenV3CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class InsertBestandenV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal InsertBestandenV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void InsertAfwijkingBestandenCompletedEventHandler(object sender, InsertAfwijkingBestandenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class InsertAfwijkingBestandenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal InsertAfwijkingBestandenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void InsertSpoedWerkbonnenV2CompletedEventHandler(object sender, InsertSpoedWerkbonnenV2CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class InsertSpoedWerkbonnenV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal InsertSpoedWerkbonnenV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void CreateNieuweTakenCompletedEventHandler(object sender, CreateNieuweTakenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class CreateNieuweTakenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CreateNieuweTakenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void AddTaskCompletedEventHandler(object sender, AddTaskCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class AddTaskCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal AddTaskCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void AddColleagueToAppointmentCompletedEventHandler(object sender, AddColleagueToAppointmentCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class AddColleagueToAppointmentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal AddColleagueToAppointmentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetColleaguesCompletedEventHandler(object sender, GetColleaguesCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetColleaguesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetColleaguesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Employee[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Employee[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetTeams_V2CompletedEventHandler(object sender, GetTeams_V2CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetTeams_V2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetTeams_V2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Team[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Team[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void SearchWerkbonnenCompletedEventHandler(object sender, SearchWerkbonnenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class SearchWerkbonnenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SearchWerkbonnenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Werkbon[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Werkbon[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListWerkbonnenMonteurVanDeDagCompletedEventHandler(object sender, ListWerkbonnenMonteurVanDeDagCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListWerkbonnenMonteurVanDeDagCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListWerkbonnenMonteurVanDeDagCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public WerkbonBasis[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((WerkbonBasis[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListInspectieAfwijkingenV2CompletedEventHandler(object sender, ListInspectieAfwijkingenV2CompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListInspectieAfwijkingenV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListInspectieAfwijkingenV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public InspectieAfwijking[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InspectieAfwijking[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListInspectieBouwlagenCompletedEventHandler(object sender, ListInspectieBouwlagenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListInspectieBouwlagenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListInspectieBouwlagenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public InspectieBouwlaag[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InspectieBouwlaag[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListInspectieRuimtenCompletedEventHandler(object sender, ListInspectieRuimtenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListInspectieRuimtenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListInspectieRuimtenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public InspectieRuimte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InspectieRuimte[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListAfwijkingCategorieenCompletedEventHandler(object sender, ListAfwijkingCategorieenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListAfwijkingCategorieenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListAfwijkingCategorieenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public AfwijkingCategorie[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AfwijkingCategorie[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void ListBestandenCompletedEventHandler(object sender, ListBestandenCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ListBestandenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListBestandenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public Bestand[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((Bestand[])(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetDossierToegangCompletedEventHandler(object sender, GetDossierToegangCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetDossierToegangCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetDossierToegangCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetDagplanningToegangCompletedEventHandler(object sender, GetDagplanningToegangCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetDagplanningToegangCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetDagplanningToegangCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void GetBevoegdheidTijdelijkeTaakCompletedEventHandler(object sender, GetBevoegdheidTijdelijkeTaakCompletedEventArgs e);
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetBevoegdheidTijdelijkeTaakCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetBevoegdheidTijdelijkeTaakCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
