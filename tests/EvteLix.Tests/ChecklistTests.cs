@@ -78,11 +78,12 @@ namespace EvteLix.Tests
             // A remark on the question too: the upload sends the deviations of changed questions.
             TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
                 "tap image_button_add_comment 7", "type remark Zie afwijking", "tap ButtonAddDeviation 7");
-            var screen = TestApp.Run("pick autoCompleteBuildingLayer Kelder", "pick autoCompleteLocation Technische ruimte",
-                "pick autoCompleteCategory Veiligheid", "pick autoCompleteInspectionDeviation Aardlekschakelaar schakelt niet af");
-            Assert.Contains("autoInspectionNen AutoCompleteTextView \"NEN 1010 411.3.3\"", screen);
-            Assert.Contains("txtDeviationPrio EditText \"1\"", screen);
-            TestApp.Run("pick autoInspectionNen NEN 1010 411.3.3", "type txtDeviationDescription Aardlek schakelt niet af bij test",
+            // Location and category picked from lists the typed text has filtered; the NEN comes from the deviation's norm.
+            var screen = TestApp.Run("pick autoCompleteBuildingLayer Kelder", "type autoCompleteLocation Gan", "pick autoCompleteLocation Gang",
+                "type autoCompleteCategory Doc", "pick autoCompleteCategory Documentatie", "pick autoCompleteInspectionDeviation Groepenverklaring ontbreekt");
+            Assert.Contains("autoInspectionNen AutoCompleteTextView \"NEN 1010 514.5\"", screen);
+            Assert.Contains("txtDeviationPrio EditText \"3\"", screen);
+            TestApp.Run("type txtDeviationDescription Aardlek schakelt niet af bij test",
                 "tap btnSelectDate", "pick btnSelectDate 2025-03-02", "gallery " + Photo, "tap btnPhoto", "tap TakeOrAddPhotoImageButton", "dialog 1");
             screen = TestApp.Run("back");
             Assert.Contains("imgDeviation ImageView [bitmap", screen);
@@ -93,8 +94,8 @@ namespace EvteLix.Tests
             var saved = new DeviationService().GetDeviationsByQuestionId(new CheckListService(Android.App.Application.Context)
                 .GetLocalQuestions(1001, false).Single(q => q.ChecklistQuestionId == 5008).Id).Single();
             Assert.Equal(new DateTime(2025, 3, 2), saved.Date);
-            Assert.Equal("Technische ruimte", saved.DeviationLocation);
-            Assert.Equal("Veiligheid", saved.DeviationCategory);
+            Assert.Equal("Gang", saved.DeviationLocation);
+            Assert.Equal("Documentatie", saved.DeviationCategory);
 
             TestApp.Run("tap submitBtn", "dialog positive");
             RecordHoursAndActivity(2001);
@@ -103,9 +104,9 @@ namespace EvteLix.Tests
             var deviation = state.ControlelijstVraagAfwijkingen.Single();
             Assert.Equal(5008, deviation.ControlelijstVraagID);
             Assert.Equal("Kelder", deviation.Bouwlaag);
-            Assert.Equal("Technische ruimte", deviation.Ruimte);
-            Assert.Equal("NEN 1010 411.3.3", deviation.Bepaling);
-            Assert.Equal(1, deviation.Prioriteit);
+            Assert.Equal("Gang", deviation.Ruimte);
+            Assert.Equal("NEN 1010 514.5", deviation.Bepaling);
+            Assert.Equal(3, deviation.Prioriteit);
             Assert.Equal("Aardlek schakelt niet af bij test", deviation.Omschrijving);
             var files = state.Bestanden.Where(b => b.AfwijkingID == deviation.ControlelijstVraagAfwijkingID).ToList();
             Assert.Equal(2, files.Count);

@@ -224,22 +224,24 @@ namespace EvteLix.Activities
 
         private void TxtCategory_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            deviation.DeviationCategory = categories[e.Position].Name;
+            var category = categories.First(x => x.Name == txtCategory.Text);
+            deviation.DeviationCategory = category.Name;
 
-            this.deviationInspections = DeviationService.GetInspectionDeviation().Where(x => x.InspectionCategoryId == categories[e.Position].DeviationCategoryId).ToList();
+            this.deviationInspections = DeviationService.GetInspectionDeviation().Where(x => x.InspectionCategoryId == category.DeviationCategoryId).ToList();
             InitAutoCompeteTextViews();
         }
 
         private void TxtInspectionNen_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            deviation.DeviationInspectionNen = inspectionsNen[e.Position].Name;
+            deviation.DeviationInspectionNen = txtInspectionNen.Text;
         }
 
         private void TxtInspectionDeviation_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            deviation.DeviationInspection = deviationInspections[e.Position].Name;
+            var inspectionDeviation = deviationInspections.First(x => x.Name == txtInspectionDeviation.Text);
+            deviation.DeviationInspection = inspectionDeviation.Name;
 
-            var inspectionNorm = norm.Where(x => x.InspectionNormId == lb.NormId && x.InspectionDeviationId == deviationInspections[e.Position].InspectionDeviationId).FirstOrDefault();
+            var inspectionNorm = norm.Where(x => x.InspectionNormId == lb.NormId && x.InspectionDeviationId == inspectionDeviation.InspectionDeviationId).FirstOrDefault();
 
             if (inspectionNorm == null)
             {
@@ -258,18 +260,19 @@ namespace EvteLix.Activities
                 if (inspectionNen != null && !string.IsNullOrEmpty(inspectionNen.Name))
                 {
                     txtInspectionNen.Text = inspectionNen.Name;
+                    deviation.DeviationInspectionNen = inspectionNen.Name;
                 }
             }
         }
 
         private void TxtLocations_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            deviation.DeviationLocation = locations[e.Position].Name;
+            deviation.DeviationLocation = txtLocations.Text;
         }
 
         private void TxtBuildingLayers_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            deviation.DeviationBuildingLayer = buildingLayers[e.Position].Name;
+            deviation.DeviationBuildingLayer = txtBuildingLayers.Text;
         }
 
         private void InitButtons()
