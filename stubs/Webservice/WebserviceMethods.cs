@@ -159,7 +159,7 @@ namespace EvteLix.WebserviceStub
                 var known = ParseVersions(Versies);
 
                 var appointments = state.Afspraken
-                    .Where(a => a.MedewerkerID == Medewerker && !a.NietUitgevoerd && a.Dag >= first && a.Dag <= last && state.GetWerkbon(a.WerkbonID) != null)
+                    .Where(a => a.MedewerkerID == Medewerker && !a.NietUitgevoerd && !a.Uitgevoerd && a.Dag >= first && a.Dag <= last && state.GetWerkbon(a.WerkbonID) != null)
                     .OrderBy(a => a.Dag).ThenBy(a => a.Tijd).ToList();
 
                 var result = appointments
@@ -651,6 +651,7 @@ namespace EvteLix.WebserviceStub
                     appointment.BeginTijd = mechanic.WerkbonAfspraakBeginTijd;
                     appointment.EindTijd = mechanic.WerkbonAfspraakEindTijd;
                     appointment.NietAanToegekomen = mechanic.WerkbonAfspraakNietAanToegekomen;
+                    appointment.Uitgevoerd = true;
                 }
 
                 BumpVersion(stored.WerkbonID);

@@ -186,6 +186,8 @@ namespace EvteLix.WebserviceStub
         public bool NietAanToegekomen { get; set; }
         /// <summary>Returned by the mechanic as not carried out (SetAppointmentNotDue): no longer in the mechanic's list.</summary>
         public bool NietUitgevoerd { get; set; }
+        /// <summary>Carried out (UpdateWerkbonV12 stored its hours): no longer in the mechanic's list.</summary>
+        public bool Uitgevoerd { get; set; }
         public long Versie { get; set; }
     }
 

@@ -130,7 +130,7 @@ namespace EvteLix.Tests
         [Fact]
         public void SignaturesAreDrawnSavedAndSentWithTheFinishedWorkOrder()
         {
-            var user = TestApp.LogIn(2, "p.bakker");
+            TestApp.LogIn(2, "p.bakker");
             TestApp.LaunchAfterLogin();
             TestApp.Open("WB1003");
             TestApp.Run("tap imageButtonSignatureRepairer");
@@ -158,10 +158,10 @@ namespace EvteLix.Tests
             screen = TestApp.Run("refresh refreshLayout");
             Assert.Contains("Taak WB1003 is verzonden.", screen);
             var customer = new ImageService(Context).GetImage(i => i.WorkOrderId == 1003 && i.ImageType == ImageType.CustomerSignature, false);
-            var sent = TestApp.Server(user).GetAppointments(2).Single(a => a.AppointmentId == 2004).WorkOrder;
-            Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(signature.FilesystemPath)), sent.Signature);
-            Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(customer.FilesystemPath)), sent.SignatureCustomer);
-            Assert.Equal("Fam. de Wit", sent.SignatureNameCustomer);
+            var sent = TestApp.State.Werkbonnen.Single(w => w.WerkbonID == 1003);
+            Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(signature.FilesystemPath)), sent.WerkbonHandtekeningUitvoerder);
+            Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(customer.FilesystemPath)), sent.WerkbonHandtekeningOpdrachtgever);
+            Assert.Equal("Fam. de Wit", sent.WerkbonNaamOpdrachtgever);
         }
 
         [Fact]

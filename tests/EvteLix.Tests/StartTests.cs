@@ -57,6 +57,7 @@ namespace EvteLix.Tests
             TestApp.LogIn(lastLoggedIn: DateTime.Now.AddDays(-1));
             Assert.Contains("== LoginActivity", TestApp.Launch());
             Assert.Null(new UserService().GetActiveUser());
+            Assert.Contains("(no activity)", TestApp.Run("back"));
         }
 
         [Fact]

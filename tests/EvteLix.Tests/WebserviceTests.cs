@@ -109,7 +109,10 @@ namespace EvteLix.Tests
             mechanic.EndTime = DateHelper.GetUnixTimeStampInSeconds(DateTime.Today) + 17 * 3600;
             Assert.True(webservice.FinishWorkOrder(appointment, 1));
 
-            var finished = webservice.GetAppointments(1).Single(a => a.AppointmentId == 2003);
+            // Carried out, it leaves the mechanic's list: a device that knows it gets it once more, to delete it.
+            Assert.DoesNotContain(webservice.GetAppointments(1), a => a.AppointmentId == 2003);
+            var finished = webservice.GetAppointments(1, $"2003,{appointment.WorkOrder.Version};").Single(a => a.AppointmentId == 2003);
+            Assert.Equal(1, finished.Delete);
             Assert.Equal("aGFuZHRla2VuaW5nIG1vbnRldXI=", finished.WorkOrder.Signature);
             Assert.Equal("aGFuZHRla2VuaW5nIGtsYW50", finished.WorkOrder.SignatureCustomer);
             Assert.Equal("K. de Boer", finished.WorkOrder.SignatureNameCustomer);

@@ -138,7 +138,7 @@ namespace EvteLix.Tests
         [Fact]
         public void FinishingChecksHoursActivityAndChecklistThenUploadsHoursAndSignatures()
         {
-            var user = TestApp.LogIn();
+            TestApp.LogIn();
             TestApp.LaunchAfterLogin();
             TestApp.Open("WB1002");
             const string finish = "tap buttonConfirmFinishWorkOrder";
@@ -164,13 +164,19 @@ namespace EvteLix.Tests
             Assert.Contains("== WorkOrdersActivity", screen);
             Assert.DoesNotContain("\"WB1002 | P-502 | Storing\"", screen);
             Assert.Contains("] Taak WB1002 is verzonden.", screen);
-            var sent = TestApp.Server(user).GetAppointments(1).Single(a => a.AppointmentId == 2003);
-            Assert.True(sent.WorkOrder.WorkFinished);
-            Assert.Equal(Convert.ToBase64String(Signature), sent.WorkOrder.Signature);
-            Assert.Equal(Convert.ToBase64String(Signature), sent.WorkOrder.SignatureCustomer);
-            Assert.Equal("Familie de Boer", sent.WorkOrder.SignatureNameCustomer);
-            var hours = sent.Mechanics.Single(m => m.EmployeeAppointmentId == 2003);
-            Assert.Equal(3.5, (hours.EndTime - hours.StartTime) / 3600d);
+            var state = TestApp.State;
+            var sent = state.Werkbonnen.Single(w => w.WerkbonID == 1002);
+            Assert.Equal(1, sent.WerkbonWerkGereed);
+            Assert.Equal(Convert.ToBase64String(Signature), sent.WerkbonHandtekeningUitvoerder);
+            Assert.Equal(Convert.ToBase64String(Signature), sent.WerkbonHandtekeningOpdrachtgever);
+            Assert.Equal("Familie de Boer", sent.WerkbonNaamOpdrachtgever);
+            var hours = state.Afspraken.Single(a => a.AfspraakID == 2003);
+            Assert.Equal(3.5, (hours.EindTijd - hours.BeginTijd) / 3600d);
+
+            // The finished work order is not sent again.
+            screen = TestApp.Run("refresh refreshLayout") + TestApp.Run("wait");
+            Assert.DoesNotContain("ERROR", screen);
+            Assert.DoesNotContain("\"WB1002 | P-502 | Storing\"", screen);
         }
 
         private static readonly byte[] Signature = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGNgAAAAAgAB4iG8MwAAAABJRU5ErkJggg==");

@@ -217,12 +217,16 @@ namespace EvteLix.Tests
             Assert.Contains("\"WB1003 | P-503 | Onderhoud\"", screen);
             Assert.DoesNotContain("\"WB1002 |", screen);
             Assert.DoesNotContain("[ic_work]", screen);
+            Assert.Contains("\"De bedrijfsbus staat vandaag in de garage aan de Industrieweg.\"", screen);
+            Assert.DoesNotContain("Vergeet het keuringsrapport", screen);
 
             screen = TestApp.Run("tap btn_stop_impersonation");
             Assert.Contains("== WorkOrdersActivity \"TAKEN\"", screen);
             Assert.DoesNotContain("btn_stop_impersonation", screen);
             Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
             Assert.DoesNotContain("WB1003", screen);
+            Assert.Contains("\"Vergeet het keuringsrapport van de Regenboog niet mee te nemen.\"", screen);
+            Assert.DoesNotContain("De bedrijfsbus", screen);
         }
 
         private static string DayTitle(DateTime day)

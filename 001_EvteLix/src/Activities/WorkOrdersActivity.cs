@@ -304,7 +304,7 @@ namespace EvteLix.Activities
                 Log.Information("Loading local notes from the db");
                 Log.Information(string.Format("Get notes from local db with date {0}", date.Date));
 
-                var notes = NoteService.GetAllNotes(n => n.Datum.Date == date.Date);
+                var notes = NoteService.GetAllNotes(n => n.Datum.Date == date.Date && n.MedewerkerID == userId);
                 workOrderScreenObjects.AddRange(notes);
             });
         }

@@ -29,6 +29,7 @@ namespace StandIn
         private static Type applicationType;
         private static Looper firebaseLooper;
         private static bool background;
+        private static Intent taskIntent;
         private static int hostPoolThreads;
 
         /// <summary>
@@ -482,6 +483,14 @@ namespace StandIn
         private static void LaunchActivity(Activity caller, Intent intent, int requestCode)
         {
             background = false;
+            // As Android: a start from outside an activity or from a finishing one takes a new task, and a new-task start
+            // of the activity the task was started with (same action) only brings the task to the front.
+            bool newTask = (intent.Flags & ActivityFlags.NewTask) != 0 || caller == null || caller.Finishing;
+            if (newTask && (intent.Flags & (ActivityFlags.ClearTask | ActivityFlags.ClearTop)) == 0 && Activities.Count > 0
+                && taskIntent.ComponentType == intent.ComponentType && taskIntent.Action == intent.Action)
+            {
+                return;
+            }
             var previous = Current;
             if (previous != null && previous.Resumed)
             {
@@ -506,6 +515,10 @@ namespace StandIn
                 foreach (var activity in cleared)
                 {
                     activity.Finishing = true;
+                }
+                if (stack.Count == cleared.Count)
+                {
+                    taskIntent = intent;
                 }
             }
 

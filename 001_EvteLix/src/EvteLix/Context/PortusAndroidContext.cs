@@ -325,7 +325,10 @@ namespace EvteLix.Contexts
 
         public List<T> GetAll<T>() where T: BaseModel, new()
         {
-            return db.Table<T>().ToList();
+            lock (databaseLock)
+            {
+                return db.Table<T>().ToList();
+            }
         }
     }
 }

@@ -321,8 +321,8 @@ namespace EvteLix.Activities
                     Intent.ReplaceExtras(new Bundle());
                     UserService.LogOffUser(user);
                     var loginIntent = new Intent(this, typeof(LoginActivity));
-                    loginIntent.SetFlags(ActivityFlags.ClearTask);
-                    loginIntent.SetFlags(ActivityFlags.NewTask);
+                    loginIntent.AddFlags(ActivityFlags.ClearTask);
+                    loginIntent.AddFlags(ActivityFlags.NewTask);
                     StartActivity(loginIntent);
                     Finish();
                 }
