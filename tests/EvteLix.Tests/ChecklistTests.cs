@@ -83,14 +83,14 @@ namespace EvteLix.Tests
                 "type autoCompleteCategory Doc", "pick autoCompleteCategory Documentatie", "pick autoCompleteInspectionDeviation Groepenverklaring ontbreekt");
             Assert.Contains("autoInspectionNen AutoCompleteTextView \"NEN 1010 514.5\"", screen);
             Assert.Contains("txtDeviationPrio EditText \"3\"", screen);
-            TestApp.Run("type txtDeviationDescription Aardlek schakelt niet af bij test",
+            TestApp.Run("type txtDeviationDescription Groepenverklaring ontbreekt in de meterkast",
                 "tap btnSelectDate", "pick btnSelectDate 2025-03-02", "gallery " + Photo, "tap btnPhoto", "tap TakeOrAddPhotoImageButton", "dialog 1");
             screen = TestApp.Run("back");
             Assert.Contains("imgDeviation ImageView [bitmap", screen);
 
             screen = TestApp.Run("tap btnSave", "tap submitBtn", "dialog positive", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport");
             Assert.Contains("deviation_building_layer TextView \"Kelder\"", screen);
-            Assert.Contains("deviation_description TextView \"Aardlek schakelt niet af bij test\"", screen);
+            Assert.Contains("deviation_description TextView \"Groepenverklaring ontbreekt in de meterkast\"", screen);
             var saved = new DeviationService().GetDeviationsByQuestionId(new CheckListService(Android.App.Application.Context)
                 .GetLocalQuestions(1001, false).Single(q => q.ChecklistQuestionId == 5008).Id).Single();
             Assert.Equal(new DateTime(2025, 3, 2), saved.Date);
@@ -107,7 +107,7 @@ namespace EvteLix.Tests
             Assert.Equal("Gang", deviation.Ruimte);
             Assert.Equal("NEN 1010 514.5", deviation.Bepaling);
             Assert.Equal(3, deviation.Prioriteit);
-            Assert.Equal("Aardlek schakelt niet af bij test", deviation.Omschrijving);
+            Assert.Equal("Groepenverklaring ontbreekt in de meterkast", deviation.Omschrijving);
             var files = state.Bestanden.Where(b => b.AfwijkingID == deviation.ControlelijstVraagAfwijkingID).ToList();
             Assert.Equal(2, files.Count);
             Assert.All(files, f => Assert.True(File.Exists(Path.Combine(TestApp.Webservice.StateFolder, f.Pad))));
