@@ -31,6 +31,14 @@ namespace EvteLix.Model
                         return AttachmentType.Deviation;
                     case 3:
                         return AttachmentType.ChecklistPhoto;
+                    case 4:
+                        return AttachmentType.Signature;
+                    case 5:
+                        return AttachmentType.WorkOrderPrint;
+                    case 6:
+                        return AttachmentType.Wrecking;
+                    case 7:
+                        return AttachmentType.Email;
                     default:
                         return AttachmentType.Unkown;
                 }

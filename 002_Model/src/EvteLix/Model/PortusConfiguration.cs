@@ -63,12 +63,16 @@ namespace EvteLix.Model
             {
                 switch (TravelTypeId)
                 {
+                    case 1:
+                        return TravelType.WorkAndTravelSum;
                     case 2:
                         return TravelType.WorkOnly;
                     case 3:
                         return TravelType.WorkAndTravel;
                     case 4:
                         return TravelType.WorkAndTravelFixed;
+                    case 5:
+                        return TravelType.WorkAndTravelFixedPhases;
                     default:
                         return TravelType.Unknown;
                 }

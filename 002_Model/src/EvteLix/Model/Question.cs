@@ -49,6 +49,12 @@ namespace EvteLix.Model
                         return QuestionType.Deviation;
                     case 11:
                         return QuestionType.MultipleChoice;
+                    case 12:
+                        return QuestionType.Photo;
+                    case 13:
+                        return QuestionType.TextSuggestion;
+                    case 14:
+                        return QuestionType.BulletList;
                     default:
                         return QuestionType.Unknown;
                 }
