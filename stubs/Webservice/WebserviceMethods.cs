@@ -948,7 +948,7 @@ namespace EvteLix.WebserviceStub
                 OpmerkingID = note.OpmerkingID,
                 MedewerkerID = note.MedewerkerID,
                 opmerking = note.Tekst,
-                Datum = (int)(date - new DateTime(1970, 1, 1)).TotalSeconds,
+                Datum = (int)(date.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds,
                 Verwijderen = verwijderen,
                 Versie = note.Versie
             };

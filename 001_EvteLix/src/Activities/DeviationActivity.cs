@@ -65,7 +65,7 @@ namespace EvteLix.Activities
 
         protected override void OnRestart()
         {
-            SetFields();
+            SetFields(true);
             base.OnRestart();
         }
 
@@ -85,7 +85,7 @@ namespace EvteLix.Activities
             Finish();
         }
 
-        private void SetFields()
+        private void SetFields(bool restarted = false)
         {
             number = FindViewById<EditText>(Resource.Id.edtDeviationNumber);
             description = FindViewById<EditText>(Resource.Id.txtDeviationDescription);
@@ -93,7 +93,7 @@ namespace EvteLix.Activities
             drawNumber = FindViewById<EditText>(Resource.Id.txtDeviationDrawNumber);
             txtDateSelected = FindViewById<TextView>(Resource.Id.txtDateSelected);
 
-            if (deviation.Id > 0)
+            if (deviation.Id > 0 && !restarted)
             {
                 number.Text = deviation.Number.ToString();
                 description.Text = deviation.Description;
@@ -101,7 +101,7 @@ namespace EvteLix.Activities
                 drawNumber.Text = deviation.DrawNumber;
                 txtDateSelected.Text = deviation.Date.ToLongDateString();
             }
-            else
+            else if (!restarted)
             {
                 number.Text = deviationOrderNumber == 0 ? string.Empty : deviationOrderNumber.ToString();
             }
@@ -146,7 +146,9 @@ namespace EvteLix.Activities
                 this,
                 Android.Resource.Layout.SimpleDropDownItem1Line,
                 buildingLayers.Select(x => x.Name).ToArray());
+            txtBuildingLayers.FocusChange -= TxtBuildingLayers_FocusChange;
             txtBuildingLayers.FocusChange += TxtBuildingLayers_FocusChange;
+            txtBuildingLayers.ItemClick -= TxtBuildingLayers_ItemClick;
             txtBuildingLayers.ItemClick += TxtBuildingLayers_ItemClick;
 
             txtLocations = FindViewById<AutoCompleteTextView>(Resource.Id.autoCompleteLocation);
@@ -154,7 +156,9 @@ namespace EvteLix.Activities
                 this,
                 Android.Resource.Layout.SimpleDropDownItem1Line,
                 locations.Select(x => x.Name).ToArray());
+            txtLocations.FocusChange -= TxtLocations_FocusChange;
             txtLocations.FocusChange += TxtLocations_FocusChange;
+            txtLocations.ItemClick -= TxtLocations_ItemClick;
             txtLocations.ItemClick += TxtLocations_ItemClick;
 
             txtInspectionDeviation = FindViewById<AutoCompleteTextView>(Resource.Id.autoCompleteInspectionDeviation);
@@ -162,7 +166,9 @@ namespace EvteLix.Activities
                 this,
                 Android.Resource.Layout.SimpleDropDownItem1Line,
                 deviationInspections.Select(x => x.Name).ToArray());
+            txtInspectionDeviation.FocusChange -= TxtInspectionDeviation_FocusChange;
             txtInspectionDeviation.FocusChange += TxtInspectionDeviation_FocusChange;
+            txtInspectionDeviation.ItemClick -= TxtInspectionDeviation_ItemClick;
             txtInspectionDeviation.ItemClick += TxtInspectionDeviation_ItemClick;
 
             txtInspectionNen = FindViewById<AutoCompleteTextView>(Resource.Id.autoInspectionNen);
@@ -170,7 +176,9 @@ namespace EvteLix.Activities
                 this,
                 Android.Resource.Layout.SimpleDropDownItem1Line,
                 inspectionsNen.Select(x => x.Name).ToArray());
+            txtInspectionNen.FocusChange -= TxtInspectionNen_FocusChange;
             txtInspectionNen.FocusChange += TxtInspectionNen_FocusChange;
+            txtInspectionNen.ItemClick -= TxtInspectionNen_ItemClick;
             txtInspectionNen.ItemClick += TxtInspectionNen_ItemClick;
 
             txtCategory = FindViewById<AutoCompleteTextView>(Resource.Id.autoCompleteCategory);
@@ -178,7 +186,9 @@ namespace EvteLix.Activities
                 this,
                 Android.Resource.Layout.SimpleDropDownItem1Line,
                 categories.Select(x => x.Name).ToArray());
+            txtCategory.FocusChange -= TxtCategory_FocusChange;
             txtCategory.FocusChange += TxtCategory_FocusChange;
+            txtCategory.ItemClick -= TxtCategory_ItemClick;
             txtCategory.ItemClick += TxtCategory_ItemClick;
 
             if (deviation.Id > 0)

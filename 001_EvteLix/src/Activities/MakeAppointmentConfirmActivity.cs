@@ -78,7 +78,7 @@ namespace EvteLix.Activities
                 {
                     npStartHours.Value = DateTime.Now.Hour;
 
-                    int minutes = (int)Math.Round(DateTime.Now.Minute / 5.0) * 5;
+                    int minutes = Math.Min((int)Math.Round(DateTime.Now.Minute / 5.0) * 5, 55);
                     npStartMinutes.Value = ConvertMinuteToIndex(
                         minutes.ToString(),
                         allMinutesInNumberPicker);

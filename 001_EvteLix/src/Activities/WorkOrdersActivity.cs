@@ -49,6 +49,8 @@ namespace EvteLix.Activities
 
         //Add appointment screen objects (workorders and notes) to get the sequence right
         private List<object> workOrderScreenObjects = new List<object>();
+        //Screen objects loaded in the background; the list above changes only on the UI thread, where the adapter reads it
+        private List<object> loadedScreenObjects = new List<object>();
 
         //keep track of all sync tasks per workorder
         private Dictionary<int, Task> WorkorderAttachmentSyncTasks = new Dictionary<int, Task>();
@@ -294,7 +296,10 @@ namespace EvteLix.Activities
                     app => app.AppointmentDateTime.Date == date.Date
                            && !app.IsFinished
                            && app.EmployeeId == userId, true, true, true);
-                workOrderScreenObjects.AddRange(appointments);
+                lock (threadLock)
+                {
+                    loadedScreenObjects.AddRange(appointments);
+                }
             });
         }
 
@@ -305,7 +310,10 @@ namespace EvteLix.Activities
                 Log.Information(string.Format("Get notes from local db with date {0}", date.Date));
 
                 var notes = NoteService.GetAllNotes(n => n.Datum.Date == date.Date && n.MedewerkerID == userId);
-                workOrderScreenObjects.AddRange(notes);
+                lock (threadLock)
+                {
+                    loadedScreenObjects.AddRange(notes);
+                }
             });
         }
 
@@ -314,7 +322,7 @@ namespace EvteLix.Activities
             Log.Information("WorkOrdersActivity::LoadLocalNotesAndWorkorders() workorders started");
             lock (threadLock)
             {
-                HashSet<object> woScreenObjectsSortedHashset = workOrderScreenObjects.OrderBy(o =>
+                HashSet<object> woScreenObjectsSortedHashset = loadedScreenObjects.OrderBy(o =>
                 {
                     if (o is Appointment a)
                     {
@@ -323,11 +331,8 @@ namespace EvteLix.Activities
                     return (o as Note).Datum;
                 }).ToHashSet();
 
-                workOrderScreenObjects.Clear();
-                workOrderScreenObjects.AddRange(woScreenObjectsSortedHashset);
-
                 // Set the GetAttachmentsTask per workorder... Because each appointment has it's own workorder object this needs to be done globally
-                workOrderScreenObjects.Select(woso => woso as Appointment).Where(app => app != null).ToList().ForEach(app =>
+                woScreenObjectsSortedHashset.Select(woso => woso as Appointment).Where(app => app != null).ToList().ForEach(app =>
                 {
                     if (WorkorderAttachmentSyncTasks.ContainsKey(app.WorkOrder.WorkOrderId))
                     {
@@ -337,6 +342,8 @@ namespace EvteLix.Activities
 
                 RunOnUiThread(() =>
                 {
+                    workOrderScreenObjects.Clear();
+                    workOrderScreenObjects.AddRange(woScreenObjectsSortedHashset);
                     adapter.NotifyDataSetChanged();
                     FindViewById<TextView>(Resource.Id.workorderFilterByDateEmptyView).Visibility = (workOrderScreenObjects.Count == 0) ? ViewStates.Visible : ViewStates.Gone;
                 });
@@ -428,7 +435,10 @@ namespace EvteLix.Activities
             try
             {
                 Log.Information("WorkOrdersActivity::LoadLocalNotesAndWorkorders() workorders started");
-                workOrderScreenObjects.Clear();
+                lock (threadLock)
+                {
+                    loadedScreenObjects.Clear();
+                }
                 Task local_notes = LoadLocalNotes(currentSelectedDate);
                 Task local_appointments = LoadLocalAppointments(currentSelectedDate);
                 Task.WaitAll(local_notes, local_appointments);
@@ -474,7 +484,7 @@ namespace EvteLix.Activities
             LoadLocalNotesAndWorkorders();
 
             //get attachments sync task per workorder
-            workOrderScreenObjects.Select(woso => woso as Appointment).Where(woso => woso != null).ToList().ForEach(wo =>
+            loadedScreenObjects.Select(woso => woso as Appointment).Where(woso => woso != null).ToList().ForEach(wo =>
             {
                 //use existing task
                 if (WorkorderAttachmentSyncTasks.ContainsKey(wo.WorkOrderId) && !WorkorderAttachmentSyncTasks[wo.WorkOrderId].IsCompleted)
@@ -496,7 +506,7 @@ namespace EvteLix.Activities
             }
 
             //sync workorder attachments for all workorders without an appointment (workorders handled by normal tickets or work list)
-            var nonScreenWorkorderIds = workOrderScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).Select(wosId => wosId).GroupBy(g => g).Select(g => g.First()).ToList();
+            var nonScreenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).Select(wosId => wosId).GroupBy(g => g).Select(g => g.First()).ToList();
             BaseActivity.WorkOrderService.GetAllWorkorders(wo => !nonScreenWorkorderIds.Any(woId => woId == wo.WorkOrderId), true, null).ToList().ForEach(la =>
             {
                 syncServiceConnection.Binder.Service.SyncWorkorderAttachments(la, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
@@ -556,6 +566,7 @@ namespace EvteLix.Activities
             {
                 string errorMessage = "Error while syncing data with the webservice";
                 Log.Error(e, errorMessage);
+                SyncErrorCallback(e);
 
                 if (syncErrorCount >= 3)
                 {

@@ -27,7 +27,7 @@ namespace EvteLix.Adapters
         private object materialLock = new object();
 
         private Dictionary<Material, System.Threading.Tasks.Task> materialUpdatedTasks;
-        private Dictionary<Material, DateTime> materialUpdateTimes;
+        private System.Collections.Concurrent.ConcurrentDictionary<Material, DateTime> materialUpdateTimes;
 
         public MaterialAdapter(List<Material> materials, LinearLayoutManager manager, bool isEditable)
         {
@@ -36,7 +36,7 @@ namespace EvteLix.Adapters
             this.isEditable = isEditable;
 
             materialUpdatedTasks = new Dictionary<Material, System.Threading.Tasks.Task>();
-            materialUpdateTimes = new Dictionary<Material, DateTime>();
+            materialUpdateTimes = new System.Collections.Concurrent.ConcurrentDictionary<Material, DateTime>();
 
             SortItems();
         }
@@ -137,37 +137,38 @@ namespace EvteLix.Adapters
                     System.Threading.Thread.Sleep(100);
                 }
 
-                // Save user scroll position
-                int topElementIndexBeforeSort = manager.FindFirstCompletelyVisibleItemPosition();
-                var topElementView = manager.FindViewByPosition(topElementIndexBeforeSort);
-                int topElementOffset = manager.GetDecoratedTop(topElementView) - manager.GetTopDecorationHeight(topElementView);
-
-                // 2. If time expiresh, check if new position should be and update position for the material
-                if (material.SortQuantity == material.Quantity)
-                {
-                    return;
-                }
-
-                int materialIndexBeforeSort;
-                int materialIndexAfterSort;
-                lock (materialLock)
-                {
-                    materialIndexBeforeSort = materials.IndexOf(material);
-                    materialIndexAfterSort = FindNewIndex(material, material.Quantity > material.SortQuantity);
-
-                    // Adjust for removing and inserting changing the indexes.
-                    if (materialIndexBeforeSort < materialIndexAfterSort)
-                    {
-                        materialIndexAfterSort--;
-                    }
-
-                    materials.RemoveAt(materialIndexBeforeSort);
-                    materials.Insert(materialIndexAfterSort, material);
-                    material.SortQuantity = material.Quantity;
-                }
-
+                // The list and the layout manager are the UI thread's: sort there
                 new Handler(Looper.MainLooper).Post(() =>
                 {
+                    // Save user scroll position
+                    int topElementIndexBeforeSort = manager.FindFirstCompletelyVisibleItemPosition();
+                    var topElementView = manager.FindViewByPosition(topElementIndexBeforeSort);
+                    int topElementOffset = topElementView == null ? 0 : manager.GetDecoratedTop(topElementView) - manager.GetTopDecorationHeight(topElementView);
+
+                    // 2. If time expiresh, check if new position should be and update position for the material
+                    if (material.SortQuantity == material.Quantity)
+                    {
+                        return;
+                    }
+
+                    int materialIndexBeforeSort;
+                    int materialIndexAfterSort;
+                    lock (materialLock)
+                    {
+                        materialIndexBeforeSort = materials.IndexOf(material);
+                        materialIndexAfterSort = FindNewIndex(material, material.Quantity > material.SortQuantity);
+
+                        // Adjust for removing and inserting changing the indexes.
+                        if (materialIndexBeforeSort < materialIndexAfterSort)
+                        {
+                            materialIndexAfterSort--;
+                        }
+
+                        materials.RemoveAt(materialIndexBeforeSort);
+                        materials.Insert(materialIndexAfterSort, material);
+                        material.SortQuantity = material.Quantity;
+                    }
+
                     if (materialIndexBeforeSort != materialIndexAfterSort)
                     {
                         manager.ScrollToPositionWithOffset(topElementIndexBeforeSort, topElementOffset);

@@ -89,7 +89,7 @@ namespace EvteLix.ViewHolders
             if (ViewHolderMechanic.StartTimeHours == 0 && ViewHolderMechanic.StartTimeMinutes == 0)
             {
                 NpStartHours.Value = DateTime.Now.Hour;
-                var minutes = (int)Math.Round(DateTime.Now.Minute / 5.0) * 5;
+                var minutes = Math.Min((int)Math.Round(DateTime.Now.Minute / 5.0) * 5, 55);
                 NpStartMinutes.Value = ConvertMinuteToIndex(minutes.ToString(), allMinutesInNumberPicker);
 
                 ViewHolderMechanic.StartTimeHours = NpStartHours.Value;
@@ -109,7 +109,7 @@ namespace EvteLix.ViewHolders
             if (ViewHolderMechanic.EndTimeHours == 0 && ViewHolderMechanic.EndTimeMinutes == 0)
             {
                 NpEndHours.Value = DateTime.Now.Hour;
-                var minutes = (int)Math.Round(DateTime.Now.Minute / 5.0) * 5;
+                var minutes = Math.Min((int)Math.Round(DateTime.Now.Minute / 5.0) * 5, 55);
                 NpEndMinutes.Value = ConvertMinuteToIndex(minutes.ToString(), allMinutesInNumberPicker);
 
                 ViewHolderMechanic.EndTimeHours = NpEndHours.Value;

@@ -111,7 +111,9 @@ namespace EvteLix.ViewHolders
 
         protected double GetConvertedInput(string input)
         {
-            return double.Parse(input.Replace(".", ","), new CultureInfo("nl-nl"));
+            // A number still being typed (only a sign or a decimal separator) counts as 0
+            double.TryParse(input.Replace(".", ","), NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("nl-nl"), out double value);
+            return value;
         }
 
         public void PopulateSpinnerHourTypes()

@@ -135,7 +135,7 @@ namespace EvteLix.Activities
                 if (SharedPrefs.GetInt("UserMechanicLastSetEndTimeHours", 0) == 0 && SharedPrefs.GetInt("UserMechanicLastSetEndTimeMinutes", 0) == 0)
                 {
                     npStartHours.Value = DateTime.Now.Hour;
-                    int minute = (int)(Math.Round(DateTime.Now.Minute / 5.0) * 5.0);
+                    int minute = Math.Min((int)(Math.Round(DateTime.Now.Minute / 5.0) * 5.0), 55);
                     npStartMinutes.Value = ConvertMinuteToIndex(minute.ToString(), allMinutesInNumberPicker);
                 }
                 else
@@ -153,7 +153,7 @@ namespace EvteLix.Activities
             if (userMechanic.EndTimeHours == 0 && userMechanic.EndTimeMinutes == 0)
             {
                 npEndHours.Value = DateTime.Now.Hour;
-                int minute = (int)(Math.Round(DateTime.Now.Minute / 5.0) * 5.0);
+                int minute = Math.Min((int)(Math.Round(DateTime.Now.Minute / 5.0) * 5.0), 55);
                 npEndMinutes.Value = ConvertMinuteToIndex(minute.ToString(), allMinutesInNumberPicker);
             }
             else

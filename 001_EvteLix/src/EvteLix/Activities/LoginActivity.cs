@@ -208,7 +208,7 @@ namespace EvteLix.Activities
 
             try
             {
-                var showBarcode = symeriaWebService.GetBarcodeWeergevenInMenu();
+                var showBarcode = await Task.Run(() => symeriaWebService.GetBarcodeWeergevenInMenu());
                 SharedPrefs.PutBoolean("EnableBarcodeButtonInMenu", showBarcode);
             }
             catch (Exception e)
@@ -263,10 +263,9 @@ namespace EvteLix.Activities
                 try
                 {
                     symeriaWebService.SendLogFiles(LogHelper.GetLogFiles(), 0, txtUsername.Text);
-                    LogHelper.InitLogging();
                     return true;
                 }
-                catch (SymeriaWebserviceException e)
+                catch (Exception e)
                 {
                     Log.Error(e, "Could not send logfiles");
                     RunOnUiThread(() => { lblLoginError.Text = ApplicationContext.Resources.GetString(Resource.String.error_log_files_send); });

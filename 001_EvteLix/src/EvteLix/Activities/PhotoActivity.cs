@@ -159,8 +159,8 @@ namespace EvteLix.Activities
         {
             Task.Factory.StartNew(() =>
             {
-                // Alle foto's leeggooien, zodat deze niet alsnog worden toegevoegd bij het verversen.
-                images.Clear();
+                // Een nieuwe lijst vullen; de lijst van de adapter wordt alleen op de UI thread vervangen.
+                var loadedImages = new List<ImageModel>();
 
                 #region  Pak eerst de lokaal opgeslagen attachments, en laad deze in de images lijst
 
@@ -171,26 +171,26 @@ namespace EvteLix.Activities
                     // Koppel het pad aan een bestaande afbeelding met dezelfde PhotoId, of voeg een nieuwe afbeelding toe
                     if (a.IsThumbnail)
                     {
-                        var attachmentAlreadyCreated = images.FirstOrDefault(img => img.PhotoId == a.PhotoId);
+                        var attachmentAlreadyCreated = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
                         if (attachmentAlreadyCreated != null)
                         {
                             attachmentAlreadyCreated.ThumbnailFilesystemPath = a.PathFilesystem;
                         }
                         else
                         {
-                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, ThumbnailFilesystemPath = a.PathFilesystem });
+                            loadedImages.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, ThumbnailFilesystemPath = a.PathFilesystem });
                         }
                     }
                     else
                     {
-                        var attachmentAlreadyCreated = images.FirstOrDefault(img => img.PhotoId == a.PhotoId);
+                        var attachmentAlreadyCreated = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
                         if (attachmentAlreadyCreated != null)
                         {
                             attachmentAlreadyCreated.FilesystemPath = a.PathFilesystem;
                         }
                         else
                         {
-                            images.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, FilesystemPath = a.PathFilesystem });
+                            loadedImages.Add(new ImageModel() { PhotoId = a.PhotoId, ImageType = ImageType.Photo, FilesystemPath = a.PathFilesystem });
                         }
                     }
                 });
@@ -207,22 +207,22 @@ namespace EvteLix.Activities
                     // Alleen afbeeldingen zonder FileId toevoegen
                     if (i.FileId == 0)
                     {
-                        images.Add(i);
+                        loadedImages.Add(i);
                     }
                 });
 
                 #endregion
 
-                if (images.Any())
+                if (loadedImages.Any())
                 {
                     // Sorteer images op datum
-                    List<ImageModel> sortedImages = images.OrderByDescending(i => i.Created).ToList();
-                    images.Clear();
-                    images.AddRange(sortedImages);
+                    List<ImageModel> sortedImages = loadedImages.OrderByDescending(i => i.Created).ToList();
 
                     //// Maak de recyclerview zichtbaar en update deze
                     RunOnUiThread(() =>
                         {
+                            images.Clear();
+                            images.AddRange(sortedImages);
                             ShowPhotos();
                         });
                 }
@@ -231,6 +231,7 @@ namespace EvteLix.Activities
                     //// Geen foto's gevonden, maak de recyclerview onzichtbaar en toon in plaats daarvan een tekst
                     RunOnUiThread(() =>
                         {
+                            images.Clear();
                             recyclerViewImages.Visibility = ViewStates.Gone;
                             loadingIndicator.Visibility = ViewStates.Invisible;
                             txtRecyclerViewPhotosEmpty.Visibility = ViewStates.Visible;

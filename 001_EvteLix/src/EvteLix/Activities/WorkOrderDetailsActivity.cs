@@ -195,11 +195,13 @@ namespace EvteLix.Activities
             if (CurrentUser == null)
             {
                 Log.Error($"CurrentUser is null.");
+                return;
             }
 
             if (appointment == null)
             {
                 Log.Error($"appointment is null.");
+                return;
             }
 
             PortusConfiguration portusConfiguration = PortusConfigurationService.GetConfigurationByUserId(CurrentUser.Id);
@@ -207,6 +209,7 @@ namespace EvteLix.Activities
             if (portusConfiguration == null)
             {
                 Log.Error($"portusConfiguration is null for CurrentUser with ID {CurrentUser.Id}.");
+                return;
             }
 
             int appointmentId = appointment.AppointmentId;
@@ -216,6 +219,7 @@ namespace EvteLix.Activities
             if (appointment == null)
             {
                 Log.Error($"appointment returned from database is null for AppointmentId {appointmentId}.");
+                return;
             }
 
             Mechanic mechanic = appointment.Mechanics.FirstOrDefault(m => m.EmployeeAppointmentId == appointment.AppointmentId);
@@ -235,6 +239,7 @@ namespace EvteLix.Activities
                     $"The appointment returned from database does not contain a mechanic with this appointments ID: {appointment.AppointmentId}. " +
                     $"Appointment contains: {contains}"
                 );
+                return;
             }
 
             FindViewById<LinearLayout>(Resource.Id.layoutTravelTime).Visibility = portusConfiguration.TravelType == TravelType.WorkOnly ? ViewStates.Gone : ViewStates.Visible;
@@ -708,7 +713,7 @@ namespace EvteLix.Activities
 
                 List<Question> questions = await getQuestionsTask;
 
-                if (questions.Any(i => i.Answer.IsValidated == false))
+                if (questions.Any(i => i.Answer?.IsValidated == false))
                 {
                     bool checklistValid = true;
 

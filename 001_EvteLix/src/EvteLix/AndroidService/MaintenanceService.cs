@@ -32,6 +32,13 @@ namespace EvteLix.AndroidService
 
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
+            if (intent == null)
+            {
+                // Restarted by the system without the user's data: there is nothing to send
+                StopSelf();
+                return StartCommandResult.NotSticky;
+            }
+
             currentUserId = intent.GetIntExtra("CurrentUserId", 0);
             currentUserName = intent.GetStringExtra("CurrentUserName");
             currentUserToken = intent.GetStringExtra("CurrentUserToken");
@@ -51,7 +58,18 @@ namespace EvteLix.AndroidService
 
             StartForeground(ONGOING_NOTIFICATION_ID, notification);
 
-            Thread syncThread = new Thread(SyncInternalDbAndPhotos);
+            Thread syncThread = new Thread(() =>
+            {
+                try
+                {
+                    SyncInternalDbAndPhotos();
+                }
+                catch (System.Exception e)
+                {
+                    Serilog.Log.Error(e, "{method} - Could not send the database and photos", "SyncInternalDbAndPhotos");
+                    StopSelf();
+                }
+            });
             syncThread.Start();
 
             return base.OnStartCommand(intent, flags, startId);

@@ -46,13 +46,13 @@ namespace EvteLix.Contexts
                 if (!System.IO.File.Exists(databaseFilePath))
                 {
                     //Create a new (empty) database file
-                    System.IO.File.Create(databaseFilePath);
+                    System.IO.File.Create(databaseFilePath).Dispose();
                     //Create a database handle and actual database
                     db = new SQLiteConnection(databaseFilePath);
                     this.CreateDatabase();
                 }
 
-                db = new SQLiteConnection(databaseFilePath);
+                db = db ?? new SQLiteConnection(databaseFilePath);
 
                 //Check if we need to upgrade the database scheme
                 if (SharedPrefs.GetInt("DatabaseVersion", 0) != Version)

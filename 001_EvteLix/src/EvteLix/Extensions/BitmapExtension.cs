@@ -116,9 +116,9 @@ namespace EvteLix.Extensions
 
             Canvas canvas = new Canvas(background);
 
-            var scale = originalImage.Width / originalSize;
+            var scale = widthToScae / originalSize;
             var xTranslation = 0.0f;
-            var yTranslation = (originalImage.Width - originalHeight * scale) / 2.0f;
+            var yTranslation = (heightToScale - originalHeight * scale) / 2.0f;
 
             Matrix transformation = new Matrix();
             transformation.PostTranslate(xTranslation, yTranslation);

@@ -16,6 +16,7 @@ namespace EvteLix.Helpers
         float x = -1;
         float y = -1;
         private bool run = true;
+        private Thread thread;
 
         public DrawingPanel(Context context, int width, int height) : base(context)
         {
@@ -47,7 +48,7 @@ namespace EvteLix.Helpers
             background = new Canvas(Bitmap);
             background.DrawColor(Color.White);
 
-            var thread = new Thread(Run);
+            thread = new Thread(Run);
             thread.Start();
         }
 
@@ -119,8 +120,22 @@ namespace EvteLix.Helpers
         }
 
         public void SurfaceChanged(ISurfaceHolder holder, [Android.Runtime.GeneratedEnum] Format format, int width, int height) { }
-        public void SurfaceCreated(ISurfaceHolder holder) { }
-        public void SurfaceDestroyed(ISurfaceHolder holder) { }
+        public void SurfaceCreated(ISurfaceHolder holder)
+        {
+            if (!run)
+            {
+                run = true;
+                thread = new Thread(Run);
+                thread.Start();
+            }
+        }
+
+        public void SurfaceDestroyed(ISurfaceHolder holder)
+        {
+            // The render thread must no longer touch the surface once this returns
+            run = false;
+            thread.Join();
+        }
 
 
 

@@ -19,6 +19,8 @@ namespace EvteLix.Helpers
 
         public static void InitLogging()
         {
+            // The logger this one replaces holds the log file open
+            Log.CloseAndFlush();
             Serilog.Log.Logger = new LoggerConfiguration()
                  .WriteTo.RollingFile(
                      Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Log-{Date}.log"),
@@ -57,6 +59,12 @@ namespace EvteLix.Helpers
                         Extension = Path.GetExtension(filePath),
                         FileName = Path.GetFileNameWithoutExtension(filePath)
                     });
+            }
+
+            if (filePaths.Any())
+            {
+                // The logger was closed to read its files: open it again
+                InitLogging();
             }
 
             // Add Database file to list

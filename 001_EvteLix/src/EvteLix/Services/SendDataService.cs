@@ -29,6 +29,8 @@ namespace EvteLix.Services
         private readonly int delay = 30000;
 
         private SymeriaAndroidWebservice portusWebservice;
+        private string portusWebserviceToken;
+        private readonly object sendLock = new object();
         private Handler handler;
         private System.Timers.Timer timer;
         public IBinder Binder { get; private set; }
@@ -61,19 +63,22 @@ namespace EvteLix.Services
         /// </summary>
         protected bool CheckInternetConnection()
         {
+            var sock = new Java.Net.Socket();
             try
             {
                 int timeoutMs = 1500;
-                var sock = new Java.Net.Socket();
                 var sockaddr = new Java.Net.InetSocketAddress(SharedPrefs.GetString(SharedPrefsKeys.InternetProbeHost, "8.8.8.8"), SharedPrefs.GetInt(SharedPrefsKeys.InternetProbePort, 53));
 
                 sock.Connect(sockaddr, timeoutMs);
-                sock.Close();
                 return true;
             }
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                sock.Close();
             }
         }
 
@@ -95,23 +100,27 @@ namespace EvteLix.Services
 
         private void Timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            try
+            // One upload run at a time: a run can take longer than the timer's interval
+            lock (sendLock)
             {
-                if (!CheckInternetConnection() || !CheckUserActive())
+                try
                 {
-                    return;
+                    if (!CheckInternetConnection() || !CheckUserActive())
+                    {
+                        return;
+                    }
+                    Task.WaitAll(new List<Task>
+                    {
+                        GetUploadWorkorderPhotosTask(),
+                        GetUploadChecklistPhotosTask(),
+                        GetUploadAppointmentTask()
+                    }.ToArray());
                 }
-                Task.WaitAll(new List<Task>
+                catch (Exception ex)
                 {
-                    GetUploadWorkorderPhotosTask(),
-                    GetUploadChecklistPhotosTask(),
-                    GetUploadAppointmentTask()
-                }.ToArray());
-            }
-            catch (Exception ex)
-            {
-                Log.Error(ex, "Error when sending data to webservice: ");
-                ShowToastMessage(ex.Message, ToastLength.Long);
+                    Log.Error(ex, "Error when sending data to webservice: ");
+                    ShowToastMessage(ex.Message, ToastLength.Long);
+                }
             }
         }
 
@@ -298,7 +307,7 @@ namespace EvteLix.Services
                                 tasks.Add(sendAttchmentsTask);
                                 Task.WaitAll(tasks.ToArray());
 
-                                var questions = checkListService.GetChangedQuestions();
+                                var questions = checkListService.GetChangedQuestions().Where(q => q.WorkOrderId == appointment.WorkOrderId).ToList();
                                 var deviations = new List<Deviation>();
                                 foreach (var question in questions)
                                 {
@@ -413,9 +422,11 @@ namespace EvteLix.Services
         {
             get
             {
-                if (portusWebservice == null)
+                var user = CurrentUser;
+                if (portusWebservice == null || portusWebserviceToken != user.Token)
                 {
-                    portusWebservice = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(CurrentUser.Token));
+                    portusWebserviceToken = user.Token;
+                    portusWebservice = new SymeriaAndroidWebservice(CryptographyHelper.Decrypt(user.Token));
                 }
                 return portusWebservice;
             }

@@ -12,7 +12,7 @@ namespace EvteLix.Tools
 {
     public class AppUpdater
     {
-        private const string Url = "http://downloads.vendor.example/SymeriaV2.apk";
+        private const string Url = "https://downloads.vendor.example/SymeriaV2.apk";
         private const string AppName = "SymeriaV2.apk";
 
         public static AppUpdater Instance { get; }
@@ -57,6 +57,17 @@ namespace EvteLix.Tools
             {
                 Log.Information($"AppUpdater download complete");
                 progressDialog.Dismiss();
+
+                if (e.Error != null)
+                {
+                    Log.Error(e.Error, "AppUpdater download failed");
+                    AlertDialog failed = new AlertDialog.Builder(context).Create();
+                    failed.SetTitle("INFO");
+                    failed.SetMessage(e.Error.Message);
+                    failed.SetCanceledOnTouchOutside(true);
+                    failed.Show();
+                    return;
+                }
 
                 Log.Information($"AppUpdater install started");
                 Java.IO.File file = new Java.IO.File(fullPath);

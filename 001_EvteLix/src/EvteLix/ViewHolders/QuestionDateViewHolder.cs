@@ -38,6 +38,7 @@ namespace EvteLix.ViewHolders
             }
             else
             {
+                selectedDateTime = DateTime.Now;
                 TextViewSelectedDate.Text = ItemView.Context.Resources.GetString(Resource.String.no_date_selected);
             }
         }
@@ -83,6 +84,7 @@ namespace EvteLix.ViewHolders
 
 		private void TextViewSelectedDate_OnClick(object sender, EventArgs e)
         {
+            dialog.UpdateDate(selectedDateTime.Year, selectedDateTime.Month - 1, selectedDateTime.Day);
             dialog.Show();
         }
 

@@ -48,17 +48,19 @@ namespace EvteLix.ViewHolders
             System.Threading.Tasks.Task.Run(() =>
             {
                 var deviationsByQuestionId = deviationService.GetDeviationsByQuestionId(ViewHolderQuestion.Id);
-                deviations.Clear();
-                deviations.AddRange(deviationsByQuestionId);
                 new Handler(AddPhotoImageButton.Context.MainLooper).Post(() =>
                 {
+                    // The adapter reads the list on the UI thread: change it only there
+                    deviations.Clear();
+                    deviations.AddRange(deviationsByQuestionId);
+                    recyclerViewAdapter.NotifyDataSetChanged();
                     if (deviations.Any())
                     {
-                        recyclerViewAdapter.NotifyDataSetChanged();
                         TextViewDeviationEmpty.Visibility = ViewStates.Gone;
                     }
                     else
                     {
+                        TextViewDeviationEmpty.Visibility = ViewStates.Visible;
                         TextViewDeviationEmpty.Text =
                             ItemView.Context.Resources.GetString(Resource.String.questions_no_deviations_found);
                     }

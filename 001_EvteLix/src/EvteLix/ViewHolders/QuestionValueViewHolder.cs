@@ -69,7 +69,7 @@ namespace EvteLix.ViewHolders
 		private void EditTextValue_AfterTextChanged(object sender, AfterTextChangedEventArgs e)
 		{
 			var editText = sender as EditText;
-			if (editText.Text == "." || editText.Text == "," || editText.Text == "-")
+			if (editText.Text == "." || editText.Text == "," || editText.Text == "-" || editText.Text == "-." || editText.Text == "-,")
 			{
 				// Ignore if field is not complete
 				return;

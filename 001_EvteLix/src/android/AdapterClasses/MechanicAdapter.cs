@@ -43,6 +43,7 @@ namespace EvteLix.Adapters
             }
             else
             {
+                typeHolder.TextViewMechanicPhone.Text = string.Empty;
                 typeHolder.TextViewMechanicPhone.SetTextColor(defaultTextColor);
                 typeHolder.TextViewMechanicPhone.PaintFlags = 0;
             }

@@ -34,6 +34,11 @@ namespace Android.App
             Alert.SetButton(AlertController.Negative, "Annuleren", null);
         }
 
+        public void UpdateDate(int year, int month, int dayOfMonth)
+        {
+            DatePicker.Date = new DateTime(year, month + 1, dayOfMonth);
+        }
+
         /// <summary>The user sets the picker to a date (yyyy-MM-dd or dd-MM-yyyy) and presses OK.</summary>
         internal bool Pick(string value)
         {

@@ -217,9 +217,13 @@ namespace Android.Graphics
             return DecodeFile(pathName, null);
         }
 
-        /// <summary>Decodes an image file; null when the file is missing or no image.</summary>
+        /// <summary>Decodes an image file; null when there is no path, the file is missing or no image.</summary>
         public static Bitmap DecodeFile(string pathName, Options opts)
         {
+            if (pathName == null)
+            {
+                return null;
+            }
             try
             {
                 return Decode(File.ReadAllBytes(pathName), opts);

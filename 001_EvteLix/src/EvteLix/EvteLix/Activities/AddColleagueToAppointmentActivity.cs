@@ -5,6 +5,7 @@ using Android.Widget;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using EvteLix.Adapters;
 using EvteLix.Model;
 using Log = Serilog.Log;
@@ -38,8 +39,11 @@ namespace EvteLix.Activities
             var toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
             SetToolBarColor(toolbar);
             InitButtons();
-            SetData();
-            SetupViews();
+            Task.Run(() =>
+            {
+                SetData();
+                RunOnUiThread(SetupViews);
+            });
         }
 
         private void InitButtons()
@@ -72,7 +76,7 @@ namespace EvteLix.Activities
             colleagueAdapter.NotifyDataSetChanged();
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
+        private async void BtnSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -84,7 +88,7 @@ namespace EvteLix.Activities
                     medewerkers.Add(selectedColleague.UserId);
                 }
 
-                var messageSend = PortusWebservice.AddColleagueToAppointment(appointmentId, appointmentTime, medewerkers);
+                var messageSend = await Task.Run(() => PortusWebservice.AddColleagueToAppointment(appointmentId, appointmentTime, medewerkers));
 
                 if (messageSend)
                     Finish();

@@ -67,6 +67,10 @@ namespace EvteLix.Activities
                         return;
                     }
                 }
+
+                Log.Error(ex, "Login for the update failed");
+                ShowToastMessage(Resource.String.toast_something_went_wrong);
+                return;
             }
 
             if (user == null)

@@ -613,8 +613,14 @@ namespace EvteLix.Activities
                     break;
                 case Resource.Id.nav_time_registration:
                     {
-                        var token = PortusWebservice.GetAuthenticationTokenByUserId(CurrentUser.Id);
-                        var subdomain = PortusConfigurationService.GetConfigurationByUserId(CurrentUser.Id).SubDomain;
+                        var user = CurrentUser;
+                        if (user == null)
+                        {
+                            // The re-login was refused: CurrentUser opened the login
+                            break;
+                        }
+                        var token = PortusWebservice.GetAuthenticationTokenByUserId(user.Id);
+                        var subdomain = PortusConfigurationService.GetConfigurationByUserId(user.Id).SubDomain;
                         var i = new Intent(Intent.ActionView, Android.Net.Uri.Parse($"{GetDomain(subdomain)}{UrlHours}{UrlParamLogin}?auth={token}"));
                         StartActivity(i);
                         break;

@@ -35,7 +35,7 @@ namespace EvteLix.Helpers
                                 both = SQLite3.ColumnDouble(stmt, i);
                                 break;
                             case SQLite3.ColType.Integer:
-                                both = SQLite3.ColumnInt(stmt, i);
+                                both = SQLite3.ColumnInt64(stmt, i);
                                 break;
                             case SQLite3.ColType.Null:
                                 both = null;

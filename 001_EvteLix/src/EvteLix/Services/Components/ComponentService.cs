@@ -18,6 +18,11 @@ namespace EvteLix.Services.Components
 
                     if (!localComponents.Exists(m => m.WorkOrderId == workOrderId && m.ComponentId == component.ComponentId))
                     {
+                        if (component.Delete)
+                        {
+                            continue;
+                        }
+
                         component.WorkOrderId = workOrderId;
                         Insert(component);
                         continue;

@@ -42,6 +42,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationCategory local = deviationCategoriesLocal.Where(x => x.DeviationCategoryId == category.DeviationCategoryId).FirstOrDefault();
                 category.Id = local.Id;
+                if (category.ShouldBeDeleted)
+                {
+                    Delete(category);
+                    return;
+                }
+
                 Update(category);
             });
         }
@@ -65,6 +71,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationInspection local = inspectionDeviationsLocal.Where(x => x.InspectionDeviationId == inspectionDeviation.InspectionDeviationId).FirstOrDefault();
                 inspectionDeviation.Id = local.Id;
+                if (inspectionDeviation.ShouldBeDeleted)
+                {
+                    Delete(inspectionDeviation);
+                    return;
+                }
+
                 Update(inspectionDeviation);
             });
         }
@@ -88,6 +100,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationBuildingLayer local = buildingLayersLocal.Where(x => x.BuildingLayerId == buildingLayer.BuildingLayerId).FirstOrDefault();
                 buildingLayer.Id = local.Id;
+                if (buildingLayer.ShouldBeDeleted)
+                {
+                    Delete(buildingLayer);
+                    return;
+                }
+
                 Update(buildingLayer);
             });
         }
@@ -111,6 +129,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationLocation local = locationsLocal.Where(x => x.LocationId == location.LocationId).FirstOrDefault();
                 location.Id = local.Id;
+                if (location.ShouldBeDeleted)
+                {
+                    Delete(location);
+                    return;
+                }
+
                 Update(location);
             });
         }
@@ -134,6 +158,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationInspectionNEN local = inspectionsNenLocal.Where(x => x.InspectionNENId == inspectionNen.InspectionNENId).FirstOrDefault();
                 inspectionNen.Id = local.Id;
+                if (inspectionNen.ShouldBeDeleted)
+                {
+                    Delete(inspectionNen);
+                    return;
+                }
+
                 Update(inspectionNen);
             });
         }
@@ -157,6 +187,12 @@ namespace EvteLix.Services.Deviations
 
                 DeviationInspectionNorm local = inspectionsNormLocal.Where(x => x.DeviationInspectionNormId == inspectionNorm.DeviationInspectionNormId).FirstOrDefault();
                 inspectionNorm.Id = local.Id;
+                if (inspectionNorm.ShouldBeDeleted)
+                {
+                    Delete(inspectionNorm);
+                    return;
+                }
+
                 Update(inspectionNorm);
             });
         }

@@ -73,6 +73,13 @@ namespace EvteLix.Services.Images
 
         private void GenerateThumbnail(Model.Image image)
         {
+            Bitmap bitmap = BitmapFactory.DecodeFile(image.FilesystemPath);
+            if (bitmap == null)
+            {
+                // Saved without source or no image in the file: there is nothing to make a thumbnail of
+                return;
+            }
+
             string fileName = image.FileName + "_thumbnail";
             string filePath = System.IO.Path.Combine(System.IO.Path.Combine(ExternalFilesDir, image.WorkOrderId.ToString()), fileName + image.FileExtension);
 
@@ -80,8 +87,8 @@ namespace EvteLix.Services.Images
             image.ThumbnailFilesystemPath = filePath;
             Update(image);
 
-            Bitmap bitmap = BitmapFactory.DecodeFile(image.FilesystemPath);
             byte[] thumbnail = BitmapHelper.CreateThumbnailFromBitmap(BitmapHelper.CompressBitmap(bitmap, Bitmap.CompressFormat.Png, 0), bitmap.Width / 4f, bitmap.Height / 4f, 80);
+            bitmap.Recycle();
             WriteImageToFile(System.IO.Path.GetDirectoryName(image.ThumbnailFilesystemPath), image.ThumbnailFileName + image.FileExtension, thumbnail);
         }
 
@@ -148,9 +155,15 @@ namespace EvteLix.Services.Images
 
             var file = new Java.IO.File(imageFileFolderPath, imageFileName);
             Java.IO.FileOutputStream fileOutputStream = new Java.IO.FileOutputStream(file);
-            fileOutputStream.Write(content);
-            fileOutputStream.Flush();
-            fileOutputStream.Close();
+            try
+            {
+                fileOutputStream.Write(content);
+                fileOutputStream.Flush();
+            }
+            finally
+            {
+                fileOutputStream.Close();
+            }
         }
 
         public void DeleteImage(int imageId)

@@ -13,7 +13,7 @@ namespace EvteLix.Services.Notes
                 OpmerkingID = opmerking.OpmerkingID,
                 MedewerkerID = opmerking.MedewerkerID,
                 Opmerking = opmerking.opmerking,
-                Datum = new DateTime(1970, 1, 1).AddSeconds(opmerking.Datum),
+                Datum = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(opmerking.Datum).ToLocalTime(),
                 Versie = opmerking.Versie,
                 Verwijderen = opmerking.Verwijderen
             };

@@ -87,7 +87,10 @@ namespace EvteLix.Helpers
             var reqHeight = (originHeight * aspectRatio);
             var reqWidth = (originWidth * aspectRatio);
 
-            byte[] outArray = CompressBitmap(Bitmap.CreateScaledBitmap(bitmap, (int)reqWidth, (int)reqHeight, false), Bitmap.CompressFormat.Jpeg, quality);
+            Bitmap scaledBitmap = Bitmap.CreateScaledBitmap(bitmap, (int)reqWidth, (int)reqHeight, false);
+            byte[] outArray = CompressBitmap(scaledBitmap, Bitmap.CompressFormat.Jpeg, quality);
+            scaledBitmap.Recycle();
+            bitmap.Recycle();
 
             return outArray;
         }
@@ -120,7 +123,10 @@ namespace EvteLix.Helpers
             var reqHeight = (originHeight * aspectRatio);
             var reqWidth = (originWidth * aspectRatio);
 
-            byte[] outArray = CompressBitmap(Bitmap.CreateScaledBitmap(bitmap, (int)reqWidth, (int)reqHeight, false), Bitmap.CompressFormat.Jpeg, quality);
+            Bitmap scaledBitmap = Bitmap.CreateScaledBitmap(bitmap, (int)reqWidth, (int)reqHeight, false);
+            byte[] outArray = CompressBitmap(scaledBitmap, Bitmap.CompressFormat.Jpeg, quality);
+            scaledBitmap.Recycle();
+            bitmap.Recycle();
 
             return outArray;
         }

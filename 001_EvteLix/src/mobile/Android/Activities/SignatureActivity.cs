@@ -130,6 +130,12 @@ namespace EvteLix.Activities
             {
                 RunOnUiThread(() => {
                     progress.Dismiss();
+                    if (result.IsFaulted)
+                    {
+                        Serilog.Log.Error(result.Exception, "Could not save the signature");
+                        ShowToastMessage(Resource.String.could_not_save_changes);
+                        return;
+                    }
                     Finish();
                 });
             });

@@ -14,8 +14,8 @@ namespace EvteLix.Services.Materials
 
             lock (databaseLock)
             {
-                Context.DropTable<Material>();
-                Context.CreateTable<Material>(CreateFlags.None);
+                // Only the catalogue is replaced: the materials used on work orders share the table
+                Context.Table<Material>().Delete(m => m.WorkOrderId == 0);
                 Context.InsertAll(materials, true);
             }
         }
@@ -30,6 +30,11 @@ namespace EvteLix.Services.Materials
                 {
                     if (!localOrderedMaterials.Exists(m => m.WorkOrderId == workOrderId && m.MaterialOrderedId == material.MaterialOrderedId))
                     {
+                        if (material.Delete)
+                        {
+                            continue;
+                        }
+
                         material.WorkOrderId = workOrderId;
                         Insert(material);
                         continue;

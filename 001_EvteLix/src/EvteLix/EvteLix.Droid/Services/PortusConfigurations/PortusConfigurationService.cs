@@ -14,15 +14,16 @@ namespace EvteLix.Services.PortusConfigurations
                 List<PortusConfiguration> configurations = Context.Table<PortusConfiguration>().ToList();
                 if (config != null)
                 {
-                    if (!configurations.Exists(c => c.ConfigurationId == config.ConfigurationId && config.UserId == userId))
+                    if (!configurations.Exists(c => c.ConfigurationId == config.ConfigurationId && c.UserId == userId))
                     {
+                        config.UserId = userId;
                         Insert(config);
                         return config;
                     }
 
                     PortusConfiguration localConfiguration =
                         configurations.FirstOrDefault(
-                            m => m.ConfigurationId == config.ConfigurationId);
+                            m => m.ConfigurationId == config.ConfigurationId && m.UserId == userId);
 
                     int id = localConfiguration.Id;
                     localConfiguration = config;

@@ -28,6 +28,13 @@ namespace EvteLix.Services.Users
                 SharedPrefs.PutString("ImpersonateAsUserName", string.Empty);
 
                 var userLocal = Context.Table<User>().ToList().FirstOrDefault(u => u.UserName.Trim().ToLower() == user.UserName.Trim().ToLower() && u.LicenseKey == user.LicenseKey);
+                var activeUser = Context.Table<User>().FirstOrDefault(usr => usr.IsActive);
+                if (activeUser != null)
+                {
+                    activeUser.IsActive = false;
+                    Update(activeUser);
+                }
+
                 if (userLocal != null)
                 {
                     int id = userLocal.Id;
@@ -38,12 +45,6 @@ namespace EvteLix.Services.Users
                 }
                 else
                 {
-                    var activeUser = Context.Table<User>().FirstOrDefault(usr => usr.IsActive);
-                    if (activeUser != null)
-                    {
-                        activeUser.IsActive = false;
-                        Update(activeUser);
-                    }
                     Insert(user);
                 }
             }

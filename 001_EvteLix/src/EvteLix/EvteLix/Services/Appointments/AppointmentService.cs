@@ -65,7 +65,7 @@ namespace EvteLix.Services.Appointments
             {
                 if (appointment.Mechanics.All(m => m.EmployeeId != localMechanic.EmployeeId))
                 {
-                    ClearLocalMechanicsForAppointment(appointment.AppointmentId);
+                    Delete(localMechanic);
                 }
             }
 

@@ -106,10 +106,10 @@ namespace EvteLix.Services.Attachments
         {
             switch (imageType)
             {
-                case ImageType.PhotoChecklist:
+                case ImageType.Work:
                 case ImageType.Photo:
                     return AttachmentType.Photo;
-                case ImageType.Work:
+                case ImageType.PhotoChecklist:
                     return AttachmentType.ChecklistPhoto;
                 case ImageType.Wrecking:
                     return AttachmentType.Wrecking;

@@ -48,10 +48,13 @@ namespace EvteLix.Services.Attachments
                         if (attachment.AttachmentType == AttachmentType.ChecklistPhoto)
                         {
                             var question = this.Context.Table<Question>().FirstOrDefault(que => que.ChecklistQuestionId == attachment.PhotoId);
-                            var answer = this.Context.Table<Answer>().FirstOrDefault(ans => ans.QuestionId == question.Id);
-                            answer.Photo = attachment.Source;
-                            CreatePhotoFile(ref answer, workOrderFolder);
-                            this.Update(answer);
+                            var answer = question == null ? null : this.Context.Table<Answer>().FirstOrDefault(ans => ans.QuestionId == question.Id);
+                            if (answer != null)
+                            {
+                                answer.Photo = attachment.Source;
+                                CreatePhotoFile(ref answer, workOrderFolder);
+                                this.Update(answer);
+                            }
                         }
                         this.Insert(attachment);
                     }
@@ -111,7 +114,7 @@ namespace EvteLix.Services.Attachments
             }
 
             /// Create the image file
-            byte[] photoBytes = Convert.FromBase64String(base64PhotoContent);
+            byte[] photoBytes = Convert.FromBase64String(base64PhotoContent ?? string.Empty);
             Java.IO.FileOutputStream stream = new Java.IO.FileOutputStream(new Java.IO.File(imageFileFolderPath, fileName));
             stream.Write(photoBytes);
             stream.Flush();
@@ -128,7 +131,7 @@ namespace EvteLix.Services.Attachments
             }
 
             /// Create the attachment file
-            var attachmentBytes = Convert.FromBase64String(base64AttachmentContent);
+            var attachmentBytes = Convert.FromBase64String(base64AttachmentContent ?? string.Empty);
             var stream = new Java.IO.FileOutputStream(new Java.IO.File(attachmentFileFolderPath, attachmentFileName));
             stream.Write(attachmentBytes);
             stream.Flush();
@@ -182,6 +185,12 @@ namespace EvteLix.Services.Attachments
 
         private void RemoveAttachmentFile(string attachmentFilePath)
         {
+            if (attachmentFilePath == null)
+            {
+                // Saved without content: there is no file
+                return;
+            }
+
             Java.IO.File file = new Java.IO.File(attachmentFilePath);
             if (file.Exists())
             {

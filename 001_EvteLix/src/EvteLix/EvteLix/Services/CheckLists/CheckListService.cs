@@ -149,7 +149,7 @@ namespace EvteLix.Services.CheckLists
             lock (databaseLock)
             {
                 var localAnswer = GetAnswerByLocalId(answer.Id);
-                if (localAnswer != null || answer.Date.HasValue)
+                if (localAnswer != null)
                 {
                     localAnswer.Date = answer.Date;
                     localAnswer.IsValidated = false;
@@ -170,7 +170,7 @@ namespace EvteLix.Services.CheckLists
             lock (databaseLock)
             {
                 var localAnswer = GetAnswerByLocalId(answer.Id);
-                if (localAnswer != null || !string.IsNullOrEmpty(answer.AnswerOpenQuestion))
+                if (localAnswer != null)
                 {
                     localAnswer.AnswerOpenQuestion = answer.AnswerOpenQuestion;
                     localAnswer.IsValidated = false;
@@ -254,7 +254,7 @@ namespace EvteLix.Services.CheckLists
         {
             var answer = this.Context.Table<Answer>().FirstOrDefault(a => a.QuestionId == questionId);
 
-            if(questionType == QuestionType.MultipleChoice)
+            if(questionType == QuestionType.MultipleChoice && answer != null)
             {
                 answer.AnswerMultipleChoice = this.Context.Table<AnswerMultipleChoice>().Where(o => o.AnswerId == answer.Id).ToList();
             }

@@ -340,18 +340,18 @@ namespace EvteLix.Services
                 if (attachments.Count == 2)
                 {
                     var attachmentThumbnail = attachments.FirstOrDefault(a => a.IsThumbnail);
-                    var newAttachmentFile = InsertInspectionAttachment(attachmentThumbnail, deviationId, out hasErrors);
+                    var newAttachmentFile = InsertInspectionAttachment(attachmentThumbnail, deviationId, ref hasErrors);
                     if (!string.IsNullOrEmpty(newAttachmentFile))
                     {
                         var attachmentFile = attachments.FirstOrDefault(a => !a.IsThumbnail);
                         attachmentFile.Name = newAttachmentFile;
-                        InsertInspectionAttachment(attachmentFile, deviationId, out hasErrors);
+                        InsertInspectionAttachment(attachmentFile, deviationId, ref hasErrors);
                     }
 
                 }
                 else if (attachments.Count == 1)
                 {
-                    InsertInspectionAttachment(attachments.FirstOrDefault(), deviationId, out hasErrors);
+                    InsertInspectionAttachment(attachments.FirstOrDefault(), deviationId, ref hasErrors);
                 }
             }
 
@@ -363,9 +363,8 @@ namespace EvteLix.Services
             }
         }
 
-        string InsertInspectionAttachment(Attachment attachment, int deviationId, out bool hasErrors)
+        string InsertInspectionAttachment(Attachment attachment, int deviationId, ref bool hasErrors)
         {
-            hasErrors = false;
             var symeriaAttachment = AttachmentMapper.Map(attachment);
             symeriaAttachment.WerkbonID = deviationId;
 

@@ -60,23 +60,27 @@ namespace EvteLix.Activities
 
             LoadQuestions().ContinueWith(t =>
             {
-                if (!questionAdapterWrappers.Any())
-                {
-                    return;
-                }
-
-                if (selectedQuestion != null)
-                {
-                    var questionAdapterWrapper = questionAdapterWrappers.FirstOrDefault(qaw => qaw.Question.Id == selectedQuestion.Id);
-
-                    questionAdapterWrapper.Question = selectedQuestion;
-                }
-
-                SetValidation();
-
+                // On the UI thread, after LoadQuestions filled the list there
                 RunOnUiThread(() =>
                 {
-                    adapter.NotifyDataSetChanged();
+                    if (!questionAdapterWrappers.Any())
+                    {
+                        return;
+                    }
+
+                    if (selectedQuestion != null)
+                    {
+                        var questionAdapterWrapper = questionAdapterWrappers.FirstOrDefault(qaw => qaw.Question.Id == selectedQuestion.Id);
+
+                        questionAdapterWrapper.Question = selectedQuestion;
+                    }
+
+                    SetValidation();
+
+                    RunOnUiThread(() =>
+                    {
+                        adapter.NotifyDataSetChanged();
+                    });
                 });
             });
 
@@ -105,15 +109,15 @@ namespace EvteLix.Activities
         {
             var localQuestions = CheckListService.GetLocalQuestions(lb.WorkOrderId, false).OrderBy(q => q.Order);
 
-            questionAdapterWrappers.Clear();
             var questionAdapterWrappersData = localQuestions
                                                 .Select(q => new QuestionAdapterWrapper { Question = q })
                                                 .ToList();
 
-            questionAdapterWrappers.AddRange(questionAdapterWrappersData);
-
             RunOnUiThread(() =>
             {
+                // The adapter reads the list on the UI thread: change it only there
+                questionAdapterWrappers.Clear();
+                questionAdapterWrappers.AddRange(questionAdapterWrappersData);
                 loadingProgressBar.Visibility = ViewStates.Gone;
 
                 if (!localQuestions.Any())
@@ -185,6 +189,12 @@ namespace EvteLix.Activities
 
         private void OnQuestionAddPhotoClicked(object sender, QuestionViewHolder.ClickedQuestionDetailsEventArgs e)
         {
+            if (e.Question.Answer == null)
+            {
+                // No answer to hold the photo
+                return;
+            }
+
             selectedQuestion = e.Question;
             selectedQuestionPosition = e.Position;
 

@@ -114,10 +114,10 @@ namespace EvteLix.Activities
                                     
                                     if(files.ContainsKey(displayName) || attachments.Any(a => displayName.Equals(a.Name + a.Extension)))
                                     {
-                                        var fileName = displayName.Substring(0, displayName.LastIndexOf(".", StringComparison.Ordinal));
-                                        var fileExtension = displayName.Split('.').Last();
+                                        var fileName = Path.GetFileNameWithoutExtension(displayName);
+                                        var fileExtension = Path.GetExtension(displayName);
 
-                                        displayName = fileName + "_" + DateTime.Now.ToString("yyyy-MM-dd_HH:mm:ss") + "." + fileExtension;
+                                        displayName = fileName + "_" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + fileExtension;
                                     }
 
                                     Log.Information("Add file (attachment): {displayName}", displayName);
@@ -187,10 +187,10 @@ namespace EvteLix.Activities
                     {
                         AttachmentType = AttachmentType.WorkOrderAttachment,
                         WorkOrderId = appointment.WorkOrderId,
-                        Extension = "." + fileExtension,
+                        Extension = nameSplittedByPoint.Length > 1 ? "." + fileExtension : string.Empty,
                         IsThumbnail = false,
                         IsDeleted = false,
-                        Name = fileName.Substring(0, fileName.LastIndexOf(".")),
+                        Name = nameSplittedByPoint.Length > 1 ? fileName.Substring(0, fileName.LastIndexOf(".")) : fileName,
                         Source = Convert.ToBase64String(fd.Value),
                         FileId = random.Next(int.MaxValue)
                     };
