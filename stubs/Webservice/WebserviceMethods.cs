@@ -1051,7 +1051,6 @@ namespace EvteLix.WebserviceStub
             }
             var workOrderId = bestand.WerkbonID;
             var questionId = 0;
-            var fileType = bestand.FileType;
             if (state.GetWerkbon(workOrderId) == null)
             {
                 var question = state.ControlelijstVragen.FirstOrDefault(v => v.ControlelijstVraagID == bestand.WerkbonID);
@@ -1062,7 +1061,6 @@ namespace EvteLix.WebserviceStub
                 }
                 workOrderId = workOrder.WerkbonID;
                 questionId = question.ControlelijstVraagID;
-                fileType = ChecklistPhotoFileType;
             }
 
             var file = new OpgeslagenBestand
@@ -1073,7 +1071,7 @@ namespace EvteLix.WebserviceStub
                 ControlelijstVraagID = questionId,
                 MedewerkerID = medId,
                 Extensie = bestand.Extensie,
-                FileType = fileType,
+                FileType = bestand.FileType,
                 ImageType = bestand.ImageType,
                 Versie = 1
             };

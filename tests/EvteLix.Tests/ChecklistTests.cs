@@ -48,7 +48,7 @@ namespace EvteLix.Tests
             Assert.Contains("ButtonAddDeviation ImageButton", screen);
 
             TestApp.Run("check row_question_yes_no_radio_button_yes 1", "check row_question_yes_no_radio_button_not_applicable 2",
-                "type EditTextValue 1,5", "tap TextViewSelectedDate 4", "pick TextViewSelectedDate 2025-03-01",
+                "type EditTextValue -,5", "type EditTextValue 1,5", "tap TextViewSelectedDate 4", "pick TextViewSelectedDate 2025-03-01",
                 "type EditTextOpenQuestion Alles in orde", "check Matig 6", "camera " + Photo, "tap image_button_add_photo 1", "dialog 0");
             screen = TestApp.Run("tap submitBtn", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport");
             Assert.Contains("row_question_yes_no_radio_button_yes RadioButton \"Ja\" [checked]", screen);
@@ -68,13 +68,33 @@ namespace EvteLix.Tests
             Assert.StartsWith("01-03-2025", questions[5005].Datum01);
             Assert.Equal("Alles in orde", questions[5006].OpenVraagTekst);
             Assert.Equal(6002, questions[5007].AntwoordID);
-            Assert.Contains(state.Bestanden, b => b.ControlelijstVraagID == 5002);
+            Assert.Contains(state.Bestanden, b => b.ControlelijstVraagID == 5002 && b.FileType == (int)EvteLix.Model.AttachmentType.ChecklistPhoto);
         }
 
         [Fact]
         public void DeviationIsSavedListedAndUploadedWithItsPhoto()
         {
             TestApp.LaunchAfterLogin();
+            // Entries of the pick lists that the server marks deleted leave the device at the next full sync.
+            TestApp.Webservice.UseState(state =>
+            {
+                state.InspectieAfwijkingen.Single(a => a.InspectieAfwijkingID == 3).Verwijderen = 1;
+                state.InspectieBouwlagen.Single(b => b.InspectieBouwlaagID == 3).Verwijderen = 1;
+                state.InspectieRuimten.Single(r => r.InspectieRuimteID == 3).Verwijderen = 1;
+                state.InspectieNEN.Single(n => n.InspectieNENID == 1).Verwijderen = 1;
+                state.AfwijkingCategorieen.Single(c => c.AfwijkingCategorieID == 1).Verwijderen = 1;
+                state.InspectieAfwijkingNormen.Single(n => n.InspectieAfwijkingNormID == 3).Verwijderen = 1;
+            });
+            TestApp.LaunchAfterLogin();
+            var lists = new DeviationService();
+            Assert.DoesNotContain(lists.GetInspectionDeviation(), a => a.InspectionDeviationId == 3);
+            Assert.DoesNotContain(lists.GetBuildingLayers(), b => b.BuildingLayerId == 3);
+            Assert.DoesNotContain(lists.GetLocations(), r => r.LocationId == 3);
+            Assert.DoesNotContain(lists.GetInspectionNEN(), n => n.InspectionNENId == 1);
+            Assert.DoesNotContain(lists.GetDeviationCategory(), c => c.DeviationCategoryId == 1);
+            Assert.DoesNotContain(lists.GetInspectionNorm(), n => n.DeviationInspectionNormId == 3);
+            Assert.Contains(lists.GetBuildingLayers(), b => b.Name == "Kelder");
+
             // A remark on the question too: the upload sends the deviations of changed questions.
             TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetInspectionReport",
                 "tap image_button_add_comment 7", "type remark Zie afwijking", "tap ButtonAddDeviation 7");
@@ -97,6 +117,11 @@ namespace EvteLix.Tests
             Assert.Equal("Gang", saved.DeviationLocation);
             Assert.Equal("Documentatie", saved.DeviationCategory);
 
+            // Opened again: what is typed stays when the photo screen is opened and closed.
+            screen = TestApp.Run("tap deviation_description", "type txtDeviationDescription Groepenverklaring ontbreekt, geen schema", "tap btnPhoto", "back");
+            Assert.Contains("txtDeviationDescription EditText \"Groepenverklaring ontbreekt, geen schema\"", screen);
+            TestApp.Run("tap btnSave");
+
             TestApp.Run("tap submitBtn", "dialog positive");
             RecordHoursAndActivity(2001);
             TestApp.Run("check radioButtonIsFinishedNo", "tap buttonConfirmFinishWorkOrder", "dialog positive", "wait");
@@ -107,7 +132,7 @@ namespace EvteLix.Tests
             Assert.Equal("Gang", deviation.Ruimte);
             Assert.Equal("NEN 1010 514.5", deviation.Bepaling);
             Assert.Equal(3, deviation.Prioriteit);
-            Assert.Equal("Groepenverklaring ontbreekt in de meterkast", deviation.Omschrijving);
+            Assert.Equal("Groepenverklaring ontbreekt, geen schema", deviation.Omschrijving);
             var files = state.Bestanden.Where(b => b.AfwijkingID == deviation.ControlelijstVraagAfwijkingID).ToList();
             Assert.Equal(2, files.Count);
             Assert.All(files, f => Assert.True(File.Exists(Path.Combine(TestApp.Webservice.StateFolder, f.Pad))));

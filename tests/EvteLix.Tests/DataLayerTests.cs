@@ -78,6 +78,15 @@ namespace EvteLix.Tests
             Assert.Equal(2.0, mechanic.TravelHours);
             Assert.Equal(25, mechanic.Kilometers);
             Assert.Equal("Nieuwe opmerking", service.GetAppointmentByAppointmentId(1, true, true, true).Note);
+
+            // A colleague taken off the appointment leaves; the hours entered for the others stay.
+            var withoutPiet = ServerCopy(1, 2.0, 25, "Nieuwe opmerking");
+            withoutPiet.WerkbonMedewerkers = withoutPiet.WerkbonMedewerkers.Take(1).ToArray();
+            service.SyncAppointments(new[] { AppointmentMapper.Map(withoutPiet) }.ToList());
+            var left = service.GetAppointmentByAppointmentId(1, true, true, true).Mechanics.Single();
+            Assert.Equal(9, left.EmployeeId);
+            Assert.Equal(4, left.WorkHours);
+            Assert.Equal(30, left.EndTimeMinutes);
         }
 
         [Fact]
@@ -101,6 +110,13 @@ namespace EvteLix.Tests
             var active = users.GetActiveUser();
             Assert.Equal("kees", active.UserName);
             Assert.Null(users.GetUserByUserName("piet"));
+
+            // Another user logs in, then the known one again: only the one who logged in last is active.
+            users.SetCurrentUser(new User { Id = 98, UserName = "piet", Password = "x", Token = "t", LicenseKey = "k", IsActive = true, LastLoggedIn = DateTime.Now });
+            users.SetCurrentUser(new User { Id = 99, UserName = "kees", Password = "x", Token = "t", LicenseKey = "k", IsActive = true, LastLoggedIn = DateTime.Now });
+            Assert.False(users.GetUserByUserName("piet").IsActive);
+            active = users.GetActiveUser();
+            Assert.Equal("kees", active.UserName);
 
             users.LogOffUser(active);
             Assert.Null(users.GetActiveUser());

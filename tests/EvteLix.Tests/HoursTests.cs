@@ -71,7 +71,7 @@ namespace EvteLix.Tests
             Assert.Contains("== AppointmentByHoursActivity \"UREN\"", screen);
 
             screen = TestApp.Run("type editTextHours 6", "pick HourTypeSpinner Overwerk 150%", "tap MechanicNameButton 1",
-                "type editTextHours#1 7.255", "type TravelHoursText#1 1.5.5");
+                "type editTextHours#1 7.255", "type TravelHoursText#1 .5", "type TravelHoursText#1 1.5.5");
             Assert.Contains("editTextHours EditText \"7.25\"", screen);
             Assert.Contains("TravelHoursText EditText \"1.55\"", screen);
 

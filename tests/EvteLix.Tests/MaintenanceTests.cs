@@ -47,6 +47,15 @@ namespace EvteLix.Tests
             Assert.Contains("] De logbestanden zijn verzonden.", screen);
             Assert.Contains("== WorkOrdersActivity", screen);
             Assert.Contains(TestApp.State.LogBestanden, f => f.MedewerkerID == 1 && f.Naam.StartsWith("Databasedump_"));
+
+            // With the web service out of reach the login's send says so and gives the fields back; the log goes on.
+            TestApp.LogOff();
+            TestApp.Launch();
+            TestApp.Webservice.Stop();
+            screen = TestApp.Run("type txtUsername jan", "type txtPassword welkom", "menu navigation_licentieCode_wijzigen", "type txtLicenseKey ABC-123", "tap sendLogs");
+            Assert.Contains("lblLoginError TextView \"De logbestanden konden niet worden verzonden.\"", screen);
+            Assert.DoesNotContain("[refreshing]", screen);
+            Assert.Contains("Could not send logfiles", ReadLog());
         }
 
         [Fact]
@@ -93,6 +102,13 @@ namespace EvteLix.Tests
             Assert.Contains("/files/Download/SymeriaV2.apk typ=application/vnd.android.package-archive", screen);
             Assert.Equal(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(WebserviceServer).Assembly.Location), "Data", "downloads", "EvteLix.apk")),
                 File.ReadAllBytes(downloaded));
+
+            // A download that fails is reported and installs nothing.
+            SharedPrefs.PutString(SharedPrefsKeys.AppUpdateUrl, "http://127.0.0.1:" + TestApp.Webservice.Port + "/downloads/Ontbreekt.apk");
+            Device.RunOnUi(() => new AppUpdater().Update(Device.Current));
+            screen = TestApp.Run("wait");
+            Assert.Contains("[dialog] AlertDialog \"INFO\"", screen);
+            Assert.DoesNotContain("INSTALL_PACKAGE", screen);
         }
 
         [Fact]
@@ -121,10 +137,17 @@ namespace EvteLix.Tests
             var sent = new FileInfo(logFile).Length;
 
             TestApp.Run("type txtUsername ", "tap loginButton");
+            Assert.Contains("Username is required", ReadLog(sent));
+        }
+
+        /// <summary>Today's log file from a byte position on, read beside the logger that has it open.</summary>
+        private static string ReadLog(long from = 0)
+        {
+            var logFile = Path.Combine(TestDevice.Folder, "Log-" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             using (var reader = new StreamReader(new FileStream(logFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
-                reader.BaseStream.Position = sent;
-                Assert.Contains("Username is required", reader.ReadToEnd());
+                reader.BaseStream.Position = from;
+                return reader.ReadToEnd();
             }
         }
 

@@ -1,3 +1,5 @@
+extern alias webservice;
+
 using System.IO;
 using System.Linq;
 using EvteLix.Helpers;
@@ -46,6 +48,11 @@ namespace EvteLix.Tests
             Assert.Contains("\"Flexibele slang 50 cm\"", details);
             Assert.Contains("\"Cv-ketelfilter\"", details);
 
+            // The next login syncs the catalogue again; the materials used stay.
+            TestApp.LaunchAfterLogin();
+            screen = TestApp.Run("tap cardview_workorder 1");
+            Assert.Contains("\"Expansievat 18 l\"", screen.Substring(screen.IndexOf("recyclerViewListMaterials")));
+
             TestApp.Run("tap imageButtonAddActivity", "type txtActivityDescription Cv-ketelfilter vervangen", "tap imageButtonAddActivity");
             TestApp.FinishAppointment(2001);
             TestApp.Run("back", "refresh refreshLayout");
@@ -81,23 +88,29 @@ namespace EvteLix.Tests
         public void OrderedMaterialsShowTheWorkOrdersOrderFromTheStandIn()
         {
             TestApp.LogIn();
+            TestApp.Webservice.UseState(state => state.BesteldeMaterialen.Add(
+                new webservice::EvteLix.RENVITROAndroidWebService.WerkbonMateriaalBesteld { WerkbonMateriaalBesteldID = 704, WerkbonID = 1002, Aantal = 2, ArtikelOmschrijving = "Vervallen sensor", Verwijderen = 1, Versie = 2 }));
             TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap cardview_workorder 2", "menu navigation_bottom_more_options", "tap textBottomSheetOrderedMaterials");
             Assert.Contains("== MaterialOrderedActivity", screen);
             Assert.Contains("componentQuantity TextView \"1\"", screen);
             Assert.Contains("componentDescription TextView \"Printplaat warmtepomp WP-200\"", screen);
             Assert.DoesNotContain("Radiator", screen);
+            Assert.DoesNotContain("Vervallen sensor", screen);
         }
 
         [Fact]
         public void ComponentsListTheWorkOrdersComponentsAndATapShowsOne()
         {
             TestApp.LogIn();
+            TestApp.Webservice.UseState(state => state.Componenten.Add(
+                new webservice::EvteLix.RENVITROAndroidWebService.WerkbonSysteem { WerkbonSysteemID = 803, WerkbonID = 1001, Caption = "Boiler", Quantity = 1, Verwijderen = 1 }));
             TestApp.LaunchAfterLogin();
             var screen = TestApp.Run("tap cardview_workorder 1", "menu navigation_bottom_more_options", "tap textBottomSheetComponents");
             Assert.Contains("== ComponentActivity", screen);
             Assert.Contains("component_description TextView \"Cv-ketel\"", screen);
             Assert.DoesNotContain("Warmtepomp", screen);
+            Assert.DoesNotContain("Boiler", screen);
 
             screen = TestApp.Run("tap recyclerView 0");
             Assert.Contains("== ComponentDetailActivity", screen);

@@ -117,6 +117,13 @@ namespace EvteLix.Tests
             var stored = new AttachmentService(Context).GetLocalAttachments(1002, AttachmentType.WorkOrderAttachment).Single(a => a.IsNew);
             Assert.Equal("Warmtepomp gekeurd, geen gebreken.", File.ReadAllText(stored.PathFilesystem));
 
+            // A file without an extension, twice: the second gets the time in its name.
+            var noExtension = Path.Combine(folder, "meetwaarden");
+            File.WriteAllText(noExtension, "Isolatieweerstand 2 MOhm.");
+            screen = TestApp.Run("gallery " + noExtension, "tap addAttachmentButton", "gallery " + noExtension, "tap addAttachmentButton");
+            Assert.Contains("attachment_item_name TextView \"meetwaarden\"", screen);
+            Assert.Contains("attachment_item_name TextView \"meetwaarden_" + DateTime.Now.ToString("yyyy-MM-dd"), screen);
+
             TestApp.Run("back", "back");
             TestApp.SaveActivity(2003, "Werkzaamheden uitgevoerd.");
             TestApp.FinishAppointment(2003);

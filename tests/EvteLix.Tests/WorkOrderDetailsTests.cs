@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using EvteLix.Model;
 using EvteLix.RENVITROAndroidWebService;
 using EvteLix.Services.CheckLists;
+using EvteLix.Services.Users;
 using EvteLix.Services.WorkOrders;
 using Newtonsoft.Json;
 using Xunit;
@@ -133,6 +134,16 @@ namespace EvteLix.Tests
             TestApp.Open("WB1001");
             screen = TestApp.Run("menu navigation_bottom_more_options", "tap textBottomSheetOnlineDossier");
             AssertPortalIntent(screen, "https://voorbeeld.workorders.example/onlinedossier/account/login?auth=");
+
+            // More than 15 minutes after the login the portal logs in again, which the stand-in refuses: the login shows.
+            TestApp.LaunchAfterLogin();
+            var users = new UserService();
+            var user = users.GetActiveUser();
+            user.LastLoggedIn = DateTime.Now.AddMinutes(-20);
+            users.Update(user);
+            screen = TestApp.Run("menu home", "menu nav_time_registration");
+            Assert.Contains("== LoginActivity", screen);
+            Assert.DoesNotContain("onverwachte fout", screen);
         }
 
         [Fact]
@@ -160,6 +171,8 @@ namespace EvteLix.Tests
 
             AnswerChecklist(1002);
             PutSignatures(1002);
+            // WB1001 is answered too but not finished: its answers stay on the device.
+            AnswerChecklist(1001);
             screen = TestApp.Run(finish, "dialog positive");
             Assert.Contains("== WorkOrdersActivity", screen);
             Assert.DoesNotContain("\"WB1002 | P-502 | Storing\"", screen);
@@ -172,6 +185,7 @@ namespace EvteLix.Tests
             Assert.Equal("Familie de Boer", sent.WerkbonNaamOpdrachtgever);
             var hours = state.Afspraken.Single(a => a.AfspraakID == 2003);
             Assert.Equal(3.5, (hours.EindTijd - hours.BeginTijd) / 3600d);
+            Assert.Equal(0, state.ControlelijstVragen.Single(q => q.ControlelijstVraagID == 5002).Voldoet01);
 
             // The finished work order is not sent again.
             screen = TestApp.Run("refresh refreshLayout") + TestApp.Run("wait");

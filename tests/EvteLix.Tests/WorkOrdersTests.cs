@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using EvteLix.Model;
 using EvteLix.Services.Appointments;
+using EvteLix.Services.Attachments;
 using EvteLix.Services.DatabaseMaintenance;
 using EvteLix.Services.Users;
 using EvteLix.Services.WorkOrders;
@@ -65,6 +66,12 @@ namespace EvteLix.Tests
         public void TheFullSyncStoresEverythingPullToRefreshTakesChangesAndTheCleanerRemovesWhatIsGone()
         {
             TestApp.LogIn();
+            TestApp.Webservice.UseState(state =>
+            {
+                var print = new OpgeslagenBestand { BestandID = 905, WerkbonID = 1001, ID = 905, Naam = "Werkbon", Extensie = ".txt", FileType = 5, Versie = 1 };
+                state.WriteFile(print, new byte[] { 0x57, 0x42 });
+                state.Bestanden.Add(print);
+            });
             var screen = TestApp.LaunchAfterLogin();
             Assert.Contains("toolbar Toolbar background #FF005A8A", screen);
             Assert.Contains("\"WB1002 | P-502 | Storing\"", screen);
@@ -73,6 +80,8 @@ namespace EvteLix.Tests
             Assert.NotEmpty(stored.GetAll<TaskTemplate>());
             Assert.NotEmpty(stored.GetAll<HourType>());
             Assert.Contains(stored.GetAll<Attachment>(), a => a.WorkOrderId == 1001);
+            // The sync lists the work-order prints it holds by their type.
+            Assert.Equal(905, new AttachmentService(Android.App.Application.Context).GetLocalAttachments(1001, AttachmentType.WorkOrderPrint).Single().FileId);
             Assert.Equal("voorbeeld", stored.GetAll<PortusConfiguration>().Single().SubDomain);
 
             TestApp.Webservice.UseState(state =>
