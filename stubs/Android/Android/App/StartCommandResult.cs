@@ -3,7 +3,7 @@ namespace Android.App
 {
     public enum StartCommandResult
     {
-        NotSticky = 2,
-        Sticky = 1
+        Sticky = 1,
+        NotSticky = 2
     }
 }

@@ -180,17 +180,16 @@ namespace EvteLix.Activities
                 return files.Select(fd =>
                 {
                     var fileName = fd.Key;
-                    var nameSplittedByPoint = fileName.Split('.');
-                    var fileExtension = nameSplittedByPoint[nameSplittedByPoint.Length - 1];
+                    var fileExtension = Path.GetExtension(fileName);
 
                     var attachment = new Attachment
                     {
                         AttachmentType = AttachmentType.WorkOrderAttachment,
                         WorkOrderId = appointment.WorkOrderId,
-                        Extension = nameSplittedByPoint.Length > 1 ? "." + fileExtension : string.Empty,
+                        Extension = fileExtension,
                         IsThumbnail = false,
                         IsDeleted = false,
-                        Name = nameSplittedByPoint.Length > 1 ? fileName.Substring(0, fileName.LastIndexOf(".")) : fileName,
+                        Name = Path.GetFileNameWithoutExtension(fileName),
                         Source = Convert.ToBase64String(fd.Value),
                         FileId = random.Next(int.MaxValue)
                     };
