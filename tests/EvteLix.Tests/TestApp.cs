@@ -42,6 +42,13 @@ namespace EvteLix.Tests
 
         public static void Start()
         {
+            // The app logs off a login of an earlier day when a screen resumes (BaseActivity.OnResume): no test starts
+            // in the last two minutes before midnight, so none runs across it.
+            var untilMidnight = DateTime.Today.AddDays(1) - DateTime.Now;
+            if (untilMidnight < TimeSpan.FromMinutes(2))
+            {
+                System.Threading.Thread.Sleep(untilMidnight + TimeSpan.FromSeconds(1));
+            }
             TestDevice.Init();
             if (Device.Running)
             {
