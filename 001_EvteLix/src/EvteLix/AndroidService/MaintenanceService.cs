@@ -66,7 +66,7 @@ namespace EvteLix.AndroidService
                 }
                 catch (System.Exception e)
                 {
-                    Serilog.Log.Error(e, "{method} - Could not send the database and photos", "SyncInternalDbAndPhotos");
+                    Serilog.Log.Error(e, "SyncInternalDbAndPhotos - Could not send the database and photos");
                     StopSelf();
                 }
             });

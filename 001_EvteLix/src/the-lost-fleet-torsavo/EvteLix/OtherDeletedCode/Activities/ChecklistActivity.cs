@@ -77,10 +77,7 @@ namespace EvteLix.Activities
 
                     SetValidation();
 
-                    RunOnUiThread(() =>
-                    {
-                        adapter.NotifyDataSetChanged();
-                    });
+                    adapter.NotifyDataSetChanged();
                 });
             });
 
