@@ -132,7 +132,7 @@ namespace EvteLix.Activities
         {
             if (userMechanic.StartTimeHours == 0 && userMechanic.StartTimeMinutes == 0)
             {
-                if (SharedPrefs.GetInt("UserMechanicLastSetEndTimeHours", 0) == 0 && SharedPrefs.GetInt("UserMechanicLastSetEndTimeMinutes", 0) == 0)
+                if (SharedPrefs.GetInt(SharedPrefsKeys.UserMechanicLastSetEndTimeHours, 0) == 0 && SharedPrefs.GetInt(SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes, 0) == 0)
                 {
                     npStartHours.Value = DateTime.Now.Hour;
                     int minute = Math.Min((int)(Math.Round(DateTime.Now.Minute / 5.0) * 5.0), 55);
@@ -140,8 +140,8 @@ namespace EvteLix.Activities
                 }
                 else
                 {
-                    npStartHours.Value = SharedPrefs.GetInt("UserMechanicLastSetEndTimeHours", 0);
-                    npStartMinutes.Value = ConvertMinuteToIndex(SharedPrefs.GetInt("UserMechanicLastSetEndTimeMinutes", 0).ToString(), allMinutesInNumberPicker);
+                    npStartHours.Value = SharedPrefs.GetInt(SharedPrefsKeys.UserMechanicLastSetEndTimeHours, 0);
+                    npStartMinutes.Value = ConvertMinuteToIndex(SharedPrefs.GetInt(SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes, 0).ToString(), allMinutesInNumberPicker);
                 }
             }
             else
@@ -224,8 +224,8 @@ namespace EvteLix.Activities
                         ShowToastMessage(Resource.String.PauseHoursHigherThanTotalHours);
                         return;
                     }
-                    SharedPrefs.PutInt("UserMechanicLastSetEndTimeHours", userMechanic.EndTimeHours);
-                    SharedPrefs.PutInt("UserMechanicLastSetEndTimeMinutes", userMechanic.EndTimeMinutes);
+                    SharedPrefs.PutInt(SharedPrefsKeys.UserMechanicLastSetEndTimeHours, userMechanic.EndTimeHours);
+                    SharedPrefs.PutInt(SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes, userMechanic.EndTimeMinutes);
                     
                     Log.Information("Saving mechanic {userMechanic}", userMechanic.EmployeeId);
                     AppointmentService.Update(userMechanic);

@@ -316,7 +316,7 @@ namespace EvteLix.Activities
             var user = UserService.GetActiveUser();
             if (user != null)
             {
-                if (user.LastLoggedIn.Date != DateTime.Today || SharedPrefs.GetBoolean("UserMustLogout", false))
+                if (user.LastLoggedIn.Date != DateTime.Today || SharedPrefs.GetBoolean(SharedPrefsKeys.UserMustLogout, false))
                 {
                     Intent.ReplaceExtras(new Bundle());
                     UserService.LogOffUser(user);
@@ -732,7 +732,7 @@ namespace EvteLix.Activities
                 }
                 if (user.LastLoggedIn.Date != DateTime.Today)
                 {
-                    SharedPrefs.PutBoolean("UserMustLogout", true);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.UserMustLogout, true);
                 }
                 if (user.IsActive)
                 {

@@ -56,14 +56,14 @@ namespace EvteLix.Activities
 
             if (employee.UserId == CurrentUser.Id)
             {
-                SharedPrefs.PutInt("ImpersonateAsUserId", 0);
-                SharedPrefs.PutString("ImpersonateAsUserName", string.Empty);
+                SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, 0);
+                SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, string.Empty);
             }
             else
             {
                 GetUserData(employee.UserId);
-                SharedPrefs.PutInt("ImpersonateAsUserId", employee.UserId);
-                SharedPrefs.PutString("ImpersonateAsUserName", employee.Name);
+                SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, employee.UserId);
+                SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, employee.Name);
                 newActivity.PutExtra("ImpersonateAsUserId", employee.UserId);
                 newActivity.PutExtra("ImpersonateAsUserName", employee.Name);
             }

@@ -209,21 +209,21 @@ namespace EvteLix.Activities
             try
             {
                 var showBarcode = await Task.Run(() => symeriaWebService.GetBarcodeWeergevenInMenu());
-                SharedPrefs.PutBoolean("EnableBarcodeButtonInMenu", showBarcode);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.EnableBarcodeButtonInMenu, showBarcode);
             }
             catch (Exception e)
             {
                 Log.Error(e, $"Login - Could not determine wether to show the barcodebutton in the menu for user Id {user.Id}. Defaulting to false.");
-                SharedPrefs.PutBoolean("EnableBarcodeButtonInMenu", false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.EnableBarcodeButtonInMenu, false);
             }
 
             UserService.SetCurrentUser(user);
-            SharedPrefs.PutBoolean("UserMustLogout", false);
-            SharedPrefs.PutBoolean("BlockSyncing", false);
-            SharedPrefs.PutBoolean("MaterialsSyncing", false);
-            SharedPrefs.PutInt("BlockSyncWorkOrderId", 0);
-            SharedPrefs.PutInt("UserMechanicLastSetEndTimeHours", 0);
-            SharedPrefs.PutInt("UserMechanicLastSetEndTimeMinutes", 0);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.UserMustLogout, false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.BlockSyncing, false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSyncing, false);
+            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, 0);
+            SharedPrefs.PutInt(SharedPrefsKeys.UserMechanicLastSetEndTimeHours, 0);
+            SharedPrefs.PutInt(SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes, 0);
 
             Log.Information("User {user} is logged in", txtUsername.Text);
 
@@ -288,12 +288,12 @@ namespace EvteLix.Activities
                 {
                     AppointmentService.ReEvaluateAppointmentIsActive();
 
-                    SharedPrefs.PutBoolean("MaterialsSyncing", false);
-                    SharedPrefs.PutBoolean("MaterialsSynced", false);
-                    SharedPrefs.PutBoolean("TaskTemplatesSyncing", false);
-                    SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
-                    SharedPrefs.PutBoolean("HourTypesSyncing", false);
-                    SharedPrefs.PutBoolean("HourTypesSynced", false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSyncing, false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSynced, false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSyncing, false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSynced, false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSyncing, false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSynced, false);
 
                     var intent = new Intent(this, typeof(WorkOrdersActivity));
                     intent.AddFlags(ActivityFlags.NewTask);

@@ -70,10 +70,10 @@ namespace EvteLix.Activities
             if (npStartHours.Value == 0 && npStartMinutes.Value == 0)
             {
                 if (SharedPrefs.GetInt(
-                        "UserMechanicLastSetEndTimeHours",
+                        SharedPrefsKeys.UserMechanicLastSetEndTimeHours,
                         0) == 0 &&
                     SharedPrefs.GetInt(
-                        "UserMechanicLastSetEndTimeMinutes",
+                        SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes,
                         0) == 0)
                 {
                     npStartHours.Value = DateTime.Now.Hour;
@@ -87,11 +87,11 @@ namespace EvteLix.Activities
                 else
                 {
                     npStartHours.Value = SharedPrefs.GetInt(
-                        "UserMechanicLastSetEndTimeHours",
+                        SharedPrefsKeys.UserMechanicLastSetEndTimeHours,
                         0);
                     npStartMinutes.Value = ConvertMinuteToIndex(
                         SharedPrefs.GetInt(
-                            "UserMechanicLastSetEndTimeMinutes",
+                            SharedPrefsKeys.UserMechanicLastSetEndTimeMinutes,
                             0).ToString(),
                         allMinutesInNumberPicker);
                 }

@@ -52,8 +52,8 @@ namespace EvteLix.Activities
 
             SetContentView(Resource.Layout.lo_workorder_details);
 
-            SharedPrefs.PutBoolean("BlockSyncing", true);
-            SharedPrefs.PutInt("BlockSyncWorkOrderId", lb.WorkOrderId);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.BlockSyncing, true);
+            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, lb.WorkOrderId);
 
             Log.Information("WorkOrderDetailsActivity OnCreate started");
 
@@ -70,7 +70,7 @@ namespace EvteLix.Activities
             MessageService.MessageReceived += MessageService_OnMessageReceived;
 
             Log.Information("WorkOrderDetailsActivity OnCreate::Get EnableBarcodeButtonInMenu from SharedPrefs");
-            bool enableBarcodeButtonInMenu = SharedPrefs.GetBoolean("EnableBarcodeButtonInMenu", false);
+            bool enableBarcodeButtonInMenu = SharedPrefs.GetBoolean(SharedPrefsKeys.EnableBarcodeButtonInMenu, false);
 
             Log.Information($"WorkOrderDetailsActivity OnCreate::EnableBarcodeButtonInMenu is {enableBarcodeButtonInMenu}");
             bottomSheetBarcodeOption.Visibility = enableBarcodeButtonInMenu ? ViewStates.Visible : ViewStates.Gone;
@@ -353,7 +353,7 @@ namespace EvteLix.Activities
         {
             return Task.Factory.StartNew(() =>
             {
-                if (SharedPrefs.GetBoolean("MaterialsSynced", false))
+                if (SharedPrefs.GetBoolean(SharedPrefsKeys.MaterialsSynced, false))
                 {
                     materials = MaterialService.GetSelectedMaterials(appointment.AppointmentId).OrderByDescending(m => m.Quantity).ToList();
                 }
@@ -580,7 +580,7 @@ namespace EvteLix.Activities
                 return;
             }
 
-            if (!SharedPrefs.GetBoolean("MaterialsSynced", false))
+            if (!SharedPrefs.GetBoolean(SharedPrefsKeys.MaterialsSynced, false))
             {
                 RunOnUiThread(() => ShowToastMessage(Resource.String.MaterialNotSynced));
                 return;

@@ -75,8 +75,8 @@ namespace EvteLix.Activities
 
             SetContentView(Resource.Layout.workorders_layout);
 
-            SharedPrefs.PutBoolean("BlockSyncing", false);
-            SharedPrefs.PutInt("BlockSyncWorkOrderId", 0);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.BlockSyncing, false);
+            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, 0);
 
             Log.Information("WorkOrdersActivity OnCreate started");
 
@@ -100,13 +100,13 @@ namespace EvteLix.Activities
             SetDateWorkOrderFilter(currentSelectedDate);
 
             userId = UserService.GetActiveUser().Id;
-            impersonateAsUser = SharedPrefs.GetInt("ImpersonateAsUserId", 0);
+            impersonateAsUser = SharedPrefs.GetInt(SharedPrefsKeys.ImpersonateAsUserId, 0);
 
             string title = "TAKEN";
             if (impersonateAsUser > 0)
             {
                 userId = impersonateAsUser;
-                string impersonateAsUserName = SharedPrefs.GetString("ImpersonateAsUserName", "");
+                string impersonateAsUserName = SharedPrefs.GetString(SharedPrefsKeys.ImpersonateAsUserName, "");
                 title = $"TAKEN - {impersonateAsUserName}";
             }
             Title = title;
@@ -134,7 +134,7 @@ namespace EvteLix.Activities
 
             MessageService.MessageReceived += MessageService_OnMessageReceived;
 
-            if (application.FCMTokenChanged || !SharedPrefs.GetBoolean("FirebaseUpdateOk", false))
+            if (application.FCMTokenChanged || !SharedPrefs.GetBoolean(SharedPrefsKeys.FirebaseUpdateOk, false))
             {
                 OnFirebaseTokenChanged(this, new PortusApp.FirebaseTokenChangedEventArgs(application.FCMToken));
             }
@@ -162,8 +162,8 @@ namespace EvteLix.Activities
         protected override void OnResume()
         {
             base.OnResume();
-            SharedPrefs.PutBoolean("BlockSyncing", false);
-            SharedPrefs.PutInt("BlockSyncWorkOrderId", 0);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.BlockSyncing, false);
+            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, 0);
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
@@ -277,12 +277,12 @@ namespace EvteLix.Activities
                         Toast.MakeText(this, Resource.String.UploadFirebaseTokenFailed, ToastLength.Long).Show();
                     });
 
-                    SharedPrefs.PutBoolean("FirebaseUpdateOk", false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.FirebaseUpdateOk, false);
 
                     return;
                 }
 
-                SharedPrefs.PutBoolean("FirebaseUpdateOk", true);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.FirebaseUpdateOk, true);
             });
         }
         
@@ -366,7 +366,7 @@ namespace EvteLix.Activities
                 List<Note> notes = PortusWebservice.GetNotes(CurrentUser.Id, noteIdString);
                 if (notes.Any(note => note.Datum.Date == DateTime.Today || note.Verwijderen == 1))
                 {
-                    SharedPrefs.PutBoolean("ShouldNotifyUser", true);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.ShouldNotifyUser, true);
                 }
                 NoteService.SyncNotes(notes);
             });
@@ -404,7 +404,7 @@ namespace EvteLix.Activities
                 }
             });
 
-            if (SharedPrefs.GetBoolean("ShouldNotifyUser", false))
+            if (SharedPrefs.GetBoolean(SharedPrefsKeys.ShouldNotifyUser, false))
             {
                 if (pushNotificationReceived || fullRefreshNeeded)
                 {
@@ -424,7 +424,7 @@ namespace EvteLix.Activities
             }
 
             //restore flags
-            SharedPrefs.PutBoolean("ShouldNotifyUser", false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.ShouldNotifyUser, false);
             pushNotificationReceived = false;
             fullRefreshNeeded = false;
             syncInProgress = false;
@@ -462,22 +462,22 @@ namespace EvteLix.Activities
 
         private void SyncCompletedCallback()
         {
-            if (!SharedPrefs.GetBoolean("MaterialsSynced", false) && !SharedPrefs.GetBoolean("MaterialsSyncing", false))
+            if (!SharedPrefs.GetBoolean(SharedPrefsKeys.MaterialsSynced, false) && !SharedPrefs.GetBoolean(SharedPrefsKeys.MaterialsSyncing, false))
             {
                 Log.Information("[SyncService] Sync materials");
-                SharedPrefs.PutBoolean("MaterialsSyncing", true);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSyncing, true);
                 syncServiceConnection.Binder.Service.SyncMaterials(MaterialSyncCompletedCallback, MaterialSyncErrorCallback);
             }
-            if (!SharedPrefs.GetBoolean("TaskTemplatesSynced", false) && !SharedPrefs.GetBoolean("TaskTemplatesSyncing", false))
+            if (!SharedPrefs.GetBoolean(SharedPrefsKeys.TaskTemplatesSynced, false) && !SharedPrefs.GetBoolean(SharedPrefsKeys.TaskTemplatesSyncing, false))
             {
                 Log.Information("[SyncService] Sync tasktemplates");
-                SharedPrefs.PutBoolean("TaskTemplatesSyncing", true);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSyncing, true);
                 syncServiceConnection.Binder.Service.SyncTaskTemplates(TaskTemplateSyncCompletedCallback, TaskTemplateSyncErrorCallback);
             }
-            if (!SharedPrefs.GetBoolean("HourTypesSynced", false) && !SharedPrefs.GetBoolean("HourTypesSyncing", false))
+            if (!SharedPrefs.GetBoolean(SharedPrefsKeys.HourTypesSynced, false) && !SharedPrefs.GetBoolean(SharedPrefsKeys.HourTypesSyncing, false))
             {
                 Log.Information("[SyncService] Sync hourtypes");
-                SharedPrefs.PutBoolean("HourTypesSyncing", true);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSyncing, true);
                 syncServiceConnection.Binder.Service.SyncHourTypes(HourTypesSyncCompletedCallback, HourTypesSyncErrorCallback);
             }
 
@@ -518,37 +518,37 @@ namespace EvteLix.Activities
 
         private void MaterialSyncErrorCallback(Exception exception)
         {
-            SharedPrefs.PutBoolean("MaterialsSyncing", false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSyncing, false);
             RunOnUiThread(() => ShowToastMessage(Resource.String.MaterialSaveFailed));
         }
 
         private void MaterialSyncCompletedCallback()
         {
-            SharedPrefs.PutBoolean("MaterialsSyncing", false);
-            SharedPrefs.PutBoolean("MaterialsSynced", true);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSyncing, false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSynced, true);
         }
         private void TaskTemplateSyncErrorCallback(Exception exception)
         {
-            SharedPrefs.PutBoolean("TaskTemplatesSyncing", false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSyncing, false);
             RunOnUiThread(() => ShowToastMessage(Resource.String.TaskTemplateSaveFailed));
         }
 
         private void TaskTemplateSyncCompletedCallback()
         {
-            SharedPrefs.PutBoolean("TaskTemplatesSyncing", false);
-            SharedPrefs.PutBoolean("TaskTemplatesSynced", true);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSyncing, false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSynced, true);
         }
 
         private void HourTypesSyncErrorCallback(Exception exception)
         {
-            SharedPrefs.PutBoolean("HourTypesSyncing", false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSyncing, false);
             RunOnUiThread(() => ShowToastMessage(Resource.String.HourTypeSaveFailed));
         }
 
         private void HourTypesSyncCompletedCallback()
         {
-            SharedPrefs.PutBoolean("HourTypesSyncing", false);
-            SharedPrefs.PutBoolean("HourTypesSynced", true);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSyncing, false);
+            SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSynced, true);
         }
 
         private async void DoUpdate()
@@ -794,8 +794,8 @@ namespace EvteLix.Activities
 
         private void BtnStopImpersonation_Click(object sender, EventArgs e)
         {
-            SharedPrefs.PutInt("ImpersonateAsUserId", 0);
-            SharedPrefs.PutString("ImpersonateAsUserName", string.Empty);
+            SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, 0);
+            SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, string.Empty);
 
             Title = "TAKEN";
             impersonateAsUser = 0;

@@ -391,7 +391,7 @@ namespace EvteLix.AndroidService
                         // make sure the notification will be activated for new things, force refresh
                         if (app.AppointmentDateTime.Date == DateTime.Today && !app.IsFinished && app.HasChanged)
                         {
-                            SharedPrefs.PutBoolean("ShouldNotifyUser", true);
+                            SharedPrefs.PutBoolean(SharedPrefsKeys.ShouldNotifyUser, true);
                         }
 
                         app.HasChanged = false;

@@ -27,8 +27,8 @@ namespace EvteLix.App
 
         public string FCMToken
         {
-            get { return SharedPrefs.GetString("FCMToken", ""); }
-            private set { SharedPrefs.PutString("FCMToken", value); }
+            get { return SharedPrefs.GetString(SharedPrefsKeys.FirebaseToken, ""); }
+            private set { SharedPrefs.PutString(SharedPrefsKeys.FirebaseToken, value); }
         }
 
         public bool FCMTokenChanged { get; private set; }
@@ -60,7 +60,7 @@ namespace EvteLix.App
                 if (FCMTokenChanged)
                 {
                     FCMToken = FirebaseInstanceId.Instance.Token;
-                    SharedPrefs.PutBoolean("FirebaseUpdateOk", false);
+                    SharedPrefs.PutBoolean(SharedPrefsKeys.FirebaseUpdateOk, false);
                 }
 
                 CreateNotificationChannel();

@@ -55,7 +55,7 @@ namespace EvteLix.Contexts
                 db = db ?? new SQLiteConnection(databaseFilePath);
 
                 //Check if we need to upgrade the database scheme
-                if (SharedPrefs.GetInt("DatabaseVersion", 0) != Version)
+                if (SharedPrefs.GetInt(SharedPrefsKeys.DatabaseVersion, 0) != Version)
                 {
                     this.Upgrade();
                 }
@@ -129,10 +129,10 @@ namespace EvteLix.Contexts
                 db.CreateTable<HourType>();
 
                 //Store the new database version afterwards
-                SharedPrefs.PutInt("DatabaseVersion", PortusAndroidContext.Version);
-                SharedPrefs.PutBoolean("MaterialsSynced", false);
-                SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
-                SharedPrefs.PutBoolean("HourTypesSynced", false);
+                SharedPrefs.PutInt(SharedPrefsKeys.DatabaseVersion, PortusAndroidContext.Version);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSynced, false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSynced, false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSynced, false);
             }
         }
 
@@ -196,9 +196,9 @@ namespace EvteLix.Contexts
                 }
 
                 //Tell the user to re-download materials
-                SharedPrefs.PutBoolean("MaterialsSynced", false);
-                SharedPrefs.PutBoolean("TaskTemplatesSynced", false);
-                SharedPrefs.PutBoolean("HourTypesSynced", false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.MaterialsSynced, false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.TaskTemplatesSynced, false);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.HourTypesSynced, false);
 
                 //Operation succeeded
                 return true;

@@ -85,7 +85,7 @@ namespace EvteLix.Helpers
 
         public static void LogChecklistQuestionAnswer(Question question)
         {
-            if (SharedPrefs.GetBoolean("EnableExtendedLogging", false))
+            if (SharedPrefs.GetBoolean(SharedPrefsKeys.EnableExtendedLogging, false))
             {
                 var answer = string.Empty;
 
@@ -117,7 +117,7 @@ namespace EvteLix.Helpers
 
         public static void LogChecklistQuestionAnswer(int checklistQuestionId, string answer, bool answerChanged)
         {
-            if (SharedPrefs.GetBoolean("EnableExtendedLogging", false))
+            if (SharedPrefs.GetBoolean(SharedPrefsKeys.EnableExtendedLogging, false))
             {
                 Log.Information("Checklist question with id {ChecklistQuestionId} answered, {Answer} - changed({answerChanged})", checklistQuestionId, answer, answerChanged);
             }

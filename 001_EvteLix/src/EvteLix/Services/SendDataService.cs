@@ -84,7 +84,7 @@ namespace EvteLix.Services
 
         private bool CheckUserActive()
         {
-            if (CurrentUser == null || CurrentUser.LastLoggedIn.Date != DateTime.Today || SharedPrefs.GetBoolean("UserMustLogout"))
+            if (CurrentUser == null || CurrentUser.LastLoggedIn.Date != DateTime.Today || SharedPrefs.GetBoolean(SharedPrefsKeys.UserMustLogout))
             {
                 return false;
             }

@@ -81,7 +81,7 @@ namespace EvteLix.Services
             if (loginResult != null && loginResult.Id > 0)
             {
                 Log.Information(logTxtMethodAndParameter, method, username, loginResult.Id, loginResult.MoetUpdaten);
-                SharedPrefs.PutBoolean("EnableExtendedLogging", loginResult.HeeftUitgebreideLogging);
+                SharedPrefs.PutBoolean(SharedPrefsKeys.EnableExtendedLogging, loginResult.HeeftUitgebreideLogging);
 
                 return new Model.User()
                 {

@@ -146,9 +146,9 @@ namespace EvteLix.Services.Appointments
 
                     //If Appointment is deleted, we must make sure that the Appointment being deleted is not the current blocked Appointment!
                     //Otherwise we must keep the Appointment until the Block is removed.
-                    if (SharedPrefs.GetBoolean("BlockSyncing", false))
+                    if (SharedPrefs.GetBoolean(SharedPrefsKeys.BlockSyncing, false))
                     {
-                        int blockedWoId = SharedPrefs.GetInt("BlockSyncWorkOrderId", 0);
+                        int blockedWoId = SharedPrefs.GetInt(SharedPrefsKeys.BlockSyncWorkOrderId, 0);
                         if (blockedWoId >= 0 && appointment.WorkOrderId == blockedWoId)
                         {
                             allowDelete = false;
@@ -157,7 +157,7 @@ namespace EvteLix.Services.Appointments
 
                     if (allowDelete)
                     {
-                        if (SharedPrefs.GetInt("ImpersonateAsUserId", 0) == appointment.EmployeeId)
+                        if (SharedPrefs.GetInt(SharedPrefsKeys.ImpersonateAsUserId, 0) == appointment.EmployeeId)
                         {
                             allowDelete = false;
                         }

@@ -24,8 +24,8 @@ namespace EvteLix.Services.Users
         {
             lock (databaseLock)
             {
-                SharedPrefs.PutInt("ImpersonateAsUserId", 0);
-                SharedPrefs.PutString("ImpersonateAsUserName", string.Empty);
+                SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, 0);
+                SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, string.Empty);
 
                 var userLocal = Context.Table<User>().ToList().FirstOrDefault(u => u.UserName.Trim().ToLower() == user.UserName.Trim().ToLower() && u.LicenseKey == user.LicenseKey);
                 var activeUser = Context.Table<User>().FirstOrDefault(usr => usr.IsActive);
@@ -74,8 +74,8 @@ namespace EvteLix.Services.Users
         {
             lock (databaseLock)
             {
-                SharedPrefs.PutInt("ImpersonateAsUserId", 0);
-                SharedPrefs.PutString("ImpersonateAsUserName", string.Empty);
+                SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, 0);
+                SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, string.Empty);
 
                 user.IsActive = false;
                 Update(user);
