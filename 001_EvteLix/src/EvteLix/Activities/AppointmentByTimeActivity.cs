@@ -105,20 +105,20 @@ namespace EvteLix.Activities
             allMinutesInNumberPicker = GetDisplayMinutes();
            
             //NumberPicker - set minimum, maximum waarden
-            npStartHours.MinValue = 0;
-            npStartHours.MaxValue = 23;
+            npStartHours.MinValue = numberPickerMinValue;
+            npStartHours.MaxValue = numberPickerMaxValueHours;
 
             // Hoeveel minuten passen er in een keer in de inputvelden
-            npStartMinutes.MinValue = 0;
+            npStartMinutes.MinValue = numberPickerMinValue;
             npStartMinutes.MaxValue = allMinutesInNumberPicker.Length - 1;
             npStartMinutes.SetDisplayedValues(allMinutesInNumberPicker);
           
             // end
-            npEndHours.MinValue = 0;
-            npEndHours.MaxValue = 23;
+            npEndHours.MinValue = numberPickerMinValue;
+            npEndHours.MaxValue = numberPickerMaxValueHours;
 
             // Hoeveel minuten passen er in een keer in de inputvelden
-            npEndMinutes.MinValue = 0;
+            npEndMinutes.MinValue = numberPickerMinValue;
             npEndMinutes.MaxValue = allMinutesInNumberPicker.Length - 1;
             npEndMinutes.SetDisplayedValues(allMinutesInNumberPicker);
 

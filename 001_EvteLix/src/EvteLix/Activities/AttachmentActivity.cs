@@ -71,7 +71,7 @@ namespace EvteLix.Activities
 
             Log.Information("{activity} - {method} {requestCode} {resultCode}", "AttachmentActivity", "OnActivityResult", requestCode, resultCode);
 
-            if (requestCode == 2 && (resultCode == Result.Ok))
+            if (requestCode == Constants.PickFileAction && (resultCode == Result.Ok))
             {
                 var uris = new List<Android.Net.Uri>();
                 if (data.Data == null)
@@ -203,7 +203,7 @@ namespace EvteLix.Activities
             imageIntent.AddCategory(Intent.CategoryOpenable);
             imageIntent.SetType("*/*");
             imageIntent.PutExtra(Intent.ExtraAllowMultiple, true);
-            StartActivityForResult(imageIntent, 2);
+            StartActivityForResult(imageIntent, Constants.PickFileAction);
         }
 
         private void OpenAttachment(Attachment attachment)

@@ -146,13 +146,13 @@ namespace EvteLix.Activities
         {
             base.OnActivityResult(requestCode, resultCode, data);
             Serilog.Log.Information("{class} - {method} {requestCode} {resultCode}", "BaseActivity", "OnActivityResult", requestCode, resultCode);
-            if (requestCode == 101 || requestCode == 100)
+            if (requestCode == Constants.TakePhotoAction || requestCode == Constants.PickPhotoAction)
             {
                 if (resultCode == Result.Ok)
                 {
                     try
                     {
-                        if (requestCode == 101)
+                        if (requestCode == Constants.TakePhotoAction)
                         {
                             Serilog.Log.Information("Photo path: {latestPhotoPath}", PickOrTakePhotoDialog.LatestPhotoPath);
                             int orientation = new ExifInterface(PickOrTakePhotoDialog.LatestPhotoPath).GetAttributeInt(ExifInterface.TagOrientation, (int)Orientation.Normal);
@@ -170,7 +170,7 @@ namespace EvteLix.Activities
                             }
                             PickOrChoosePhotoAction?.Invoke(rotatedBitmapBytes, image);
                         }
-                        if (requestCode == 100)
+                        if (requestCode == Constants.PickPhotoAction)
                         {
                             Task.Run(() => ProcessPickedImages(data));
                         }
@@ -594,7 +594,7 @@ namespace EvteLix.Activities
                 case Resource.Id.nav_make_appointment:
                     if (Xamarin.Essentials.Connectivity.NetworkAccess == Xamarin.Essentials.NetworkAccess.Internet)
                     {
-                        StartActivityForResult(typeof(MakeAppointmentActivity), 201);
+                        StartActivityForResult(typeof(MakeAppointmentActivity), Constants.MakeAppointment);
                     }
                     else
                     {

@@ -198,7 +198,7 @@ namespace EvteLix.Activities
         private void AddMaterialDialog_OnMaterialAdded(object sender, AddMaterialDialog.MaterialAddedEventArgs e)
         {
             // Hides the keyboard
-            ((InputMethodManager)this.GetSystemService("input_method"))
+            ((InputMethodManager)this.GetSystemService(InputMethodService))
                 .HideSoftInputFromWindow(e.Binder, HideSoftInputFlags.None);
 
             // Add the new material
@@ -240,7 +240,7 @@ namespace EvteLix.Activities
         private void AddMaterialDialog_OnDialogDismissed(object sender, AddMaterialDialog.DialogDismissedEventArgs e)
         {
             // Hides the keyboard
-            ((InputMethodManager)this.GetSystemService("input_method"))
+            ((InputMethodManager)this.GetSystemService(InputMethodService))
                 .HideSoftInputFromWindow(e.Binder, HideSoftInputFlags.None);
 
             RemoveAddMaterialDialogEventListeners();

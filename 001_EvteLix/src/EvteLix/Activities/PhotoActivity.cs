@@ -80,13 +80,13 @@ namespace EvteLix.Activities
             if (resultCode == Result.Ok)
             {
                 // Gemaakte foto wordt door de basisklasse verwerkt
-                if (requestCode == 101)
+                if (requestCode == Constants.TakePhotoAction)
                 {
                     base.OnActivityResult(requestCode, resultCode, data);
                 }
 
                 // Gekozen foto's uit de galerij
-                if (requestCode == 100)
+                if (requestCode == Constants.PickPhotoAction)
                 {
                     Task.Run(() =>
                     {

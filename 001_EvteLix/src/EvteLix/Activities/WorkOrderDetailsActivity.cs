@@ -183,7 +183,7 @@ namespace EvteLix.Activities
             PickOrChoosePhotoAction = (bitmapBytes, image) =>
             {
                 Intent intent = new Intent(this, typeof(PhotoActivity));
-                intent.PutExtra(BundleImageType, 1);
+                intent.PutExtra(BundleImageType, (int)ImageType.Photo);
                 StartActivity(intent);
             };
 
@@ -948,7 +948,7 @@ namespace EvteLix.Activities
                     break;
                 case Resource.Id.textBottomSheetPhotos:
                     Intent takeOrSelectPhotos = new Intent(this, typeof(PhotoActivity));
-                    takeOrSelectPhotos.PutExtra(BundleImageType, 1);
+                    takeOrSelectPhotos.PutExtra(BundleImageType, (int)ImageType.Photo);
                     StartActivity(takeOrSelectPhotos);
                     break;
                 case Resource.Id.textBottomSheetMaterials:

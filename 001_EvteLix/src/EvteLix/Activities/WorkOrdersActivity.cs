@@ -171,7 +171,7 @@ namespace EvteLix.Activities
             base.OnActivityResult(requestCode, resultCode, data);
             Log.Information("{class} - {method} {requestCode} {resultCode}", nameof(BaseActivity), nameof(OnActivityResult), requestCode, resultCode);
 
-            if (requestCode == 201 && resultCode == Result.Ok)
+            if (requestCode == Constants.MakeAppointment && resultCode == Result.Ok)
             {
                 try
                 {
@@ -197,7 +197,7 @@ namespace EvteLix.Activities
             Intent resultIntent = new Intent(this, typeof(WorkOrdersActivity));
             PendingIntent resultPendingIntent = PendingIntent.GetActivity(this, 0, resultIntent, 0);
 
-            NotificationCompat.Builder mBuilder = new NotificationCompat.Builder(this, "portusNotificationChannel")
+            NotificationCompat.Builder mBuilder = new NotificationCompat.Builder(this, PortusApp.CHANNEL_ID)
                 .SetSmallIcon(Resource.Drawable.portus_icon)
                 .SetContentTitle(GetString(Resource.String.NewUpdate))
                 .SetContentText(GetString(Resource.String.NewUpdateText))

@@ -45,8 +45,7 @@ namespace EvteLix.AndroidService
 
             Intent notificationIntent = new Intent(this, typeof(Activities.WorkOrdersActivity));
             PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, notificationIntent, 0);
-            string CHANNEL_ID = "portusMaintenanceNotificationChannel";
-            notificationBuilder = new NotificationCompat.Builder(this, CHANNEL_ID);
+            notificationBuilder = new NotificationCompat.Builder(this, App.PortusApp.CHANNEL_MAINTENANCE_ID);
             notification = notificationBuilder
                 .SetContentTitle("Maintenance mode")
                 .SetContentText("Synchroniseren van interne database en foto's")
@@ -89,7 +88,7 @@ namespace EvteLix.AndroidService
             //send db file
             var internalfolder =
                 System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
-            var dbfilename = "portus-android.db";
+            var dbfilename = Contexts.PortusAndroidContext.DatabaseName;
             var logsFiles = new List<LogFile>();
             var filebytes = System.Convert.ToBase64String(System.IO.File.ReadAllBytes(System.IO.Path.Combine(internalfolder, dbfilename)));
             var fileExtension= dbfilename.Split('.').Last();

@@ -64,7 +64,7 @@ namespace EvteLix.Dialogs
             if (attachPhotoIntent.ResolveActivity(activity.PackageManager) != null)
             {
                 LatestPhotoPath = photo.AbsolutePath;
-                activity.StartActivityForResult(attachPhotoIntent, 101);
+                activity.StartActivityForResult(attachPhotoIntent, Constants.TakePhotoAction);
             }
             Dismiss();
         }

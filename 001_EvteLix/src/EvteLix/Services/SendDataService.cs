@@ -250,7 +250,7 @@ namespace EvteLix.Services
                                             Log.Error($"Exception when sending activity for appointment {appointment.AppointmentId}.");
                                         }
                                         activityService.SetActivitySending(new List<WorkOrderActivity> { activity }, false);
-                                        if (workOrderId > 0 || workOrderId == -11)
+                                        if (workOrderId > 0 || workOrderId == (int)SymeriaAndroidWebservice.WebserviceCallResponses.ItemAlreadyExists)
                                         {
                                             appointment.ActivitySent = true;
                                             workOrderService.Update(appointment);

@@ -74,7 +74,7 @@ namespace EvteLix.Tools
                 Uri contentUri;
                 Intent promptInstallKK;
 
-                if ((int) Build.VERSION.SdkInt >= 24)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 {
                     contentUri = FileProvider.GetUriForFile(
                         context,

@@ -20,7 +20,7 @@ namespace EvteLix.ViewHolders
         {
             WorkingHours = itemView.FindViewById<LinearLayout>(Resource.Id.workingHours);
             WorkingHoursText = itemView.FindViewById<EditText>(Resource.Id.editTextHours);
-            WorkingHoursText.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(2) });
+            WorkingHoursText.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals) });
             WorkingHours.Visibility = ViewStates.Gone;
             WorkingHoursText.AfterTextChanged += WorkingHoursText_AfterTextChanged;
             HourTypeItems = hourTypes;

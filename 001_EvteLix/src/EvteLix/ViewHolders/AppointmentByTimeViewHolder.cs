@@ -43,7 +43,7 @@ namespace EvteLix.ViewHolders
 
             PauseHours = itemView.FindViewById<LinearLayout>(Resource.Id.PauseHours);
             PauseHoursText = itemView.FindViewById<EditText>(Resource.Id.PauseHoursText);
-            PauseHoursText.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(2) });
+            PauseHoursText.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals) });
 
             allMinutesInNumberPicker = GetDisplayMinutes();
 
