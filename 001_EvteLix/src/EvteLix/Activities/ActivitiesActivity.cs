@@ -34,8 +34,8 @@ namespace EvteLix.Activities
             InitButtons();
             SetToolBarColor(FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar_title));
 
-            activity = ActivityService.GetActivityFromLocalDb(lb.WorkOrderId, CurrentUser.Id);
-            activities = ActivityService.GetAllActivitiesByWorkOrderId(lb.WorkOrderId);
+            activity = ActivityService.GetActivityFromLocalDb(workOrder.WorkOrderId, CurrentUser.Id);
+            activities = ActivityService.GetAllActivitiesByWorkOrderId(workOrder.WorkOrderId);
 
             FillTextFieldWithLocalActivity();
             InitRecyclerView();
@@ -71,11 +71,11 @@ namespace EvteLix.Activities
 
             if (activity == null)
             {
-                Log.Information("Creating new activity - workorderId {workOrderId}", lb.WorkOrderId);
+                Log.Information("Creating new activity - workorderId {workOrderId}", workOrder.WorkOrderId);
                 activity = new WorkOrderActivity()
                 {
-                    WorkOrderId = lb.WorkOrderId,
-                    PortusWorkOrderId = lb.WorkOrderId,
+                    WorkOrderId = workOrder.WorkOrderId,
+                    PortusWorkOrderId = workOrder.WorkOrderId,
                     AppointmentDate = appointment.AppointmentDateTime,
                     CreatedDate = Helpers.DateHelper.GetCurrentDate(),
                     Description = txtActivity.Text,
@@ -88,7 +88,7 @@ namespace EvteLix.Activities
             }
             else
             {
-                Log.Information("Update description in activity {id} - workorderId {workOrderId}", activity.Id, lb.WorkOrderId);
+                Log.Information("Update description in activity {id} - workorderId {workOrderId}", activity.Id, workOrder.WorkOrderId);
                 activity.Description = txtActivity.Text;
             }
 

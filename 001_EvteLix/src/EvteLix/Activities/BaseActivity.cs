@@ -54,7 +54,7 @@ namespace EvteLix.Activities
 
         protected SendDataServiceConnection sendDataServiceConnection;
 
-        protected WorkOrder lb;
+        protected WorkOrder workOrder;
         protected Appointment appointment;
 
         protected DrawerLayout drawerLayout;
@@ -133,7 +133,7 @@ namespace EvteLix.Activities
             if (appointmentId != 0)
             {
                 appointment = AppointmentService.GetAppointmentByAppointmentId(appointmentId, true, true, true);
-                lb = appointment.WorkOrder;
+                workOrder = appointment.WorkOrder;
             }
         }
 

@@ -104,7 +104,7 @@ namespace EvteLix.Activities
 
         private Task LoadQuestions() => Task.Run(() =>
         {
-            var localQuestions = CheckListService.GetLocalQuestions(lb.WorkOrderId, false).OrderBy(q => q.Order);
+            var localQuestions = CheckListService.GetLocalQuestions(workOrder.WorkOrderId, false).OrderBy(q => q.Order);
 
             var questionAdapterWrappersData = localQuestions
                                                 .Select(q => new QuestionAdapterWrapper { Question = q })
@@ -147,14 +147,14 @@ namespace EvteLix.Activities
         {
             base.OnPause();
 
-            lb.ChecklistComplete = IsValidChecklist();
-            WorkOrderService.Update(lb);
+            workOrder.ChecklistComplete = IsValidChecklist();
+            WorkOrderService.Update(workOrder);
         }
 
         protected override void OnDestroy()
         {
-            lb.ChecklistComplete = IsValidChecklist();
-            WorkOrderService.Update(lb);
+            workOrder.ChecklistComplete = IsValidChecklist();
+            WorkOrderService.Update(workOrder);
 
             adapter.QuestionAddPhotoClicked -= OnQuestionAddPhotoClicked;
 
@@ -228,9 +228,9 @@ namespace EvteLix.Activities
                 inputMethodManager.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
             }
 
-            lb.ChecklistComplete = IsValidChecklist();
+            workOrder.ChecklistComplete = IsValidChecklist();
 
-            Log.Information("SaveCheckList - workOrder {WorkOrderId}. ChecklistComplete: {ChecklistComplete}", lb.WorkOrderId, lb.ChecklistComplete);
+            Log.Information("SaveCheckList - workOrder {WorkOrderId}. ChecklistComplete: {ChecklistComplete}", workOrder.WorkOrderId, workOrder.ChecklistComplete);
 
             var questionsToSave = questionAdapterWrappers
                                 .Where(qw => qw.Question.HasChanged)
@@ -241,31 +241,31 @@ namespace EvteLix.Activities
                 CheckListService.Update(question);
             }
 
-            if (lb.ChecklistComplete)
+            if (workOrder.ChecklistComplete)
             {
-                WorkOrderService.Update(lb);
+                WorkOrderService.Update(workOrder);
 
-                Log.Information("SaveBtn_Click - workorder {workOrder} has been validated", lb.WorkOrderId);
+                Log.Information("SaveBtn_Click - workorder {workOrder} has been validated", workOrder.WorkOrderId);
                 CheckListService.SetQuestionsAsValidated(questionAdapterWrappers.Select(qaw => qaw.Question).ToList());
                 CloseActivityAndOpenDetails();
             }
             else
             {
                 //show error message
-                Log.Information("SaveBtn_Click - workorder {workOrder} has missing values", lb.WorkOrderId);
+                Log.Information("SaveBtn_Click - workorder {workOrder} has missing values", workOrder.WorkOrderId);
 
                 if (await ShowFinishConfirmationDialog(this))
                 {
-                    Log.Error("SaveBtn_Click - workorder {workOrder} has missing values. ContinueFinishAppointment: True", lb.WorkOrderId);
+                    Log.Error("SaveBtn_Click - workorder {workOrder} has missing values. ContinueFinishAppointment: True", workOrder.WorkOrderId);
                     //atm do the same as one would when everything is ok 
-                    lb.CompleteOrderWithIncompleteChecklist = true;
-                    WorkOrderService.Update(lb);
+                    workOrder.CompleteOrderWithIncompleteChecklist = true;
+                    WorkOrderService.Update(workOrder);
 
                     CloseActivityAndOpenDetails();
                 }
                 else
                 {
-                    Log.Error("SaveBtn_Click - workorder {workOrder} has missing values. ContinueFinishAppointment: False", lb.WorkOrderId);
+                    Log.Error("SaveBtn_Click - workorder {workOrder} has missing values. ContinueFinishAppointment: False", workOrder.WorkOrderId);
                     ShowToastMessage(Resource.String.error_checklist_not_complete);
                 }
             }
@@ -352,7 +352,7 @@ namespace EvteLix.Activities
 
         private void SetTitle()
         {
-            Title = lb.Checklist.IsInspectionReport ? GetString(Resource.String.title_screen_checklist_inspection_report) : GetString(Resource.String.title_screen_checklist);
+            Title = workOrder.Checklist.IsInspectionReport ? GetString(Resource.String.title_screen_checklist_inspection_report) : GetString(Resource.String.title_screen_checklist);
         }
 
         private void SetValidation()

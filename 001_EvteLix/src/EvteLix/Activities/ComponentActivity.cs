@@ -72,7 +72,7 @@ namespace EvteLix.Activities
 
         private void GetComponents()
         {
-            components = ComponentService.GetLocalComponents(lb.WorkOrderId);
+            components = ComponentService.GetLocalComponents(workOrder.WorkOrderId);
 
             if (!components.Any())
             {

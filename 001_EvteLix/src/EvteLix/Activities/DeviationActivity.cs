@@ -107,7 +107,7 @@ namespace EvteLix.Activities
             }
 
             ImageView imageView = FindViewById<ImageView>(Resource.Id.imgDeviation);
-            Image image = ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Deviation, true);
+            Image image = ImageService.GetImage(i => i.WorkOrderId == workOrder.WorkOrderId && i.ImageType == ImageType.Deviation, true);
 
             SetImage(image, imageView);
         }
@@ -251,7 +251,7 @@ namespace EvteLix.Activities
             var inspectionDeviation = deviationInspections.First(x => x.Name == txtInspectionDeviation.Text);
             deviation.DeviationInspection = inspectionDeviation.Name;
 
-            var inspectionNorm = norm.Where(x => x.InspectionNormId == lb.NormId && x.InspectionDeviationId == inspectionDeviation.InspectionDeviationId).FirstOrDefault();
+            var inspectionNorm = norm.Where(x => x.InspectionNormId == workOrder.NormId && x.InspectionDeviationId == inspectionDeviation.InspectionDeviationId).FirstOrDefault();
 
             if (inspectionNorm == null)
             {

@@ -120,7 +120,7 @@ namespace EvteLix.Activities
 
             if (UserService.GetActiveUser().AuthorizedToMakeNewWorkOrderTask)
             {
-                lb = wo;
+                workOrder = wo;
                 Log.Information($"MakeAppointmentActivity::OnItemLongClick() - task: {wo.WorkOrderId}");
 
                 Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
@@ -145,7 +145,7 @@ namespace EvteLix.Activities
             if (selectedItem == "Nieuwe taak")
             {
                 Log.Information("OrderCreateTask clicked");
-                OpenCreateNewTaskPage(lb);
+                OpenCreateNewTaskPage(workOrder);
             }
             else if (selectedItem == "Annuleren")
             {

@@ -67,7 +67,7 @@ namespace EvteLix.Activities
             }
             else
             {
-                Log.Information("Could not find any materials for workorder {workOrderId}", lb.WorkOrderId);
+                Log.Information("Could not find any materials for workorder {workOrderId}", workOrder.WorkOrderId);
                 categories = new List<string> { emptyCategoryText };
                 var adapter = new ArrayAdapter<string>(this, Resource.Layout.color_spinner_layout, categories.ToArray());
                 adapter.SetDropDownViewResource(Resource.Layout.color_spinner_layout);
@@ -217,7 +217,7 @@ namespace EvteLix.Activities
                 else
                 {
                     // New material
-                    newMaterial.WorkOrderId = lb.WorkOrderId;
+                    newMaterial.WorkOrderId = workOrder.WorkOrderId;
                     newMaterial.CategoryId = -1;
                     newMaterial.Category = addedCategoryText;
                     materials.Add(newMaterial);

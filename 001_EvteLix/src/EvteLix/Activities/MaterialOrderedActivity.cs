@@ -52,10 +52,10 @@ namespace EvteLix.Activities
 
         private void GetComponents()
         {
-            materials = MaterialService.GetMaterialsOrdered(lb.WorkOrderId);
+            materials = MaterialService.GetMaterialsOrdered(workOrder.WorkOrderId);
             if (!materials.Any())
             {
-                Log.Information("GetComponents - Could not find any ordered materials for workorder {workOrderId}", lb.WorkOrderId);
+                Log.Information("GetComponents - Could not find any ordered materials for workorder {workOrderId}", workOrder.WorkOrderId);
             }
         }
     }

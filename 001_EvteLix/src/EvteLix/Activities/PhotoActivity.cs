@@ -164,7 +164,7 @@ namespace EvteLix.Activities
 
                 #region  Pak eerst de lokaal opgeslagen attachments, en laad deze in de images lijst
 
-                List<Attachment> localAttachments = AttachmentService.GetLocalAttachments(lb.WorkOrderId, AttachmentType.Photo);
+                List<Attachment> localAttachments = AttachmentService.GetLocalAttachments(workOrder.WorkOrderId, AttachmentType.Photo);
                 Log.Information("Getting local attachments - count {total}", localAttachments.Count);
                 localAttachments.ForEach(a =>
                 {
@@ -199,7 +199,7 @@ namespace EvteLix.Activities
 
                 #region Pak de afbeeldingen van deze werkorder uit de lokale database
 
-                List<ImageModel> localImages = ImageService.GetImages(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Photo); //Haal alle foto's op van deze workorder uit de database
+                List<ImageModel> localImages = ImageService.GetImages(i => i.WorkOrderId == workOrder.WorkOrderId && i.ImageType == ImageType.Photo); //Haal alle foto's op van deze workorder uit de database
 
                 Log.Information("Getting local images - count {total}", localImages.Count);
                 localImages.ForEach(i =>
@@ -257,7 +257,7 @@ namespace EvteLix.Activities
         /// </summary>
         private void OpenImage(ImageModel image)
         {
-            Log.Information("Open image with id {imageId} and local workOrderId {workOrderId}", image.Id, lb.WorkOrderId);
+            Log.Information("Open image with id {imageId} and local workOrderId {workOrderId}", image.Id, workOrder.WorkOrderId);
 
             if (string.IsNullOrEmpty(image.FilesystemPath))
             {

@@ -75,7 +75,7 @@ namespace EvteLix.Activities
             imageViewSignature.Visibility = Android.Views.ViewStates.Visible;
 
             var imageType = isCustomerSignature ? ImageType.CustomerSignature : ImageType.Signature;
-            image = ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == imageType, false);
+            image = ImageService.GetImage(i => i.WorkOrderId == workOrder.WorkOrderId && i.ImageType == imageType, false);
             if (image != null && !string.IsNullOrEmpty(image.FilesystemPath))
             {
                 var bitmap = BitmapFactory.DecodeFile(image.FilesystemPath);
@@ -98,7 +98,7 @@ namespace EvteLix.Activities
         {
             txtCustomerName = FindViewById<TextView>(Resource.Id.txt_signature_name_customer);
             txtCustomerName.Visibility = isCustomerSignature ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
-            txtCustomerName.Text = lb.SignatureNameCustomer;
+            txtCustomerName.Text = workOrder.SignatureNameCustomer;
 
             if (!appointment.IsActive)
             {
@@ -123,7 +123,7 @@ namespace EvteLix.Activities
 
             Task.Run(() => {
                 SaveSignatureToLocalDb();
-                WorkOrderService.SaveSignatureToWorkOrder(lb.WorkOrderId, image, txtCustomerName.Text);
+                WorkOrderService.SaveSignatureToWorkOrder(workOrder.WorkOrderId, image, txtCustomerName.Text);
                 MessageService.SendMessage(typeof(WorkOrderDetailsActivity), "SignaturesUpdated");
 
             }).ContinueWith((result) =>
@@ -193,7 +193,7 @@ namespace EvteLix.Activities
 
             image = image ?? new Image
             {
-                FileName = isCustomerSignature ? $"{lb.WorkOrderId}_customersignature": $"{lb.WorkOrderId}_signature",
+                FileName = isCustomerSignature ? $"{workOrder.WorkOrderId}_customersignature": $"{workOrder.WorkOrderId}_signature",
                 FileExtension = ".jpg",
             };
 
@@ -206,7 +206,7 @@ namespace EvteLix.Activities
                 }
                 catch (Exception ex)
                 {
-                    Serilog.Log.Error(ex, "Could not create signature for workorder {workOrder}", lb.WorkOrderId);
+                    Serilog.Log.Error(ex, "Could not create signature for workorder {workOrder}", workOrder.WorkOrderId);
                     return;
                 }
 
@@ -215,7 +215,7 @@ namespace EvteLix.Activities
 
                 var imageSource = stream.ToArray();
 
-                image.WorkOrderId = lb.WorkOrderId;
+                image.WorkOrderId = workOrder.WorkOrderId;
                 image.Source = imageSource;
                 image.ImageType = isCustomerSignature ? ImageType.CustomerSignature : ImageType.Signature;
 

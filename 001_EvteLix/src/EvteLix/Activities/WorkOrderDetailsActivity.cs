@@ -53,7 +53,7 @@ namespace EvteLix.Activities
             SetContentView(Resource.Layout.lo_workorder_details);
 
             SharedPrefs.PutBoolean(SharedPrefsKeys.BlockSyncing, true);
-            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, lb.WorkOrderId);
+            SharedPrefs.PutInt(SharedPrefsKeys.BlockSyncWorkOrderId, workOrder.WorkOrderId);
 
             Log.Information("WorkOrderDetailsActivity OnCreate started");
 
@@ -66,7 +66,7 @@ namespace EvteLix.Activities
             SetFields();
 
             Log.Information("WorkOrderDetailsActivity OnCreate::SetWorkOrderAsNotNew() started");
-            Task.Factory.StartNew(() => WorkOrderService.SetWorkOrderAsNotNew(lb.WorkOrderId));
+            Task.Factory.StartNew(() => WorkOrderService.SetWorkOrderAsNotNew(workOrder.WorkOrderId));
             MessageService.MessageReceived += MessageService_OnMessageReceived;
 
             Log.Information("WorkOrderDetailsActivity OnCreate::Get EnableBarcodeButtonInMenu from SharedPrefs");
@@ -149,12 +149,12 @@ namespace EvteLix.Activities
         {
             Log.Information("WorkOrderDetailsActivity SetFields started");
 
-            FindViewById<TextView>(Resource.Id.textWorkOrderNumber).Text = lb.Number;
-            FindViewById<TextView>(Resource.Id.textProjectNumber).Text = lb.ProjectNumber;
-            FindViewById<TextView>(Resource.Id.textWorkOrderType).Text = lb.Type;
-            FindViewById<TextView>(Resource.Id.textProjectmanager).Text = lb.Projectmanager;
+            FindViewById<TextView>(Resource.Id.textWorkOrderNumber).Text = workOrder.Number;
+            FindViewById<TextView>(Resource.Id.textProjectNumber).Text = workOrder.ProjectNumber;
+            FindViewById<TextView>(Resource.Id.textWorkOrderType).Text = workOrder.Type;
+            FindViewById<TextView>(Resource.Id.textProjectmanager).Text = workOrder.Projectmanager;
             var textWorkOrderDescription = FindViewById<TextView>(Resource.Id.textWorkOrderDescription);
-            textWorkOrderDescription.Text = lb.WorkDescription;
+            textWorkOrderDescription.Text = workOrder.WorkDescription;
             Linkify.AddLinks(textWorkOrderDescription, MatchOptions.PhoneNumbers);
 
             SetAddress();
@@ -277,7 +277,7 @@ namespace EvteLix.Activities
         {
             return Task.Factory.StartNew(() =>
             {
-                var activity = ActivityService.GetActivityFromLocalDb(lb.WorkOrderId, CurrentUser.Id);
+                var activity = ActivityService.GetActivityFromLocalDb(workOrder.WorkOrderId, CurrentUser.Id);
 
                 RunOnUiThread(() =>
                 {
@@ -311,8 +311,8 @@ namespace EvteLix.Activities
         {
             return Task.Factory.StartNew(() =>
             {
-                var getSignatureTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.Signature, false));
-                var getSignatureCustomerTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == lb.WorkOrderId && i.ImageType == ImageType.CustomerSignature, false));
+                var getSignatureTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == workOrder.WorkOrderId && i.ImageType == ImageType.Signature, false));
+                var getSignatureCustomerTask = Task<Image>.Factory.StartNew(() => ImageService.GetImage(i => i.WorkOrderId == workOrder.WorkOrderId && i.ImageType == ImageType.CustomerSignature, false));
 
                 RunOnUiThread(() =>
                 {
@@ -388,19 +388,19 @@ namespace EvteLix.Activities
 
         private void SetAddress()
         {
-            AddAddressIfNotEmpty(lb.CustomerAddressName, Resource.Id.textWorkOrderName);
-            AddAddressIfNotEmpty(lb.CustomerAddressName2, Resource.Id.textWorkOrderName2);
-            AddAddressIfNotEmpty(lb.CustomerAddressName3, Resource.Id.textWorkOrderName3);
+            AddAddressIfNotEmpty(workOrder.CustomerAddressName, Resource.Id.textWorkOrderName);
+            AddAddressIfNotEmpty(workOrder.CustomerAddressName2, Resource.Id.textWorkOrderName2);
+            AddAddressIfNotEmpty(workOrder.CustomerAddressName3, Resource.Id.textWorkOrderName3);
 
             var textAddress = FindViewById<TextView>(Resource.Id.textWorkOrderAddress);
-            textAddress.Text = lb.CustomerAddress;
+            textAddress.Text = workOrder.CustomerAddress;
             textAddress.Click += TextWorkOrderAddress_Click;
             textAddress.SetBackgroundResource(Resource.Drawable.base_textview_link_background);
 
-            FindViewById<TextView>(Resource.Id.textWorkOrderZipcodeCity).Text = lb.CustomerAddressZipcode.Trim() + ", " + lb.CustomerAddressCity;
+            FindViewById<TextView>(Resource.Id.textWorkOrderZipcodeCity).Text = workOrder.CustomerAddressZipcode.Trim() + ", " + workOrder.CustomerAddressCity;
 
-            AddPhoneNumberIfNotEmpty(lb.CustomerAddressPhone1, Resource.Id.textWorkOrderAddressTel);
-            AddPhoneNumberIfNotEmpty(lb.CustomerAddressPhone2, Resource.Id.textWorkOrderAddressTel2);
+            AddPhoneNumberIfNotEmpty(workOrder.CustomerAddressPhone1, Resource.Id.textWorkOrderAddressTel);
+            AddPhoneNumberIfNotEmpty(workOrder.CustomerAddressPhone2, Resource.Id.textWorkOrderAddressTel2);
         }
 
         private void AddAddressIfNotEmpty(string addressName, int textViewId)
@@ -432,9 +432,9 @@ namespace EvteLix.Activities
 
         private void TextWorkOrderAddress_Click(object sender, EventArgs e)
         {
-            string addressEncoded = lb.CustomerAddress.Trim().Replace(' ', '+');
-            string zipcodeEncoded = lb.CustomerAddressZipcode.Trim().Replace(' ', '+');
-            string cityNameEncoded = lb.CustomerAddressCity.Trim().Replace(' ', '+');
+            string addressEncoded = workOrder.CustomerAddress.Trim().Replace(' ', '+');
+            string zipcodeEncoded = workOrder.CustomerAddressZipcode.Trim().Replace(' ', '+');
+            string cityNameEncoded = workOrder.CustomerAddressCity.Trim().Replace(' ', '+');
             Android.Net.Uri addressGeo = Android.Net.Uri.Parse($"geo:0,0?q={Java.Net.URLEncoder.Encode(addressEncoded + "+" + zipcodeEncoded + "+" + cityNameEncoded, "UTF-8")}");
             Intent intent = new Intent(Intent.ActionView);
 
@@ -444,18 +444,18 @@ namespace EvteLix.Activities
             }
             else
             {
-                StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(GetLinkToGoogleMapsFromWorkOrderAddress(lb))));
+                StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(GetLinkToGoogleMapsFromWorkOrderAddress(workOrder))));
             }
 
         }
 
         private void TextWorkOrderPhoneNumber_Click(object sender, EventArgs e)
         {
-            string phoneNumber = lb.CustomerAddressPhone1;
+            string phoneNumber = workOrder.CustomerAddressPhone1;
 
             if (((TextView)sender).Id == Resource.Id.textWorkOrderAddressTel2)
             {
-                phoneNumber = lb.CustomerAddressPhone2;
+                phoneNumber = workOrder.CustomerAddressPhone2;
             }
 
             Android.Net.Uri tel = Android.Net.Uri.Parse($"tel:{phoneNumber}");
@@ -746,7 +746,7 @@ namespace EvteLix.Activities
                             return null;
                         }
 
-                        Log.Information("WorkOrder {WorkOrderId} is not complete - checklistValid: False. Continue radioButtonIsFinishedYes.Checked: {Checked}, CompleteOrderWithIncompleteChecklist: {CompleteOrderWithIncompleteChecklist}.", lb.WorkOrderId, radioButtonIsFinishedYes.Checked, appointment.WorkOrder.CompleteOrderWithIncompleteChecklist);
+                        Log.Information("WorkOrder {WorkOrderId} is not complete - checklistValid: False. Continue radioButtonIsFinishedYes.Checked: {Checked}, CompleteOrderWithIncompleteChecklist: {CompleteOrderWithIncompleteChecklist}.", workOrder.WorkOrderId, radioButtonIsFinishedYes.Checked, appointment.WorkOrder.CompleteOrderWithIncompleteChecklist);
                     }
                 }
 
@@ -919,7 +919,7 @@ namespace EvteLix.Activities
                     }
                 });
 
-            if (lb.LocationId <= 0 || !CurrentUser.HasDossierAccess)
+            if (workOrder.LocationId <= 0 || !CurrentUser.HasDossierAccess)
             {
                 RunOnUiThread(() => bottomSheetOnlineDossierOption.Visibility = ViewStates.Gone);
             }
@@ -973,7 +973,7 @@ namespace EvteLix.Activities
                     StartActivity(intentInspectionReport);
                     break;
                 case Resource.Id.textBottomSheetOnlineDossier:
-                    string token = PortusWebservice.GetAuthenticationTokenByUserId(CurrentUser.Id, lb.LocationId);
+                    string token = PortusWebservice.GetAuthenticationTokenByUserId(CurrentUser.Id, workOrder.LocationId);
                     PortusConfiguration configuration = PortusConfigurationService.GetConfigurationByUserId(CurrentUser.Id);
                     Intent intentOnlineDossier = new Intent(Intent.ActionView, Android.Net.Uri.Parse($"{GetDomain(configuration.SubDomain)}/onlinedossier/account/login?auth={token}"));
                     StartActivity(intentOnlineDossier);
@@ -984,13 +984,13 @@ namespace EvteLix.Activities
                     break;
                 case Resource.Id.textBottomSheetBarcode:
                     Intent intentBarcode = new Intent(this, typeof(BarcodeActivity));
-                    intentBarcode.PutExtra("WorkOrderNumber", lb.BoekNummer);
+                    intentBarcode.PutExtra("WorkOrderNumber", workOrder.BoekNummer);
                     StartActivity(intentBarcode);
                     break;
                 case Resource.Id.textBottomSheetAddNote:
                     Intent intentNote = new Intent(this, typeof(NoteActivity));
-                    intentNote.PutExtra("WorkOrderId", lb.WorkOrderId);
-                    intentNote.PutExtra("UserId", lb.ProjectManagerUserId);
+                    intentNote.PutExtra("WorkOrderId", workOrder.WorkOrderId);
+                    intentNote.PutExtra("UserId", workOrder.ProjectManagerUserId);
                     StartActivity(intentNote);
                     break;
 
