@@ -13,7 +13,6 @@ using Serilog;
 using EvteLix.Adapters;
 using EvteLix.Model;
 using EvteLix.ViewHolders;
-using JavaSystem = Java.Lang.Thread;
 
 namespace EvteLix.Activities
 {

@@ -68,10 +68,10 @@ namespace EvteLix.Activities
         private void LvColleagues_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             var id = (int)lvColleagues.GetItemIdAtPosition(e.Position);
-            var selectedColleagues = colleagues.FirstOrDefault(c => c.UserId == id);
+            var selectedColleague = colleagues.FirstOrDefault(c => c.UserId == id);
 
-            if (selectedColleagues != null)
-                selectedColleagues.Selected = !selectedColleagues.Selected;
+            if (selectedColleague != null)
+                selectedColleague.Selected = !selectedColleague.Selected;
 
             colleagueAdapter.NotifyDataSetChanged();
         }

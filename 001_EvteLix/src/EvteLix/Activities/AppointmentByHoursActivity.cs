@@ -17,7 +17,7 @@ namespace EvteLix.Activities
     [Activity(Label = "UREN", Theme = "@style/CoCoAndroidBase")]
     public class AppointmentByHoursActivity : AppointmentActivity
     {
-        private EditText npWorkHours;
+        private EditText txtWorkHours;
         private AppointmentByHoursAdapter adapter;
         private RecyclerView recyclerView;
         private List<AdapterWrappers.MechanicAdapterWrapper> mechanicWrappers;
@@ -86,16 +86,16 @@ namespace EvteLix.Activities
 
         private void InitTextFields()
         {
-            npWorkHours = FindViewById<EditText>(Resource.Id.workHours);
+            txtWorkHours = FindViewById<EditText>(Resource.Id.workHours);
             cardTravel = InitTravelCardView(FindViewById<CardView>(Resource.Id.cardViewTravelHours));
             txtTravel = InitTravelEditText(FindViewById<EditText>(Resource.Id.travelHours), userMechanic.TravelHours, userMechanic.TravelHoursFromPortus);
 
             if (userMechanic.WorkHours > 0)
             {
-                npWorkHours.Text = userMechanic.WorkHours.ToString();
+                txtWorkHours.Text = userMechanic.WorkHours.ToString();
             }
 
-            npWorkHours.SetFilters(new Android.Text.IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals) });
+            txtWorkHours.SetFilters(new Android.Text.IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals) });
 
             cardKilometers = InitKilometersCardView(FindViewById<CardView>(Resource.Id.cardViewKilometers));
             txtKilometers = InitKilometersEditText(FindViewById<EditText>(Resource.Id.kilometers), userMechanic.Kilometers, userMechanic.KilometersFromPortus);
@@ -130,7 +130,7 @@ namespace EvteLix.Activities
                 if (appointment.Mechanics.Count == 1 || !appointment.HeadResponsible)
                 {
                     userMechanic.TravelHours = string.IsNullOrEmpty(txtTravel.Text) ? 0 : GetConvertedInput(txtTravel.Text);
-                    userMechanic.WorkHours = string.IsNullOrEmpty(npWorkHours.Text) ? 0 : GetConvertedInput(npWorkHours.Text);
+                    userMechanic.WorkHours = string.IsNullOrEmpty(txtWorkHours.Text) ? 0 : GetConvertedInput(txtWorkHours.Text);
                     userMechanic.Kilometers = string.IsNullOrEmpty(txtKilometers.Text) ? 0 : GetConvertedInput(txtKilometers.Text);
                     userMechanic.EmployeeAppointmentHourTypeId = hourTypes[spinnerHourTypes.SelectedItemPosition].HourTypeID;
                     Log.Information("Saving mechanic {userMechanic}", userMechanic.EmployeeId);

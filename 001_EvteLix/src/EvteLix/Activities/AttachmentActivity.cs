@@ -33,7 +33,7 @@ namespace EvteLix.Activities
 
             attachmentProgressBar = FindViewById<ProgressBar>(Resource.Id.attachmentProgressBar);
 
-            Log.Information("AppointmentByTimeActivity started");
+            Log.Information("AttachmentActivity started");
 
             InitMenuWithBackButton();
             SetupButtons();
@@ -199,11 +199,11 @@ namespace EvteLix.Activities
 
         private void AddAttachmentButton_OnClick(object sender, EventArgs e)
         {
-            var imageIntent = new Intent(Intent.ActionGetContent);
-            imageIntent.AddCategory(Intent.CategoryOpenable);
-            imageIntent.SetType("*/*");
-            imageIntent.PutExtra(Intent.ExtraAllowMultiple, true);
-            StartActivityForResult(imageIntent, Constants.PickFileAction);
+            var pickFileIntent = new Intent(Intent.ActionGetContent);
+            pickFileIntent.AddCategory(Intent.CategoryOpenable);
+            pickFileIntent.SetType("*/*");
+            pickFileIntent.PutExtra(Intent.ExtraAllowMultiple, true);
+            StartActivityForResult(pickFileIntent, Constants.PickFileAction);
         }
 
         private void OpenAttachment(Attachment attachment)

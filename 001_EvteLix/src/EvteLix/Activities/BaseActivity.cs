@@ -470,9 +470,9 @@ namespace EvteLix.Activities
                     var imageViewWidth = imageView.MeasuredWidth;
                     var imageViewHeight = imageView.MeasuredHeight;
 
-                    var widthInDp = PixelHelper.ConvertDipInPixels(this, imageViewWidth);
-                    var heightInDp = PixelHelper.ConvertDipInPixels(this, imageViewHeight);
-                    imageView.SetImageBitmap(BitmapHelper.DecodeSampledBitmapFromFile(filesystemPath, (int)widthInDp, (int)heightInDp));
+                    var widthInPixels = PixelHelper.ConvertDipInPixels(this, imageViewWidth);
+                    var heightInPixels = PixelHelper.ConvertDipInPixels(this, imageViewHeight);
+                    imageView.SetImageBitmap(BitmapHelper.DecodeSampledBitmapFromFile(filesystemPath, (int)widthInPixels, (int)heightInPixels));
                 }
                 else
                 {

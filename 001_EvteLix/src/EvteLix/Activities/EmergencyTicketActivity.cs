@@ -19,10 +19,10 @@ namespace EvteLix.Activities
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_emergency_ticket);
             InitMenuWithBackButton();
-            Serilog.Log.Information("DeviationActivity started");
+            Serilog.Log.Information("EmergencyTicketActivity started");
 
-            var toolbarSignature = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);
-            SetToolBarColor(toolbarSignature);
+            var toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);
+            SetToolBarColor(toolbar);
 
             InitButtons();
 
@@ -31,29 +31,29 @@ namespace EvteLix.Activities
 
         private EmergencyTicket CreateEmergencyTicket()
         {
-            List<EditText> emptyFields = new List<EditText>();
+            List<EditText> requiredFields = new List<EditText>();
 
             var TxtSchemaName = FindViewById<EditText>(Resource.Id.TxtSchemaName);
-            emptyFields.Add(TxtSchemaName);
+            requiredFields.Add(TxtSchemaName);
             
             var TxtSchemaStreet = FindViewById<EditText>(Resource.Id.TxtSchemaStreet);
-            emptyFields.Add(TxtSchemaStreet);
+            requiredFields.Add(TxtSchemaStreet);
                
             var TxtSchemaHouseNumber = FindViewById<EditText>(Resource.Id.TxtSchemaHouseNumber);
-            emptyFields.Add(TxtSchemaHouseNumber);
+            requiredFields.Add(TxtSchemaHouseNumber);
 
             var TxtSchemaPostcode = FindViewById<EditText>(Resource.Id.TxtSchemaPostcode);
 
             var TxtSchemaResidence = FindViewById<EditText>(Resource.Id.TxtSchemaResidence);
-            emptyFields.Add(TxtSchemaResidence);
+            requiredFields.Add(TxtSchemaResidence);
 
             var TxtSchemaPhone = FindViewById<EditText>(Resource.Id.TxtSchemaPhone);
 
             var TxtSchemaDescription = FindViewById<EditText>(Resource.Id.TxtSchemaDescription);
-            emptyFields.Add(TxtSchemaDescription);
+            requiredFields.Add(TxtSchemaDescription);
             
             bool isValid = true;
-            foreach(EditText item in emptyFields)
+            foreach(EditText item in requiredFields)
             {
                 if (string.IsNullOrEmpty(item.Text))
                 {

@@ -50,9 +50,9 @@ namespace EvteLix.Activities
             {
                 return;
             }
-            var newActivity = new Intent(this, typeof(WorkOrdersActivity));
-            newActivity.AddFlags(ActivityFlags.NewTask);
-            newActivity.AddFlags(ActivityFlags.ClearTop);
+            var intent = new Intent(this, typeof(WorkOrdersActivity));
+            intent.AddFlags(ActivityFlags.NewTask);
+            intent.AddFlags(ActivityFlags.ClearTop);
 
             if (employee.UserId == CurrentUser.Id)
             {
@@ -64,12 +64,12 @@ namespace EvteLix.Activities
                 GetUserData(employee.UserId);
                 SharedPrefs.PutInt(SharedPrefsKeys.ImpersonateAsUserId, employee.UserId);
                 SharedPrefs.PutString(SharedPrefsKeys.ImpersonateAsUserName, employee.Name);
-                newActivity.PutExtra("ImpersonateAsUserId", employee.UserId);
-                newActivity.PutExtra("ImpersonateAsUserName", employee.Name);
+                intent.PutExtra("ImpersonateAsUserId", employee.UserId);
+                intent.PutExtra("ImpersonateAsUserName", employee.Name);
             }
 
-            newActivity.PutExtra("DoFullRefresh", true);
-            StartActivity(newActivity);
+            intent.PutExtra("DoFullRefresh", true);
+            StartActivity(intent);
         }
 
         private void GetUserData(int userId)

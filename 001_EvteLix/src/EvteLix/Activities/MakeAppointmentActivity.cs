@@ -81,7 +81,7 @@ namespace EvteLix.Activities
             catch
             {
                 ShowToastMessage(Resource.String.webservice_no_connection);
-                Log.Information($"Error on GetWorkOrdersForEmployeeOfDay");
+                Log.Information($"Error on SearchWorkOrders");
             }
 
         }

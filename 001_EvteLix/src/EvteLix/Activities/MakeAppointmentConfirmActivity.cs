@@ -159,9 +159,9 @@ namespace EvteLix.Activities
                     return;
                 }
 
-                var capturedPhotoIntent = new Intent();
-                capturedPhotoIntent.PutExtra("Test", "test");
-                SetResult(Result.Ok, capturedPhotoIntent);
+                var resultIntent = new Intent();
+                resultIntent.PutExtra("Test", "test");
+                SetResult(Result.Ok, resultIntent);
                 Finish();
             }
             catch (Exception ex)

@@ -23,7 +23,7 @@ namespace EvteLix.Activities
             SetContentView(Resource.Layout.MaterialOrderedLayout);
             InitMenuWithBackButton();
             Log.Information("MaterialOrderedActivity started");
-            GetComponents();
+            GetOrderedMaterials();
             InitRecyclerView();
             SetToolBarColor(FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.mainToolbar));
         }
@@ -50,12 +50,12 @@ namespace EvteLix.Activities
             recyclerView.SetAdapter(adapter);
         }
 
-        private void GetComponents()
+        private void GetOrderedMaterials()
         {
             materials = MaterialService.GetMaterialsOrdered(workOrder.WorkOrderId);
             if (!materials.Any())
             {
-                Log.Information("GetComponents - Could not find any ordered materials for workorder {workOrderId}", workOrder.WorkOrderId);
+                Log.Information("GetOrderedMaterials - Could not find any ordered materials for workorder {workOrderId}", workOrder.WorkOrderId);
             }
         }
     }

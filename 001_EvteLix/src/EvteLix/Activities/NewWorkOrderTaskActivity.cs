@@ -27,8 +27,8 @@ namespace EvteLix.Activities
             base.OnCreate(savedInstanceState);
 
             SetContentView(Resource.Layout.NewTaskLayout);
-            var x = FindViewById<CardView>(Resource.Id.appointmentCardView);
-            x.Visibility = ViewStates.Gone;
+            var appointmentCardView = FindViewById<CardView>(Resource.Id.appointmentCardView);
+            appointmentCardView.Visibility = ViewStates.Gone;
 
             InitMenuWithBackButton();
             Log.Information("NewWorkOrderTaskActivity started");

@@ -171,10 +171,10 @@ namespace EvteLix.Activities
                     // Koppel het pad aan een bestaande afbeelding met dezelfde PhotoId, of voeg een nieuwe afbeelding toe
                     if (a.IsThumbnail)
                     {
-                        var attachmentAlreadyCreated = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
-                        if (attachmentAlreadyCreated != null)
+                        var existingImage = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
+                        if (existingImage != null)
                         {
-                            attachmentAlreadyCreated.ThumbnailFilesystemPath = a.PathFilesystem;
+                            existingImage.ThumbnailFilesystemPath = a.PathFilesystem;
                         }
                         else
                         {
@@ -183,10 +183,10 @@ namespace EvteLix.Activities
                     }
                     else
                     {
-                        var attachmentAlreadyCreated = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
-                        if (attachmentAlreadyCreated != null)
+                        var existingImage = loadedImages.FirstOrDefault(img => img.PhotoId == a.PhotoId);
+                        if (existingImage != null)
                         {
-                            attachmentAlreadyCreated.FilesystemPath = a.PathFilesystem;
+                            existingImage.FilesystemPath = a.PathFilesystem;
                         }
                         else
                         {

@@ -34,7 +34,7 @@ namespace EvteLix.Activities
 
             isCustomerSignature = Intent.GetBooleanExtra(BundleIsCustomerSignature, false);
 
-            GetDeviceWidthWeight();
+            GetDeviceWidthHeight();
             InitMenuWithCloseButton();
             InitButtons();
             InitDrawingPanel();
@@ -176,7 +176,7 @@ namespace EvteLix.Activities
             MessageService.SendMessage(typeof(WorkOrderDetailsActivity), "SignaturesUpdated");
         }
 
-        private void GetDeviceWidthWeight()
+        private void GetDeviceWidthHeight()
         {
             var displayMetrics = new Android.Util.DisplayMetrics();
             WindowManager.DefaultDisplay.GetMetrics(displayMetrics);

@@ -296,8 +296,8 @@ namespace EvteLix.Activities
                         }
 
                         textActivityDescription.Gravity = GravityFlags.Left;
-                        float marginPixels = Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, 8, Resources.DisplayMetrics);
-                        textActivityDescription.SetPaddingRelative((int)marginPixels, (int)marginPixels, (int)marginPixels, (int)marginPixels);
+                        float paddingPixels = Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, 8, Resources.DisplayMetrics);
+                        textActivityDescription.SetPaddingRelative((int)paddingPixels, (int)paddingPixels, (int)paddingPixels, (int)paddingPixels);
                     }
                     else
                     {

@@ -484,18 +484,18 @@ namespace EvteLix.Activities
             LoadLocalNotesAndWorkorders();
 
             //get attachments sync task per workorder
-            loadedScreenObjects.Select(woso => woso as Appointment).Where(woso => woso != null).ToList().ForEach(wo =>
+            loadedScreenObjects.Select(woso => woso as Appointment).Where(app => app != null).ToList().ForEach(app =>
             {
                 //use existing task
-                if (WorkorderAttachmentSyncTasks.ContainsKey(wo.WorkOrderId) && !WorkorderAttachmentSyncTasks[wo.WorkOrderId].IsCompleted)
+                if (WorkorderAttachmentSyncTasks.ContainsKey(app.WorkOrderId) && !WorkorderAttachmentSyncTasks[app.WorkOrderId].IsCompleted)
                 {
-                    wo.WorkOrder.GetAttachmentsTask = WorkorderAttachmentSyncTasks[wo.WorkOrderId];
+                    app.WorkOrder.GetAttachmentsTask = WorkorderAttachmentSyncTasks[app.WorkOrderId];
                 }
                 //start new task
                 else
                 {
-                    wo.WorkOrder.GetAttachmentsTask = syncServiceConnection.Binder.Service.SyncWorkorderAttachments(wo.WorkOrder, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
-                    WorkorderAttachmentSyncTasks[wo.WorkOrderId] = wo.WorkOrder.GetAttachmentsTask;
+                    app.WorkOrder.GetAttachmentsTask = syncServiceConnection.Binder.Service.SyncWorkorderAttachments(app.WorkOrder, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
+                    WorkorderAttachmentSyncTasks[app.WorkOrderId] = app.WorkOrder.GetAttachmentsTask;
                 }
             });
 
@@ -506,10 +506,10 @@ namespace EvteLix.Activities
             }
 
             //sync workorder attachments for all workorders without an appointment (workorders handled by normal tickets or work list)
-            var nonScreenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).Select(wosId => wosId).GroupBy(g => g).Select(g => g.First()).ToList();
-            BaseActivity.WorkOrderService.GetAllWorkorders(wo => !nonScreenWorkorderIds.Any(woId => woId == wo.WorkOrderId), true, null).ToList().ForEach(la =>
+            var screenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).Select(wosId => wosId).GroupBy(g => g).Select(g => g.First()).ToList();
+            BaseActivity.WorkOrderService.GetAllWorkorders(wo => !screenWorkorderIds.Any(woId => woId == wo.WorkOrderId), true, null).ToList().ForEach(wo =>
             {
-                syncServiceConnection.Binder.Service.SyncWorkorderAttachments(la, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
+                syncServiceConnection.Binder.Service.SyncWorkorderAttachments(wo, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
             });
 
             UpdateDataSet();
@@ -821,8 +821,8 @@ namespace EvteLix.Activities
 
         private void MoveDay(int step)
         {
-            DateTime nextWorkOrder = this.currentSelectedDate.AddDays(step);
-            SetWorkOrdersByDate(nextWorkOrder);
+            DateTime nextDate = this.currentSelectedDate.AddDays(step);
+            SetWorkOrdersByDate(nextDate);
             UpdateDateButtons();
         }
 

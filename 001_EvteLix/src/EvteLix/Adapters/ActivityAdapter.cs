@@ -34,8 +34,8 @@ namespace EvteLix.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ActivityCardView, parent, false);
-            ActivityViewHolder imageViewHolder = new ActivityViewHolder(itemView);
-            return imageViewHolder;
+            ActivityViewHolder activityViewHolder = new ActivityViewHolder(itemView);
+            return activityViewHolder;
         }
     }
 }

@@ -12,13 +12,13 @@ namespace EvteLix.Adapters
     class ColleagueAdapter : BaseAdapter
     {
         private List<Employee> colleages;
-        int workorderId;
+        int appointmentId;
 
-        public ColleagueAdapter(List<Employee> colleages, int workorderId)
+        public ColleagueAdapter(List<Employee> colleages, int appointmentId)
             : base()
         {
             this.colleages = colleages;
-            this.workorderId = workorderId;
+            this.appointmentId = appointmentId;
         }
 
         public override int Count
@@ -44,10 +44,10 @@ namespace EvteLix.Adapters
                 row = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.colleague_item_for_spinner, parent, false);
             }
 
-            Employee spinner = colleages[position];
-            row.FindViewById<TextView>(Resource.Id.textView).Text = spinner.Name;
+            Employee colleague = colleages[position];
+            row.FindViewById<TextView>(Resource.Id.textView).Text = colleague.Name;
 
-            if (spinner.Selected == true)
+            if (colleague.Selected == true)
             {
                 Color color = new Color(ContextCompat.GetColor(parent.Context, Resource.Color.DefaultColor));
                 row.SetBackgroundColor(color);

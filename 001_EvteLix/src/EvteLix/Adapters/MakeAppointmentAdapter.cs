@@ -40,7 +40,7 @@ namespace EvteLix.Adapters
             var typeHolder = holder as MakeAppointmentViewHolder;
             if (typeHolder == null)
             {
-                Serilog.Log.Warning(string.Format("ViewHolder cast to WorkOrderViewHolder is null. ViewHolder type is {0}", holder.GetType()));
+                Serilog.Log.Warning(string.Format("ViewHolder cast to MakeAppointmentViewHolder is null. ViewHolder type is {0}", holder.GetType()));
                 return;
             }
 

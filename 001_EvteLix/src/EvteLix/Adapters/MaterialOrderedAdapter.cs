@@ -33,9 +33,9 @@ namespace EvteLix.Adapters
             var itemView = LayoutInflater
                 .From(parent.Context).Inflate(Resource.Layout.OrderComponentsCardView, parent, false);
 
-            MaterialOrderedViewHolder componentViewHolder = new MaterialOrderedViewHolder(itemView);
+            MaterialOrderedViewHolder materialOrderedViewHolder = new MaterialOrderedViewHolder(itemView);
 
-            return componentViewHolder;
+            return materialOrderedViewHolder;
         }
     }
 }

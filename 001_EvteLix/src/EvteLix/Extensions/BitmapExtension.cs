@@ -71,9 +71,9 @@ namespace EvteLix.Extensions
             }
             int width = right - left;
             int height = bottom - top;
-            int smallestSide = Math.Max(width, height);
-            int finalHeight = Math.Min(bmp.Height - top, smallestSide);
-            int finalWidth = Math.Min(bmp.Width - left, smallestSide);
+            int largestSide = Math.Max(width, height);
+            int finalHeight = Math.Min(bmp.Height - top, largestSide);
+            int finalWidth = Math.Min(bmp.Width - left, largestSide);
             return Bitmap.CreateBitmap(bmp, left, top, finalWidth, finalHeight);
         }
 
@@ -95,7 +95,7 @@ namespace EvteLix.Extensions
                 inSampleSize = outWidth > outHeight ? outHeight / height : outWidth / width;
             }
 
-            // Now we will load the image and have androidBitmapFactory resize it for us.
+            // Now we will load the image and have BitmapFactory resize it for us.
             options.InSampleSize = inSampleSize;
             options.InJustDecodeBounds = false;
             Bitmap resizedBitmap = BitmapFactory.DecodeFile(fileName, options);
@@ -111,12 +111,12 @@ namespace EvteLix.Extensions
         public static Bitmap ResizeBitmap(this Bitmap originalImage, int widthToScae, int heightToScale)
         {
             Bitmap background = Bitmap.CreateBitmap(widthToScae, heightToScale, Bitmap.Config.Argb8888);
-            float originalSize = originalImage.Width;
+            float originalWidth = originalImage.Width;
             float originalHeight = originalImage.Height;
 
             Canvas canvas = new Canvas(background);
 
-            var scale = widthToScae / originalSize;
+            var scale = widthToScae / originalWidth;
             var xTranslation = 0.0f;
             var yTranslation = (heightToScale - originalHeight * scale) / 2.0f;
 

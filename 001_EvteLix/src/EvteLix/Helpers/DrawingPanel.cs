@@ -107,10 +107,10 @@ namespace EvteLix.Helpers
             try
             {
                 canvas.DrawColor(Color.White);
-                foreach (var pathgaph in graphicsList)
+                foreach (var drawnPath in graphicsList)
                 {
-                    canvas.DrawPath(pathgaph, painter);
-                    background.DrawPath(pathgaph, backgroundPainter);
+                    canvas.DrawPath(drawnPath, painter);
+                    background.DrawPath(drawnPath, backgroundPainter);
                 }
             }
             catch

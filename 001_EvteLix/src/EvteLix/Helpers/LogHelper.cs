@@ -42,7 +42,7 @@ namespace EvteLix.Helpers
 
         public static List<LogFile> GetLogFiles()
         {
-            var conversionItems = new List<LogFile>();
+            var logFiles = new List<LogFile>();
 
             var filePaths = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "*.log")
                             .Where(x => (new FileInfo(x).CreationTime.Date >= DateTime.Today.AddDays(-7)))
@@ -52,7 +52,7 @@ namespace EvteLix.Helpers
             {
                 Log.CloseAndFlush();
 
-                conversionItems.Add(
+                logFiles.Add(
                     new LogFile
                     {
                         Content = Convert.ToBase64String(File.ReadAllBytes(filePath)),
@@ -68,9 +68,9 @@ namespace EvteLix.Helpers
             }
 
             // Add Database file to list
-            conversionItems.Add(GetDatabaseRecords());
+            logFiles.Add(GetDatabaseRecords());
 
-            return conversionItems;
+            return logFiles;
         }
 
         private static LogFile GetDatabaseRecords()

@@ -22,30 +22,30 @@ namespace EvteLix.Helpers
 
                     for (int i = 0; i < cols; i++)
                     {
-                        SQLite3.ColType val = SQLite3.ColumnType(stmt, i);
+                        SQLite3.ColType columnType = SQLite3.ColumnType(stmt, i);
                         String name = SQLite3.ColumnName(stmt, i);
-                        Object both = null;
+                        Object value = null;
 
-                        switch (val)
+                        switch (columnType)
                         {
                             case SQLite3.ColType.Blob:
-                                both = SQLite3.ColumnBlob(stmt, i);
+                                value = SQLite3.ColumnBlob(stmt, i);
                                 break;
                             case SQLite3.ColType.Float:
-                                both = SQLite3.ColumnDouble(stmt, i);
+                                value = SQLite3.ColumnDouble(stmt, i);
                                 break;
                             case SQLite3.ColType.Integer:
-                                both = SQLite3.ColumnInt64(stmt, i);
+                                value = SQLite3.ColumnInt64(stmt, i);
                                 break;
                             case SQLite3.ColType.Null:
-                                both = null;
+                                value = null;
                                 break;
                             case SQLite3.ColType.Text:
-                                both = SQLite3.ColumnString(stmt, i);
+                                value = SQLite3.ColumnString(stmt, i);
                                 break;
                         }
 
-                        map.Add(name, both);
+                        map.Add(name, value);
                     }
 
                     list.Add(map);

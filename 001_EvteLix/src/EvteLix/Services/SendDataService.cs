@@ -207,13 +207,13 @@ namespace EvteLix.Services
             var deviationService = new DeviationService();
             var imageService = new ImageService(this.ApplicationContext);
             var attachmentService = new AttachmentService(this.ApplicationContext);
-            var getAppointmentTasks = Task.Run(() =>
+            var getAppointmentsTask = Task.Run(() =>
             {
                 return appointmentService.GetAllAppointments(app => app.IsFinished || app.NotDue, true, true, true);
             });
             return Task.Run(async () =>
             {
-                var appointments = await getAppointmentTasks;
+                var appointments = await getAppointmentsTask;
                 var appointmentTasks = new List<Task>();
                 foreach (var appointment in appointments)
                 {

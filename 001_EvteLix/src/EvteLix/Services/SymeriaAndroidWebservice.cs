@@ -20,7 +20,7 @@ using EvteLix.Services.WorkOrders;
 using EvteLix.Soap;
 using EvteLix.Tools;
 using EvteLix.RENVITROAndroidWebService;
-using SymeriaCheckList = EvteLix.RENVITROAndroidWebService.ControlelijstVraag;
+using SymeriaCheckListQuestion = EvteLix.RENVITROAndroidWebService.ControlelijstVraag;
 using SymeriaCheckListAnswer = EvteLix.RENVITROAndroidWebService.ControlelijstVraagAntwoord;
 
 namespace EvteLix.Services
@@ -210,12 +210,12 @@ namespace EvteLix.Services
             var getControlelijstVragenTask = Task.Run(() => service.ListControlelijstVragen_V7(workOrders));
             var getControlelijstVraagAntwoordenTask = Task.Run(() => service.ListControlelijstVraagAntwoorden(workOrders));
 
-            var symeriaCheckLists = getControlelijstVragenTask.Result;
+            var symeriaCheckListQuestions = getControlelijstVragenTask.Result;
             var answersMultipleChoice = getControlelijstVraagAntwoordenTask.Result;
 
-            if (symeriaCheckLists != null && symeriaCheckLists.Any())
+            if (symeriaCheckListQuestions != null && symeriaCheckListQuestions.Any())
             {
-                symeriaCheckLists.ToList().ForEach((SymeriaCheckList q) =>
+                symeriaCheckListQuestions.ToList().ForEach((SymeriaCheckListQuestion q) =>
                 {
                     var question = CheckListMapper.Map(q);
                     answersMultipleChoice.Where(a => a.ControlelijstVraagID == question.ChecklistQuestionId).ToList()
@@ -274,11 +274,11 @@ namespace EvteLix.Services
             var inspectionDeviations = new List<DeviationInspection>();
 
             Log.Information(logTxtMethod, method);
-            var answers = service.ListInspectieAfwijkingenV2();
-            if (answers != null)
+            var symeriaInspectionDeviations = service.ListInspectieAfwijkingenV2();
+            if (symeriaInspectionDeviations != null)
             {
-                Log.Information("{method} - has total of {deviations} deviation(s)", method, answers.Count());
-                answers.ToList().ForEach(i =>
+                Log.Information("{method} - has total of {deviations} deviation(s)", method, symeriaInspectionDeviations.Count());
+                symeriaInspectionDeviations.ToList().ForEach(i =>
                 {
                     inspectionDeviations.Add(new DeviationInspection()
                     {
@@ -773,12 +773,12 @@ namespace EvteLix.Services
         {
             return Task.Run(() =>
             {
-                var postBestandenV3Result = new Bestand[attachments.Count];
+                var bestanden = new Bestand[attachments.Count];
                 for (var i = 0; i < attachments.Count; i++)
                 {
-                    postBestandenV3Result[i] = AttachmentMapper.Map(attachments[i]);
+                    bestanden[i] = AttachmentMapper.Map(attachments[i]);
                 }
-                var result = service.InsertFotoMetThumbnailV3(postBestandenV3Result, MedID, fileGuid);
+                var result = service.InsertFotoMetThumbnailV3(bestanden, MedID, fileGuid);
                 if (!result.Any())
                 {
                     Log.Error("UploadWorkOrderPhotos.InsertFotoMetThumbnail - Attachment could not be uploaded");
@@ -796,10 +796,10 @@ namespace EvteLix.Services
             var configurations = service.GetConfiguratie_V3(userId, 0);
             if (configurations != null && configurations.Any())
             {
-                var _configurations = PortusConfigurationMapper.Map(configurations.FirstOrDefault());
-                _configurations.UserId = userId;
-                Log.Information($"Current configuation for user {userId} {Newtonsoft.Json.JsonConvert.SerializeObject(_configurations)}");
-                return _configurations;
+                var configuration = PortusConfigurationMapper.Map(configurations.FirstOrDefault());
+                configuration.UserId = userId;
+                Log.Information($"Current configuation for user {userId} {Newtonsoft.Json.JsonConvert.SerializeObject(configuration)}");
+                return configuration;
             }
 
             return null;
@@ -1036,12 +1036,12 @@ namespace EvteLix.Services
 
             foreach (var symeriaCollegue in symeriaColleagues)
             {
-                var teamLeader = new Model.Employee
+                var colleague = new Model.Employee
                 {
                     UserId = symeriaCollegue.UserId,
                     Name = symeriaCollegue.Name
                 };
-                colleagues.Add(teamLeader);
+                colleagues.Add(colleague);
             }
             return colleagues;
         }

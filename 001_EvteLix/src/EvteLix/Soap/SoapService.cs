@@ -17,9 +17,9 @@ namespace EvteLix.Soap
 
         protected override WebRequest GetWebRequest(Uri uri)
         {
-            WebRequest func = base.GetWebRequest(uri);
-            func.Headers.Add("Token", token);
-            return func;
+            WebRequest request = base.GetWebRequest(uri);
+            request.Headers.Add("Token", token);
+            return request;
         }
     }
 }

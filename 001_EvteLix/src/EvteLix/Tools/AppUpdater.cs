@@ -72,7 +72,7 @@ namespace EvteLix.Tools
                 Log.Information($"AppUpdater install started");
                 Java.IO.File file = new Java.IO.File(fullPath);
                 Uri contentUri;
-                Intent promptInstallKK;
+                Intent promptInstall;
 
                 if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 {
@@ -81,15 +81,15 @@ namespace EvteLix.Tools
                         context.PackageName + ".fileprovider",
                         file);
 
-                    promptInstallKK = new Intent(Intent.ActionInstallPackage);
-                    promptInstallKK.AddFlags(ActivityFlags.GrantReadUriPermission);
-                    promptInstallKK.AddFlags(ActivityFlags.GrantWriteUriPermission);
-                    promptInstallKK.AddFlags(ActivityFlags.GrantPersistableUriPermission);
-                    promptInstallKK.SetDataAndType(contentUri,
+                    promptInstall = new Intent(Intent.ActionInstallPackage);
+                    promptInstall.AddFlags(ActivityFlags.GrantReadUriPermission);
+                    promptInstall.AddFlags(ActivityFlags.GrantWriteUriPermission);
+                    promptInstall.AddFlags(ActivityFlags.GrantPersistableUriPermission);
+                    promptInstall.SetDataAndType(contentUri,
                         "application/vnd.android.package-archive");
 
                     progressDialog.Dismiss();
-                    context.StartActivity(promptInstallKK);
+                    context.StartActivity(promptInstall);
                 }
                 else
                 {

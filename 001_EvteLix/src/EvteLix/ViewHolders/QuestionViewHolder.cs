@@ -180,16 +180,16 @@ namespace EvteLix.ViewHolders
 
         private void ItemView_OnClick(object sender, EventArgs e)
         {
-            var vo = (View)sender;
+            var view = (View)sender;
 
             if (QuestionRemarkEditText != null && QuestionRemarkEditText.IsFocused)
             {
                 QuestionRemarkEditText.ClearFocus();
             }
 
-            KeyboardHelper.HideKeyboard(vo);
+            KeyboardHelper.HideKeyboard(view);
 
-            vo.RequestFocus();
+            view.RequestFocus();
         }
 
         private void AddPhotoImageButton_OnClick(object sender, EventArgs e)

@@ -186,10 +186,10 @@ namespace EvteLix.Services.Images
             }
         }
 
-        public void RemoveImageFile(string attachmentFilePath)
+        public void RemoveImageFile(string imageFilePath)
         {
             // Check if file exists
-            Java.IO.File fileToRemove = new Java.IO.File(attachmentFilePath);
+            Java.IO.File fileToRemove = new Java.IO.File(imageFilePath);
             if (fileToRemove.Exists())
                 fileToRemove.Delete();
         }
