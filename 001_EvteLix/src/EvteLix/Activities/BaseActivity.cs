@@ -199,7 +199,7 @@ namespace EvteLix.Activities
                     originalBitmap.Recycle();
                     rotatedBitmap.Recycle();
                     var thumbnailBytes = BitmapHelper.CreateThumbnailFromBitmap(rotatedBitmapBytes, 1920f, 1080f, 100, 2);
-                    var databaseImage = SavePhotoToDB(thumbnailBytes);
+                    SavePhotoToDB(thumbnailBytes);
                 }
                 catch (Exception ex)
                 {
@@ -432,7 +432,7 @@ namespace EvteLix.Activities
         {
             if (CurrentUser != null)
             {
-                var colorCode = PortusConfigurationService.GetToolbarColor((int)CurrentUser.Id);
+                var colorCode = PortusConfigurationService.GetToolbarColor(CurrentUser.Id);
                 if (!string.IsNullOrEmpty(colorCode) && colorCode.Length == 9)
                 {
                     // Delete alpha

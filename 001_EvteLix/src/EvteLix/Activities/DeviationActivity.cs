@@ -78,7 +78,6 @@ namespace EvteLix.Activities
             deviation.Description = description.Text;
 
             deviation.ChecklistQuestionId = CheckListService.GetQuestion(deviation.QuestionId).ChecklistQuestionId;
-            deviation.QuestionId = deviation.QuestionId;
             Log.Information("Save deviation {deviation}", deviation);
 
             DeviationService.SaveDeviation(deviation);

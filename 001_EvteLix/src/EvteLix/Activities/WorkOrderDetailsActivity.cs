@@ -187,7 +187,7 @@ namespace EvteLix.Activities
                 StartActivity(intent);
             };
 
-            Task.WaitAll(new List<Task> { setMaterialsTask, setSignaturesTask, setActivitiesTask }.ToArray());
+            Task.WaitAll(setMaterialsTask, setSignaturesTask, setActivitiesTask);
         }
 
         private void SetTravelHours()

@@ -506,7 +506,7 @@ namespace EvteLix.Activities
             }
 
             //sync workorder attachments for all workorders without an appointment (workorders handled by normal tickets or work list)
-            var screenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).Select(wosId => wosId).GroupBy(g => g).Select(g => g.First()).ToList();
+            var screenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).GroupBy(g => g).Select(g => g.First()).ToList();
             BaseActivity.WorkOrderService.GetAllWorkorders(wo => !screenWorkorderIds.Any(woId => woId == wo.WorkOrderId), true, null).ToList().ForEach(wo =>
             {
                 syncServiceConnection.Binder.Service.SyncWorkorderAttachments(wo, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);

@@ -49,12 +49,9 @@ namespace EvteLix.Adapters
             var vh = holder as MaterialViewHolder;
             vh.ViewHolderMaterial = itemMaterial;
 
-            // Get MaterialViewholder
-            var viewHolder = holder as MaterialViewHolder;
-
             // Set fields with values
-            viewHolder.TextViewMaterialDescription.Text = itemMaterial.Description;
-            viewHolder.TextEditMaterialQuantity.Text = itemMaterial.Quantity.ToString("0.00");
+            vh.TextViewMaterialDescription.Text = itemMaterial.Description;
+            vh.TextEditMaterialQuantity.Text = itemMaterial.Quantity.ToString("0.00");
         }
 
         public override void OnViewDetachedFromWindow(Java.Lang.Object holder)

@@ -259,7 +259,7 @@ namespace EvteLix.Adapters
             if (uniqueMechanicsId.Count > 1)
             {
                 var appointmentIntent = new Intent(context, typeof(MechanicsActivity));
-                appointmentIntent.PutExtra(extraAppointmentId, (workOrderScreenObjects[position] as Model.Appointment).AppointmentId);
+                appointmentIntent.PutExtra(extraAppointmentId, appointment.AppointmentId);
                 context.StartActivity(appointmentIntent);
             }
         }

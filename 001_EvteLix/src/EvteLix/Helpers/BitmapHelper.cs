@@ -76,11 +76,11 @@ namespace EvteLix.Helpers
 
             if (originWidth > originHeight)
             {
-                aspectRatio = (float)width / originWidth;
+                aspectRatio = width / originWidth;
             }
             else
             {
-                aspectRatio = (float)height / originHeight;
+                aspectRatio = height / originHeight;
 
             }
 
@@ -112,11 +112,11 @@ namespace EvteLix.Helpers
 
             if (originWidth > originHeight)
             {
-                aspectRatio = (float)width / originWidth;
+                aspectRatio = width / originWidth;
             }
             else
             {
-                aspectRatio = (float)height / originHeight;
+                aspectRatio = height / originHeight;
 
             }
 

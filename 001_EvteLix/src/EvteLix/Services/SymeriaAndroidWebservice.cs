@@ -693,7 +693,7 @@ namespace EvteLix.Services
                             string bestandId = split[3];
                             attachments[0].FileId = Convert.ToInt32(bestandId);
                             attachments[0].PhotoId = Convert.ToInt32(bestandId);
-                            attachments[0].WorkOrderId = Convert.ToInt32(workOrderId);
+                            attachments[0].WorkOrderId = workOrderId;
                             attachments[1].PhotoId = Convert.ToInt32(bestandId);
                         }
                         split = result[1].Split('_');
@@ -701,7 +701,7 @@ namespace EvteLix.Services
                         {
                             string bestandId = split[3];
                             attachments[1].FileId = Convert.ToInt32(bestandId);
-                            attachments[1].WorkOrderId = Convert.ToInt32(workOrderId);
+                            attachments[1].WorkOrderId = workOrderId;
                         }
                         attachmentService.Insert(attachments[0]);
                         attachmentService.Insert(attachments[1]);
@@ -715,7 +715,7 @@ namespace EvteLix.Services
                     {
                         string bestandId = result[3];
                         attachments[0].FileId = Convert.ToInt32(bestandId);
-                        attachments[0].WorkOrderId = Convert.ToInt32(workOrderId);
+                        attachments[0].WorkOrderId = workOrderId;
 
                         attachmentService.Insert(attachments.FirstOrDefault());
                         attachmentService.Delete(image);

@@ -29,7 +29,6 @@ namespace EvteLix.Services.CheckLists
         /// <param name="workOrderId"></param>
         public void SyncQuestions(List<Question> questions, int workOrderId)
         {
-            var workOrderFolder = System.IO.Path.Combine(ExternalFilesDir, workOrderId.ToString());
             var localQuestions = GetLocalQuestions(workOrderId, false);
 
             lock (databaseLock)

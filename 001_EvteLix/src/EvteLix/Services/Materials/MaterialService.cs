@@ -10,8 +10,6 @@ namespace EvteLix.Services.Materials
     {
         public void SyncMaterials(List<Material> materials)
         {
-            List<Material> localMaterials = GetLocalMaterialsWithoutWorkorders();
-
             lock (databaseLock)
             {
                 // Only the catalogue is replaced: the materials used on work orders share the table
