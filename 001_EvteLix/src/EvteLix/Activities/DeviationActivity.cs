@@ -59,7 +59,7 @@ namespace EvteLix.Activities
             SetFields();
             GetPrefilledDeviationData();
             InitDatePicker();
-            InitAutoCompeteTextViews();
+            InitAutoCompleteTextViews();
             InitButtons();
         }
 
@@ -138,7 +138,7 @@ namespace EvteLix.Activities
             frag.Show(FragmentManager, DatePickerFragment.TAG);
         }
 
-        private void InitAutoCompeteTextViews()
+        private void InitAutoCompleteTextViews()
         {
             txtBuildingLayers = FindViewById<AutoCompleteTextView>(Resource.Id.autoCompleteBuildingLayer);
             txtBuildingLayers.Adapter = new ArrayAdapter(
@@ -205,7 +205,7 @@ namespace EvteLix.Activities
             if (string.IsNullOrEmpty(txtCategory.Text))
             {
                 this.deviationInspections = DeviationService.GetInspectionDeviation();
-                InitAutoCompeteTextViews();
+                InitAutoCompleteTextViews();
             }
 
             txtCategory.ShowDropDown();
@@ -237,7 +237,7 @@ namespace EvteLix.Activities
             deviation.DeviationCategory = category.Name;
 
             this.deviationInspections = DeviationService.GetInspectionDeviation().Where(x => x.InspectionCategoryId == category.DeviationCategoryId).ToList();
-            InitAutoCompeteTextViews();
+            InitAutoCompleteTextViews();
         }
 
         private void TxtInspectionNen_ItemClick(object sender, AdapterView.ItemClickEventArgs e)

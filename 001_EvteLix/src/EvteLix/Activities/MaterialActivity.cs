@@ -40,7 +40,7 @@ namespace EvteLix.Activities
             materials = MaterialService.GetLocalMaterials(appointment.AppointmentId);
             filteredMaterials = materials;
             materialsOriginal = MaterialService.GetOnlyLocalMaterials(appointment.AppointmentId);
-            InitRecylerView(false);
+            InitRecyclerView(false);
             InitSearch();
             InitButtons();
             InitMaterialCategories();
@@ -75,7 +75,7 @@ namespace EvteLix.Activities
             }
         }
 
-        private void InitRecylerView(bool containsSearchResult)
+        private void InitRecyclerView(bool containsSearchResult)
         {
             var emptyResultText = FindViewById<TextView>(Resource.Id.emptyResultText);
             RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.recyclerView);
@@ -105,12 +105,12 @@ namespace EvteLix.Activities
             if (!string.IsNullOrEmpty(category) && category == emptyCategoryText)
             {
                 filteredMaterials = materials.Where(m => !string.IsNullOrEmpty(m.Description) && m.Description.ToLower().Trim().Contains(txtSearch.Text.ToLower().Trim())).ToList();
-                InitRecylerView(true);
+                InitRecyclerView(true);
             }
             else if (!string.IsNullOrEmpty(category) && category != emptyCategoryText)
             {
                 filteredMaterials = materials.Where(m => !string.IsNullOrEmpty(m.Description) && m.Description.ToLower().Trim().Contains(txtSearch.Text.ToLower().Trim()) && !string.IsNullOrEmpty(m.Category) && m.Category == category).ToList();
-                InitRecylerView(true);
+                InitRecyclerView(true);
             }
         }
 
@@ -221,7 +221,7 @@ namespace EvteLix.Activities
                     newMaterial.CategoryId = -1;
                     newMaterial.Category = addedCategoryText;
                     materials.Add(newMaterial);
-                    InitRecylerView(false);
+                    InitRecyclerView(false);
 
                     if (!categories.Contains(addedCategoryText))
                     {

@@ -96,7 +96,7 @@ namespace EvteLix.Activities
             base.StartActivity(intent, options);
         }
 
-        private void MessageService_OnMessageReceived(object sender, MessageService.MessageReceivedEventsArgs e)
+        private void MessageService_OnMessageReceived(object sender, MessageService.MessageReceivedEventArgs e)
         {
             if (e.ActivityType == GetType())
             {

@@ -227,7 +227,7 @@ namespace EvteLix.Activities
             }
         }
         
-        private void MessageService_OnMessageReceived(object sender, MessageService.MessageReceivedEventsArgs e)
+        private void MessageService_OnMessageReceived(object sender, MessageService.MessageReceivedEventArgs e)
         {
             if (e.ActivityType == GetType())
             {
@@ -494,7 +494,7 @@ namespace EvteLix.Activities
                 //start new task
                 else
                 {
-                    app.WorkOrder.GetAttachmentsTask = syncServiceConnection.Binder.Service.SyncWorkorderAttachments(app.WorkOrder, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
+                    app.WorkOrder.GetAttachmentsTask = syncServiceConnection.Binder.Service.SyncWorkorderAttachments(app.WorkOrder, Workorder_OnAttachmentSyncSuccessful, Workorder_OnAttachmentSyncFailed);
                     WorkorderAttachmentSyncTasks[app.WorkOrderId] = app.WorkOrder.GetAttachmentsTask;
                 }
             });
@@ -509,7 +509,7 @@ namespace EvteLix.Activities
             var screenWorkorderIds = loadedScreenObjects.Where(wos => wos is Appointment).Cast<Appointment>().Select(wos => wos.WorkOrderId).GroupBy(g => g).Select(g => g.First()).ToList();
             BaseActivity.WorkOrderService.GetAllWorkorders(wo => !screenWorkorderIds.Any(woId => woId == wo.WorkOrderId), true, null).ToList().ForEach(wo =>
             {
-                syncServiceConnection.Binder.Service.SyncWorkorderAttachments(wo, Workorder_OnAttachmentSyncSuccessfull, Workorder_OnAttachmentSyncFailed);
+                syncServiceConnection.Binder.Service.SyncWorkorderAttachments(wo, Workorder_OnAttachmentSyncSuccessful, Workorder_OnAttachmentSyncFailed);
             });
 
             UpdateDataSet();
@@ -608,7 +608,7 @@ namespace EvteLix.Activities
             });
         }
 
-        private void Workorder_OnAttachmentSyncSuccessfull(WorkOrder arg1, List<Attachment> arg2)
+        private void Workorder_OnAttachmentSyncSuccessful(WorkOrder arg1, List<Attachment> arg2)
         {
             RunOnUiThread(() =>
             {

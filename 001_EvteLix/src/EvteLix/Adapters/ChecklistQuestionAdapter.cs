@@ -98,7 +98,7 @@ namespace EvteLix.Adapters
                     vh = new QuestionOpenViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionCommentItem, parent, false), isActiveWorkOrder);
                     break;
                 case (int)QuestionType.Deviation:
-                    vh = new QuestionDevitationViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionDCItem, parent, false), isActiveWorkOrder);
+                    vh = new QuestionDeviationViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionDCItem, parent, false), isActiveWorkOrder);
                     break;
                 case (int)QuestionType.MultipleChoice:
                     vh = new QuestionMultipleChoiceViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ChecklistQuestionMultipleChoiceSelectionItem, parent, false), isActiveWorkOrder);

@@ -11,19 +11,19 @@ namespace EvteLix.Adapters
 {
     class ColleagueAdapter : BaseAdapter
     {
-        private List<Employee> colleages;
+        private List<Employee> colleagues;
         int appointmentId;
 
-        public ColleagueAdapter(List<Employee> colleages, int appointmentId)
+        public ColleagueAdapter(List<Employee> colleagues, int appointmentId)
             : base()
         {
-            this.colleages = colleages;
+            this.colleagues = colleagues;
             this.appointmentId = appointmentId;
         }
 
         public override int Count
         {
-            get { return this.colleages.Count; }
+            get { return this.colleagues.Count; }
         }
 
         public override Java.Lang.Object GetItem(int position)
@@ -33,7 +33,7 @@ namespace EvteLix.Adapters
 
         public override long GetItemId(int position)
         {
-            return colleages[position].UserId;
+            return colleagues[position].UserId;
         }
 
         public override View GetView(int position, View convertView, ViewGroup parent)
@@ -44,7 +44,7 @@ namespace EvteLix.Adapters
                 row = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.colleague_item_for_spinner, parent, false);
             }
 
-            Employee colleague = colleages[position];
+            Employee colleague = colleagues[position];
             row.FindViewById<TextView>(Resource.Id.textView).Text = colleague.Name;
 
             if (colleague.Selected == true)

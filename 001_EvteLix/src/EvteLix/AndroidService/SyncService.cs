@@ -236,7 +236,7 @@ namespace EvteLix.AndroidService
         /// </summary>
         /// <param name="workorder"></param>
         /// <returns></returns>
-        public Task SyncWorkorderAttachments(WorkOrder workorder, Action<WorkOrder, List<Attachment>> syncSuccessfullCallback, Action<WorkOrder, Exception> syncFailedCallback)
+        public Task SyncWorkorderAttachments(WorkOrder workorder, Action<WorkOrder, List<Attachment>> syncSuccessfulCallback, Action<WorkOrder, Exception> syncFailedCallback)
         {
             return Task.Run(() =>
             {
@@ -268,7 +268,7 @@ namespace EvteLix.AndroidService
                     //do sync
                     var attachments = ws.GetAllAttachments(workorder, fileIdsString);
                     service.SyncAttachments(attachments, workorder.WorkOrderId);
-                    syncSuccessfullCallback?.Invoke(workorder, attachments);
+                    syncSuccessfulCallback?.Invoke(workorder, attachments);
                 }
                 catch (Exception exception)
                 {

@@ -15,8 +15,8 @@ namespace EvteLix.Exceptions
 
         }
 
-        public SymeriaWebserviceException(string message, Exception innerExcpetion)
-            : base(message, innerExcpetion)
+        public SymeriaWebserviceException(string message, Exception innerException)
+            : base(message, innerException)
         {
 
         }

@@ -108,15 +108,15 @@ namespace EvteLix.Extensions
             return BitmapFactory.DecodeByteArray(decodedByteArray, 0, decodedByteArray.Length);
         }
 
-        public static Bitmap ResizeBitmap(this Bitmap originalImage, int widthToScae, int heightToScale)
+        public static Bitmap ResizeBitmap(this Bitmap originalImage, int widthToScale, int heightToScale)
         {
-            Bitmap background = Bitmap.CreateBitmap(widthToScae, heightToScale, Bitmap.Config.Argb8888);
+            Bitmap background = Bitmap.CreateBitmap(widthToScale, heightToScale, Bitmap.Config.Argb8888);
             float originalWidth = originalImage.Width;
             float originalHeight = originalImage.Height;
 
             Canvas canvas = new Canvas(background);
 
-            var scale = widthToScae / originalWidth;
+            var scale = widthToScale / originalWidth;
             var xTranslation = 0.0f;
             var yTranslation = (heightToScale - originalHeight * scale) / 2.0f;
 

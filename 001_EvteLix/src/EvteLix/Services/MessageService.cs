@@ -4,18 +4,18 @@ namespace EvteLix.Services
 {
     public class MessageService
     {
-        public event EventHandler<MessageReceivedEventsArgs> MessageReceived;
+        public event EventHandler<MessageReceivedEventArgs> MessageReceived;
 
         public void SendMessage(Type activityType, string message)
         {
-            MessageReceived?.Invoke(this, new MessageReceivedEventsArgs
+            MessageReceived?.Invoke(this, new MessageReceivedEventArgs
             {
                 ActivityType = activityType,
                 Message = message
             });
         }
 
-        public class MessageReceivedEventsArgs : EventArgs
+        public class MessageReceivedEventArgs : EventArgs
         {
             public string Message { get; set; }
 

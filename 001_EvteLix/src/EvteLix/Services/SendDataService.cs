@@ -294,7 +294,7 @@ namespace EvteLix.Services
                                     tasks.Add(sendMaterialTask);
                                     Task.WaitAll(tasks.ToArray());
                                 }
-                                var sendAttchmentsTask = Task.Run(() =>
+                                var sendAttachmentsTask = Task.Run(() =>
                                 {
                                     var unsavedAttachments = attachmentService.GetLocalAttachments(appointment.WorkOrderId, AttachmentType.WorkOrderAttachment).Where(a => a.IsNew).ToList();
                                     if (unsavedAttachments.Any())
@@ -304,17 +304,17 @@ namespace EvteLix.Services
                                     Log.Information($"Attachments for appointment {appointment.AppointmentId} sent.");
                                 });
                                 tasks.Clear();
-                                tasks.Add(sendAttchmentsTask);
+                                tasks.Add(sendAttachmentsTask);
                                 Task.WaitAll(tasks.ToArray());
 
                                 var questions = checkListService.GetChangedQuestions().Where(q => q.WorkOrderId == appointment.WorkOrderId).ToList();
                                 var deviations = new List<Deviation>();
                                 foreach (var question in questions)
                                 {
-                                    var defiationList = deviationService.GetDeviationsByQuestionId(question.Id);
-                                    if (defiationList.Any())
+                                    var deviationList = deviationService.GetDeviationsByQuestionId(question.Id);
+                                    if (deviationList.Any())
                                     {
-                                        defiationList.ForEach(d => deviations.Add(d));
+                                        deviationList.ForEach(d => deviations.Add(d));
                                     }
                                 }
                                 if (deviations.Any())

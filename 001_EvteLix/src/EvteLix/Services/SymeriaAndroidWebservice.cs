@@ -1034,12 +1034,12 @@ namespace EvteLix.Services
             var colleagues = new List<Model.Employee>();
             var symeriaColleagues = service.GetColleagues().OrderBy(x => x.Name);
 
-            foreach (var symeriaCollegue in symeriaColleagues)
+            foreach (var symeriaColleague in symeriaColleagues)
             {
                 var colleague = new Model.Employee
                 {
-                    UserId = symeriaCollegue.UserId,
-                    Name = symeriaCollegue.Name
+                    UserId = symeriaColleague.UserId,
+                    Name = symeriaColleague.Name
                 };
                 colleagues.Add(colleague);
             }

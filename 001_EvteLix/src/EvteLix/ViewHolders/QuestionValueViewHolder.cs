@@ -15,7 +15,7 @@ namespace EvteLix.ViewHolders
 	{
 		public TextView TextViewValueType { get; set; }
 		public EditText EditTextValue { get; set; }
-		private const int MaxLengtInput = 8;
+		private const int MaxLengthInput = 8;
 		private const double NoAnswerValue = -1000000;
 		private int allowedDecimals = 2;
 
@@ -23,7 +23,7 @@ namespace EvteLix.ViewHolders
 		{
 			TextViewValueType = itemView.FindViewById<TextView>(Resource.Id.TextViewValueType);
 			EditTextValue = itemView.FindViewById<EditText>(Resource.Id.EditTextValue);
-			EditTextValue.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals), new InputFilterLengthFilter(MaxLengtInput) });
+			EditTextValue.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(allowedDecimals), new InputFilterLengthFilter(MaxLengthInput) });
 		}
 
 		public override void BindQuestion(Question viewHolderQuestion)

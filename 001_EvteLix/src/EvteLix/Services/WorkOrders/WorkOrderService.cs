@@ -83,7 +83,7 @@ namespace EvteLix.Services.WorkOrders
                     int id = workorder.Id;
                     string customerName = workorder.SignatureNameCustomer;
                     DateTime? agreementDate = workorder.AgreementDate;
-                    string cusotmerSignature = workorder.SignatureCustomer;
+                    string customerSignature = workorder.SignatureCustomer;
                     string userSignature = workorder.Signature;
                     bool completed = workorder.ChecklistComplete;
                     workorder = order;
@@ -91,7 +91,7 @@ namespace EvteLix.Services.WorkOrders
                     workorder.IsNew = false;
                     workorder.SignatureNameCustomer = customerName;
                     workorder.AgreementDate = agreementDate;
-                    workorder.SignatureCustomer = cusotmerSignature;
+                    workorder.SignatureCustomer = customerSignature;
                     workorder.Signature = userSignature;
                     workorder.ChecklistComplete = completed;
                     Update(workorder);

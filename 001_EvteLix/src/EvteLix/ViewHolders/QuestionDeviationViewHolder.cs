@@ -16,7 +16,7 @@ using Object = System.Object;
 
 namespace EvteLix.ViewHolders
 {
-    public class QuestionDevitationViewHolder : QuestionViewHolder
+    public class QuestionDeviationViewHolder : QuestionViewHolder
     {
         private List<Deviation> deviations;
         private DeviationService deviationService;
@@ -27,7 +27,7 @@ namespace EvteLix.ViewHolders
         public TextView TextViewDeviationEmpty { get; set; }
         public ImageButton ButtonAddDeviation { get; set; }
 
-        public QuestionDevitationViewHolder(View itemView, bool isActiveWorkOrder) : base(itemView, isActiveWorkOrder)
+        public QuestionDeviationViewHolder(View itemView, bool isActiveWorkOrder) : base(itemView, isActiveWorkOrder)
         {
             RecyclerViewDeviations = itemView.FindViewById<RecyclerView>(Resource.Id.RecyclerViewDeviations);
             TextViewDeviationEmpty = itemView.FindViewById<TextView>(Resource.Id.TextViewDeviationEmpty);
