@@ -13,7 +13,7 @@ namespace EvteLix.Model
         public int WorkOrderId { get; set; }
         public int ChecklistQuestionId { get; set; }
         /// <summary>
-        /// The type of file like image/jpeg etc. 
+        /// The file extension, like .jpg
         /// </summary>
         public string FileExtension { get; set; }
         public string FileName { get; set; }
